@@ -1,0 +1,422 @@
+using System;
+using System.Collections.Generic;
+using BFDX_Common;
+using DM037.Model;
+using CommandKind = CallKinds.CommandKind;
+
+public sealed class DeviceDataParser
+{
+    private static LegacyConverter legacyConverter = new LegacyConverter();
+    private static ChannelService channelService = new ChannelService();
+
+    /// <summary>
+    /// 解析机型数据
+    /// </summary>
+    public static void ApplyResponse(RadioConfig radioInfo, byte[] radioData)
+    {
+        //判断机型类型
+        Model model = null;
+        if (radioInfo.dzl().ucDeviceInfo != null)
+        {
+            model = channelService.duv(channelService.tv(radioInfo.dzl().ucDeviceInfo));
+        }
+        CommandKind dataType = (CommandKind)radioData[0];
+        byte[] pbLengthBuffer = new byte[2] { 0, 0 };
+        byte[] dataBuffer = new byte[radioData.Length - 4];
+
+        //从接收数据中取直到数据标识开始的包长度所占用的2个字节
+        Array.Copy(radioData, 2, pbLengthBuffer, 0, 2);
+        int count = ReadLittleEndianInt(pbLengthBuffer);
+        //取数据区
+        Array.Copy(radioData, 4, dataBuffer, 0, dataBuffer.Length);
+        int lengthOfT;
+        byte[] temp = null;
+        if (count > 0)
+        {
+            switch (dataType)
+            {
+                case CommandKind.ar:
+                    radioInfo.cjx((DEVICE_INFO_T)Serializer.js(dataBuffer, typeof(DEVICE_INFO_T)));
+                    break;
+                case CommandKind.cw:
+                    radioInfo.cjx((IDENTITY_INFO_T)Serializer.js(dataBuffer, typeof(IDENTITY_INFO_T)));
+                    break;
+                case CommandKind.cx:
+                    radioInfo.cjx((PROGRAM_KEY_T)Serializer.js(dataBuffer, typeof(PROGRAM_KEY_T))); 
+                    break;
+                case CommandKind.cy:
+                    if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
+                    {
+                        radioInfo.cjx(legacyConverter.rr(dataBuffer));
+                    }
+                    else
+                    {
+                        radioInfo.cjx(legacyConverter.rq(dataBuffer));
+                    }
+                    break;
+                case CommandKind.cz:
+                    radioInfo.cjx((MENU_SET_T)Serializer.js(dataBuffer, typeof(MENU_SET_T)));
+                    break;
+                case CommandKind.da:
+                    radioInfo.cjx((FUNTION_KEY_T)Serializer.js(dataBuffer, typeof(FUNTION_KEY_T)));
+                    break;
+                case CommandKind.db:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
+                        {
+                            radioInfo.eaq().Add(legacyConverter.dul(temp));
+                        }
+                        else
+                        {
+                            radioInfo.eaq().Add(legacyConverter.duc(temp));
+                        }
+                    }
+                    break;
+                case CommandKind.dc:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
+                        {
+                            radioInfo.ear().Add(legacyConverter.dun(temp));
+                        }
+                        else
+                        {
+                            radioInfo.ear().Add(legacyConverter.due(temp));
+                        }
+                    }
+                    break;
+                case CommandKind.dd:
+                    radioInfo.cjx((GPS_SET_T)Serializer.js(dataBuffer, typeof(GPS_SET_T))); 
+                    break;
+                case CommandKind.de:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
+                        {
+                            radioInfo.dzu().Add(legacyConverter.duj(temp));
+                        }
+                        else
+                        {
+                            radioInfo.dzu().Add(legacyConverter.dua(temp));
+                        }
+                    }
+                    break;
+                case CommandKind.df:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
+                        {
+                            radioInfo.dzt().Add(legacyConverter.dui(temp));
+                        }
+                        else
+                        {
+                            radioInfo.dzt().Add(legacyConverter.dtz(temp));
+                        }
+                    }
+                    break;
+                case CommandKind.dg:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
+                        {
+                            radioInfo.dzs().Add(legacyConverter.duh(temp));
+                        }
+                        else
+                        {
+                            radioInfo.dzs().Add(legacyConverter.dty(temp));
+                        }
+                    }
+                    break;
+                case CommandKind.dh:
+                    radioInfo.cjx((DMR_BASE_SET_T)Serializer.js(dataBuffer, typeof(DMR_BASE_SET_T))); 
+                    break;
+                case CommandKind.di:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        radioInfo.dzw().Add((DMR_CONTACT_T)Serializer.js(temp, typeof(DMR_CONTACT_T)));
+                    }
+                    break;
+                case CommandKind.dj:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        radioInfo.dzx().Add((DMR_RXGROUP_T)Serializer.js(temp, typeof(DMR_RXGROUP_T)));
+                    }
+                    break;
+                case CommandKind.dk:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
+                        {
+                            radioInfo.dzy().Add(legacyConverter.dum(temp));
+                        }
+                        else
+                        {
+                            radioInfo.dzy().Add(legacyConverter.dud(temp));
+                        }
+                    }
+                    break;
+                case CommandKind.dl:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        radioInfo.dzz().Add((TWO_TONE_SYS_T)Serializer.js(temp, typeof(TWO_TONE_SYS_T)));
+                    }
+                    break;
+                case CommandKind.dm:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        radioInfo.eaa().Add((TWO_TONE_CONTACT_T)Serializer.js(temp, typeof(TWO_TONE_CONTACT_T)));
+                    }
+                    break;
+                case CommandKind.dn:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        radioInfo.eab().Add((TWO_TONE_PROPERTY_T)Serializer.js(temp, typeof(TWO_TONE_PROPERTY_T)));
+                    }
+                    break;
+                case CommandKind.Five_dat:
+                    radioInfo.cjx((FIVE_TONE_SIGNAL_CONFIG_T)Serializer.js(dataBuffer, typeof(FIVE_TONE_SIGNAL_CONFIG_T)));
+                    break;
+                case CommandKind.Five_dau:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        radioInfo.ead().Add((FIVE_TONE_SEQUENCE_T)Serializer.js(temp, typeof(FIVE_TONE_SEQUENCE_T)));
+                    }
+                    break;
+                case CommandKind.Five_dav:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        radioInfo.eae().Add((FIVE_TONE_MSG_T)Serializer.js(temp, typeof(FIVE_TONE_MSG_T)));
+                    }
+                    break;
+                case CommandKind.Five_daw:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        radioInfo.eaf().Add((FIVE_TONE_DECODE_DEFINE_T)Serializer.js(temp, typeof(FIVE_TONE_DECODE_DEFINE_T)));
+                    }
+                    break;
+                case CommandKind.Five_dax:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        radioInfo.eag().Add((FIVE_TONE_AUTO_REPLY_T)Serializer.js(temp, typeof(FIVE_TONE_AUTO_REPLY_T)));
+                    }
+                    break;
+                case CommandKind.Five_day:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        radioInfo.eah().Add((FIVE_TONE_SYS_T)Serializer.js(temp, typeof(FIVE_TONE_SYS_T)));
+                    }
+                    break;
+                case CommandKind.Five_daz:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        radioInfo.eai().Add((FIVE_TONE_CONTACT_T)Serializer.js(temp, typeof(FIVE_TONE_CONTACT_T)));
+                    }
+                    break;
+                case CommandKind.Five_eaa:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        radioInfo.eaj().Add((PROPERTY_T)Serializer.js(temp, typeof(PROPERTY_T)));
+                    }
+                    break;
+                case CommandKind.dtmf_dat:
+                    radioInfo.cjx((DTMF_SIGNAL_CONFIG_T)Serializer.js(dataBuffer, typeof(DTMF_SIGNAL_CONFIG_T)));
+                    break;
+                case CommandKind.dtmf_dau:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        radioInfo.eal().Add((DTMF_MSG_T)Serializer.js(temp, typeof(DTMF_MSG_T)));
+                    }
+                    break;
+                case CommandKind.dtmf_dav:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        radioInfo.eam().Add((DTMF_DECODE_DEFINE_T)Serializer.js(temp, typeof(DTMF_DECODE_DEFINE_T)));
+                    }
+                    break;
+                case CommandKind.dtmf_daw:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        radioInfo.ean().Add((DTMF_AUTO_REPLY_T)Serializer.js(temp, typeof(DTMF_AUTO_REPLY_T)));
+                    }
+                    break;
+                case CommandKind.dtmf_dax:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        radioInfo.eao().Add((DTMF_SYS_T)Serializer.js(temp, typeof(DTMF_SYS_T)));
+                    }
+                    break;
+                case CommandKind.dtmf_day:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        if (lengthOfT == 48)
+                        {
+                            byte[] temp1 = new byte[56];
+                            byte[] temp2 = new byte[8];
+                            Array.Copy(temp, 0, temp1, 0, 12);
+                            Array.Copy(temp2, 0, temp1, 12, 8);
+                            Array.Copy(temp, 12, temp1, 20, 36);
+                            temp = temp1;
+                        }
+                        radioInfo.eap().Add((DTMF_CONTACT_T)Serializer.js(temp, typeof(DTMF_CONTACT_T)));
+                    }
+                    break;
+                case CommandKind.dtmf_daz:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        radioInfo.cjy().Add((PROPERTY_T)Serializer.js(temp, typeof(PROPERTY_T)));
+                    }
+                    break;
+                case CommandKind.peo:
+                    radioInfo.cjx((ROAM_INFO_T)Serializer.js(dataBuffer, typeof(ROAM_INFO_T)));
+                    break;
+                case CommandKind.pgz:
+                    lengthOfT = (int)(dataBuffer.Length / count);
+                    temp = new byte[lengthOfT];
+                    for (int row = 0; row < count; row++)
+                    {
+                        temp = new byte[lengthOfT];
+                        Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
+                        if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
+                        {
+                            radioInfo.eat().Add(legacyConverter.duk(temp));
+                        }
+                        else
+                        {
+                            radioInfo.eat().Add(legacyConverter.dub(temp));
+                        }
+                    }
+                    break;
+                case CommandKind.pgo:
+                    radioInfo.cjx((SCAN_INFO)Serializer.js(dataBuffer, typeof(SCAN_INFO))); 
+                    break;
+                case CommandKind.ssc:
+                    radioInfo.cjx((RTC_DATA_T)Serializer.js(dataBuffer, typeof(RTC_DATA_T))); 
+                    break;
+            }
+        }
+    }
+
+    public static int ReadLittleEndianInt(byte[] lengthBuffer)
+    {
+        //把低字节和高字节调换位置
+        Array.Reverse(lengthBuffer);
+        //字节数组转成16进制字符
+        string result = BFDX_EncodingConvert.ByteArrayToHexString(lengthBuffer);
+        //16进制字符转换为int型
+        int count = Convert.ToInt32(result, 16);
+        return count;
+    }
+
+    public static IList<ToneSegment> ParseToneList(string TableString)
+    {
+        string[] value;
+        IList<ToneSegment> temp = new List<ToneSegment>();
+        TableString = channelService.tu(TableString);
+        value = TableString.Split(' ');
+        for (int i = 1; i < value.Length; i += 2)
+        {
+            if (!string.IsNullOrWhiteSpace(value[i]))
+            {
+                temp.Add(new ToneSegment(Math.Round(double.Parse(value[i]), 3), ushort.Parse(value[i + 1])));
+            }
+        }
+        return temp;
+    }
+}

@@ -1,0 +1,916 @@
+using System;
+using System.Collections.Generic;
+using DM037.Model;
+
+public sealed class PacketBuilder
+{
+    private ParameterEncoder encoder;
+    private SmsPresetSource smsPresetSource;
+    /// <summary>
+    /// 起始0x02
+    /// </summary>
+    private byte startByte;
+    /// <summary>
+    /// 结束0x03
+    /// </summary>
+    private byte endByte;
+    public PacketBuilder()
+    {
+        this.encoder = new ParameterEncoder();
+        this.smsPresetSource = new SmsPresetSource();
+        this.startByte = 0x02;
+        this.endByte = 0x03;
+    }
+    /// <summary>
+    /// 校验
+    /// </summary>
+    /// <param name="bytes"></param>
+    /// <returns></returns>
+    public byte Checksum(byte[] bytes)
+    {
+        int sum = 0;
+        byte result = 0;
+        for (int count = bytes.Length, i = 0; i < count; i++)
+        {
+            sum = sum + (int)bytes[i];
+        }
+        result = Convert.ToByte(sum % 0x100);
+        return result;
+    }
+    /// <summary>  
+    /// 16进制字符串转换为16进制字节,确保字符串是双数  
+    /// </summary>  
+    /// <param name="hex">16进制字符串(偶数)</param>  
+    /// <returns></returns>  
+    private byte[] HexToBytes(string hex)
+    {
+        // "1234567890ABCDEF" --->new byte[] {0x12,0x34,0x56,0x78,0x90,0xAB,0xCD,0xEF}  
+        hex = hex.Replace(ResourceStrings.ResolveString(281345468), string.Empty);
+        byte[] result = new byte[hex.Length / 2];
+        for (int i = 0; i < hex.Length; i += 2)
+        {
+            result[i / 2] = Convert.ToByte(hex.Substring(i, 2), 0x10);
+        }
+        return result;
+    }
+    /// <summary>
+    /// 先把字符串转成byte[]类型；若不足length则从头放入length长的数组，否则整个数组反转
+    /// </summary>
+    /// <param name="hex"></param>
+    /// <param name="length"></param>
+    /// <returns></returns>
+    public byte[] HexToBytesPadded(string hex, int length)
+    {
+        byte[] result = new byte[length];
+        if (hex.Length % 0x2 == 0x1)
+        {
+            hex = ResourceStrings.ResolveString(281345854) + hex;
+        }
+        #region
+        byte[] hexBytes = this.HexToBytes(hex);
+        if (hexBytes.Length < length)
+        {
+            Array.Copy(hexBytes, 0, result, 0, hexBytes.Length);
+        }
+        else
+        {
+            result = hexBytes;
+            Array.Reverse(result);
+        }
+        #endregion
+        return result;
+    }
+
+    /// <summary>
+    /// 获取发送数据
+    /// </summary>
+    /// <param name="cmdid">命令字</param>
+    /// <param name="subcmdid">查询/设置子命令</param>
+    /// <param name="dataModel">配置数据</param>
+    /// <param name="serveNum">要发送的数据项序号</param>
+    /// <returns></returns>
+    public byte[] BuildFrame(CallKinds.CommandKind2 cmdid, CallKinds.CommandKind subcmdid, RadioConfig dataModel, int serveNum, ref bool isContinue)
+    {
+        byte[] cmdBytes = null;
+        if (cmdid == CallKinds.CommandKind2.cds || cmdid == CallKinds.CommandKind2.cdp)
+        {
+            byte[] validCmdBytes = new byte[10];
+            cmdBytes = validCmdBytes;
+            cmdBytes[0] = this.startByte;
+            cmdBytes[1] = (byte)cmdid;
+
+            byte[] subcmdIdBytes = new byte[4];
+            subcmdIdBytes[0] = (byte)subcmdid;
+            int len = subcmdIdBytes.Length;
+            #region
+            //1.数据长度
+            byte[] lenBytes = HexToBytesPadded(len.ToString(ResourceStrings.ResolveString(281312615)), 2);
+            Array.Copy(lenBytes, 0, cmdBytes, 2, 2);
+            //2.数据包
+            Array.Copy(subcmdIdBytes, 0, cmdBytes, 4, subcmdIdBytes.Length);
+            //3.校验位
+            cmdBytes[cmdBytes.Length - 2] = Checksum(subcmdIdBytes);
+            //4.包尾
+            cmdBytes[cmdBytes.Length - 1] = this.endByte;
+            #endregion
+        }
+        else if (cmdid == CallKinds.CommandKind2.cdw)
+        {
+            byte[] validCmdBytes = BuildDataFrame(subcmdid, dataModel, serveNum, ref isContinue);
+            if (validCmdBytes != null)
+            {
+                cmdBytes = new byte[validCmdBytes.Length + 6];
+                //1.起始位
+                cmdBytes[0] = this.startByte;
+                //2.命令词
+                cmdBytes[1] = (byte)cmdid;
+                //发送数据长度
+                byte[] lenBytes = HexToBytesPadded(validCmdBytes.Length.ToString(ResourceStrings.ResolveString(281312615)), 2);
+                System.Array.Copy(lenBytes, 0, cmdBytes, 2, 2);
+                //4.数据包
+                Array.Copy(validCmdBytes, 0, cmdBytes, 4, validCmdBytes.Length);
+                //5.校验位
+                cmdBytes[cmdBytes.Length - 2] = Checksum(validCmdBytes);
+                //6.包尾
+                cmdBytes[cmdBytes.Length - 1] = this.endByte;
+            }
+        }
+        return cmdBytes;
+    }
+
+    /// <summary>
+    /// 读取命令帧
+    /// </summary>
+    /// <returns></returns>
+    public byte[] BuildReadFrame()
+    {
+        byte[] cmdBytes = new byte[6];
+        cmdBytes[0] = this.startByte;
+        cmdBytes[1] = 82;
+        cmdBytes[cmdBytes.Length - 2] = 0;
+        cmdBytes[cmdBytes.Length - 1] = this.endByte;
+        return cmdBytes;
+    }
+
+    /// <summary>
+    /// 拿到发送下位机的字节数组
+    /// </summary>
+    /// <param name="kind"></param>
+    /// <param name="config"></param>
+    /// <param name="index"></param>
+    /// <param name="isContinue"></param>
+    /// <returns></returns>
+    public byte[] BuildDataFrame(CallKinds.CommandKind kind, RadioConfig config, int index, ref bool isContinue)
+    {
+        DM037.Model.Model model;
+        byte[] validSendBytes = null;
+        byte[] dataBytes = null;
+
+        IList<DM037.Model.PRESET_SMS_T> lstPresetSMS;
+        ChannelService appLayer = new ChannelService();
+        model = appLayer.duv(appLayer.tv(config.dzl().ucDeviceInfo));
+        validSendBytes = null;
+        dataBytes = null;
+
+        switch (kind)
+        {
+            case CallKinds.CommandKind.cbi:
+                {
+                    isContinue = false;
+                    dataBytes = Serializer.js((object)config.dzl());
+                    break;
+                }
+            case CallKinds.CommandKind.cbj:
+                {
+                    isContinue = false;
+                    dataBytes = Serializer.js((object)config.dzm());
+                    break;
+                }
+            case CallKinds.CommandKind.cbk:
+                {
+                    isContinue = false;
+                    dataBytes = Serializer.js((object)config.dzn());
+                    break;
+                }
+            case CallKinds.CommandKind.cbl:
+                {
+                    if (model.ModelCode == ChannelService.StandardModel.ModelCode)
+                    {
+                        dataBytes = this.encoder.amd(config.dzo());
+                    }
+                    else
+                    {
+                        dataBytes = this.encoder.amc(config.dzo());
+                    }
+                    isContinue = false;
+                    break;
+                }
+            case CallKinds.CommandKind.cbm:
+                {
+                    dataBytes = Serializer.js((object)config.dzq());
+                    isContinue = false;
+                    break;
+                }
+            case CallKinds.CommandKind.cbn:
+                {
+                    dataBytes = Serializer.js((object)config.dzp());
+                    isContinue = false;
+                    break;
+                }
+            case CallKinds.CommandKind.cbo:
+                {
+                    if (config.eaq().Count > 0)
+                    {
+                        if (model.ModelCode == ChannelService.StandardModel.ModelCode)
+                        {
+                            dataBytes = this.encoder.amd(config.eaq()[index]);
+                        }
+                        else
+                        {
+                            dataBytes = this.encoder.amc(config.eaq()[index]);
+                        }
+                        if (index == config.eaq().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.cbp:
+                {
+                    #region
+                    if (config.ear().Count > 0)
+                    {
+                        DM037.Model.CHANNEL_PARA_T oItem = config.ear()[index];
+                        oItem.ucIsSwoon = 0;
+                        if (model.ModelCode == ChannelService.StandardModel.ModelCode)
+                        {
+                            dataBytes = this.encoder.amd(oItem);
+                        }
+                        else
+                        {
+                            dataBytes = this.encoder.amc(oItem);
+                        }
+
+                        if (index == config.ear().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+                    #endregion
+                    break;
+                }
+            case CallKinds.CommandKind.cbq:
+                {
+                    dataBytes = Serializer.js((object)config.dzr());
+                    isContinue = false;
+                    break;
+                }
+            case CallKinds.CommandKind.cbr:
+                {
+                    if (config.dzu().Count > 0)
+                    {
+                        if (model.ModelCode == ChannelService.StandardModel.ModelCode)
+                        {
+                            dataBytes = this.encoder.amd(config.dzu()[index]);
+                        }
+                        else
+                        {
+                            dataBytes = this.encoder.amc(config.dzu()[index]);
+                        }
+                        if (index == config.dzu().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.cbs:
+                {
+                    if (config.dzt().Count > 0)
+                    {
+                        if (model.ModelCode == ChannelService.StandardModel.ModelCode)
+                        {
+                            dataBytes = this.encoder.amd(config.dzt()[index]);
+                        }
+                        else
+                        {
+                            dataBytes = this.encoder.amc(config.dzt()[index]);
+                        }
+                        if (index == config.dzt().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.cbt:
+                {
+                    if (config.dzs().Count > 0)
+                    {
+                        if (model.ModelCode == ChannelService.StandardModel.ModelCode)
+                        {
+                            dataBytes = this.encoder.amd(config.dzs()[index]);
+                        }
+                        else
+                        {
+                            dataBytes = this.encoder.amc(config.dzs()[index]);
+                        }
+                        if (index == config.dzs().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.cbu:
+                {
+                    dataBytes = Serializer.js((object)config.dzv());
+                    isContinue = false;
+                    break;
+                }
+            case CallKinds.CommandKind.cbv:
+                {
+                    if (config.dzw().Count > 0)
+                    {
+                        dataBytes = Serializer.js((object)config.dzw()[index]);
+                        if (index == config.dzw().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.cbw:
+                {
+                    if (config.dzx().Count > 0)
+                    {
+                        dataBytes = Serializer.js((object)config.dzx()[index]);
+                        if (index == config.dzx().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.cbx:
+                {
+                    #region
+                    lstPresetSMS = this.smsPresetSource.cbg(config);
+                    if ((lstPresetSMS).Count > 0)
+                    {
+                        if (model.ModelCode == ChannelService.StandardModel.ModelCode)
+                        {
+                            dataBytes = this.encoder.amd(lstPresetSMS[index]);
+                        }
+                        else
+                        {
+                            dataBytes = this.encoder.amc(lstPresetSMS[index]);
+                        }
+                        if (index == (lstPresetSMS).Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+                    #endregion
+                    break;
+                }
+            case CallKinds.CommandKind.cby:
+                {
+                    if (config.dzz().Count > 0)
+                    {
+                        dataBytes = Serializer.js((object)config.dzz()[index]);
+                        if (index == config.dzz().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.cbz:
+                {
+                    if (config.eaa().Count > 0)
+                    {
+                        dataBytes = Serializer.js((object)config.eaa()[index]);
+                        if (index == config.eaa().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.cca:
+                {
+                    if (config.eab().Count > 0)
+                    {
+                        dataBytes = Serializer.js((object)config.eab()[index]);
+                        if (index == config.eab().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.ccb:
+                {
+                    dataBytes = Serializer.js((object)config.eac());
+                    isContinue = false;
+                    break;
+                }
+            case CallKinds.CommandKind.ccc:
+                {
+                    if (config.ead().Count > 0)
+                    {
+                        dataBytes = Serializer.js((object)config.ead()[index]);
+                        if (index == config.ead().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.ccd:
+                {
+                    if (config.eae().Count > 0)
+                    {
+                        dataBytes = Serializer.js((object)config.eae()[index]);
+                        if (index == config.eae().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.cce:
+                {
+                    if (config.eaf().Count > 0)
+                    {
+                        dataBytes = Serializer.js((object)config.eaf()[index]);
+                        if (index == config.eaf().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.ccf:
+                {
+                    if (config.eag().Count > 0)
+                    {
+                        dataBytes = Serializer.js((object)config.eag()[index]);
+                        if (index == config.eag().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.ccg:
+                {
+                    if (config.eah().Count > 0)
+                    {
+                        dataBytes = Serializer.js((object)config.eah()[index]);
+                        if (index == config.eah().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.cch:
+                {
+                    if (config.eai().Count > 0)
+                    {
+                        dataBytes = Serializer.js((object)config.eai()[index]);
+                        if (index == config.eai().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.cci:
+                {
+                    if (config.eaj().Count > 0)
+                    {
+                        dataBytes = Serializer.js((object)config.eaj()[index]);
+                        if (index == config.eaj().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.ccj:
+                {
+                    dataBytes = Serializer.js((object)config.eak());
+                    isContinue = false;
+                    break;
+                }
+            case CallKinds.CommandKind.cck:
+                {
+                    if (config.eal().Count > 0)
+                    {
+                        dataBytes = Serializer.js((object)config.eal()[index]);
+                        if (index == config.eal().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.ccl:
+                {
+                    if (config.eam().Count > 0)
+                    {
+                        dataBytes = Serializer.js((object)config.eam()[index]);
+                        if (index == config.eam().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.ccm:
+                {
+                    if (config.ean().Count > 0)
+                    {
+                        dataBytes = Serializer.js((object)config.ean()[index]);
+                        if (index == config.ean().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.ccn:
+                {
+                    if (config.eao().Count > 0)
+                    {
+                        dataBytes = Serializer.js((object)config.eao()[index]);
+                        if (index == config.eao().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.cco:
+                {
+                    if (config.eap().Count > 0)
+                    {
+                        dataBytes = Serializer.js((object)config.eap()[index]);
+                        if (appLayer.tv(config.dzl().ucDeviceInfo) == ChannelService.ExtendedModel.ModelCode)
+                        {
+                            byte[] bytes = dataBytes;
+                            dataBytes = new byte[48];
+                            System.Array.Copy(bytes, 0, dataBytes, 0, 12);
+                            System.Array.Copy(bytes, 20, dataBytes, 12, 36);
+                        }
+
+                        if (index == config.eap().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.ccp:
+                {
+                    if (config.cjy().Count > 0)
+                    {
+                        dataBytes = Serializer.js((object)config.cjy()[index]);
+                        if (index == config.cjy().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.ccq:
+                {
+                    dataBytes = Serializer.js((object)config.eas());
+                    isContinue = false;
+                    break;
+                }
+            case CallKinds.CommandKind.ccr:
+                {
+                    if (config.eat().Count > 0)
+                    {
+                        if (model.ModelCode == ChannelService.StandardModel.ModelCode)
+                        {
+                            dataBytes = this.encoder.amd(config.eat()[index]);
+                        }
+                        else
+                        {
+                            dataBytes = this.encoder.amc(config.eat()[index]);
+                        }
+                        if (index == config.eat().Count - 1)
+                        {
+                            isContinue = false;
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                    }
+
+                    break;
+                }
+            case CallKinds.CommandKind.ccs:
+                {
+                    dataBytes = Serializer.js((object)config.eau());
+                    isContinue = false;
+                    break;
+                }
+            case CallKinds.CommandKind.cct:
+                {
+                    dataBytes = Serializer.js((object)config.eav());
+                    isContinue = false;
+                    break;
+                }
+            case CallKinds.CommandKind.ccu:
+                break;
+        }
+
+        if (dataBytes != null)
+        {
+            validSendBytes = new byte[dataBytes.Length + 4];
+            validSendBytes[0] = (byte)(kind);
+
+            byte[] curAy = this.HexToBytesPadded(1.ToString(ResourceStrings.ResolveString(281312615)), 2);//数据序号,默认为1
+            System.Array.Copy(curAy, 0, validSendBytes, 2, 2);//数据序号
+            System.Array.Copy(dataBytes, 0, validSendBytes, 4, dataBytes.Length);
+        }
+
+        return validSendBytes;
+    }
+
+
+    #region 关于内容的编码
+    public byte[] BuildValueQuery(CallKinds.ReportKind kind, double value)
+    {
+        byte[] result = null;
+        string text = ResourceStrings.ResolveString(281312622) + this.ReportKindText(kind);
+        if (value != 0)
+        {
+            text += ResourceStrings.ResolveString(281345468) + (value).ToString();
+        }
+        result = System.Text.Encoding.UTF8.GetBytes(text);
+        return result;
+    }
+
+    public byte[] BuildStatusRequest()
+    {
+        byte[] result = null;
+        string text = ResourceStrings.ResolveString(281312532);
+        result = System.Text.Encoding.UTF8.GetBytes(text);
+        return result;
+    }
+
+    public byte[] BuildInfoRequest()
+    {
+        byte[] result = null;
+        string text = ResourceStrings.ResolveString(281312518);
+        result = System.Text.Encoding.UTF8.GetBytes(text);
+        return result;
+    }
+
+    public byte[] BuildIndexedQuery(CallKinds.ReportKind kind, int index)
+    {
+        byte[] result = null;
+        string text = ResourceStrings.ResolveString(281312563) + this.ReportKindText(kind);
+        if (index != 0)
+        {
+            text += ResourceStrings.ResolveString(281345468) + index.ToString();
+        }
+        result = System.Text.Encoding.UTF8.GetBytes(text);
+        return result;
+    }
+
+    public byte[] BuildIndexedValueQuery(CallKinds.ReportKind kind, double value, int index)
+    {
+        byte[] result = null;
+        string text = string.Empty;
+        if (value != 0)
+        {
+            text = ResourceStrings.ResolveString(281312568) + this.ReportKindText(kind) + ResourceStrings.ResolveString(281345468) + (value).ToString() + ResourceStrings.ResolveString(281345468) + (index).ToString();
+        }
+        else
+        {
+            text = ResourceStrings.ResolveString(281312568) + this.ReportKindText(kind) + ResourceStrings.ResolveString(281345468) + (index).ToString();
+        }
+        result = System.Text.Encoding.UTF8.GetBytes(text);
+        return result;
+    }
+
+    public string ReportKindText(CallKinds.ReportKind kind)
+    {
+        string text = string.Empty;
+        int value = (int)kind;
+        switch (value)
+        {
+            case 0x0:
+                text = ResourceStrings.ResolveString(281312549);
+                break;
+            case 0x1:
+                text = ResourceStrings.ResolveString(281312989);
+                break;
+            case 0x2:
+                text = ResourceStrings.ResolveString(281312972);
+                break;
+            case 0x3:
+                text = ResourceStrings.ResolveString(281313020);
+                break;
+            case 0x4:
+                text = ResourceStrings.ResolveString(281312914);
+                break;
+            case 0x5:
+                text = ResourceStrings.ResolveString(281312897);
+                break;
+            case 0x6:
+                text = ResourceStrings.ResolveString(281312945);
+                break;
+            case 0x7:
+                text = ResourceStrings.ResolveString(281312931);
+                break;
+            case 0x8:
+                text = ResourceStrings.ResolveString(281312851);
+                break;
+            case 0x9:
+                text = ResourceStrings.ResolveString(281312863);
+                break;
+            case 0xa:
+                text = ResourceStrings.ResolveString(281312842);
+                break;
+            case 0xb:
+                text = ResourceStrings.ResolveString(281312894);
+                break;
+            case 0xc:
+                text = ResourceStrings.ResolveString(281312876);
+                break;
+            case 0xd:
+                text = ResourceStrings.ResolveString(281312797);
+                break;
+            case 0xe:
+                text = ResourceStrings.ResolveString(281312782);
+                break;
+            case 0xf:
+                text = ResourceStrings.ResolveString(281312831);
+                break;
+            case 0x10:
+                text = ResourceStrings.ResolveString(281312808);
+                break;
+            case 0x11:
+                text = ResourceStrings.ResolveString(281313241);
+                break;
+            case 0x12:
+                text = ResourceStrings.ResolveString(281313231);
+                break;
+            case 0x13:
+                text = ResourceStrings.ResolveString(281313275);
+                break;
+            case 0x14:
+                text = ResourceStrings.ResolveString(281313254);
+                break;
+        }
+        return text;
+    }
+
+    public byte[] BuildRangeRequest(string name, string range)
+    {
+        string[] parts = null;
+        byte[] bytes = null;
+        string rangeText = range;
+
+        string[] bounds = rangeText.Split('-');
+        parts = new string[] { ResourceStrings.ResolveString(281313169), name, ResourceStrings.ResolveString(281345468), bounds[0].Trim(), ResourceStrings.ResolveString(281345468), bounds[1].Trim() };
+        string text = string.Concat(parts);
+
+        bytes = System.Text.Encoding.UTF8.GetBytes(text);
+
+        byte[] result = bytes;
+        return result;
+    }
+
+    #endregion
+
+}
