@@ -45,7 +45,7 @@ internal sealed class ArrayBinding : ValueBase
         binding.SetArray(this.GetArray());
         binding.SetIndices(this.GetIndices());
         binding.ata(this.ata());
-        binding.im(this.im());
+        binding.SetBaseState(this.GetBaseState());
         return binding;
     }
 
@@ -57,7 +57,7 @@ internal sealed class ArrayBinding : ValueBase
 
     public override IValueNode CopyFrom(IValueNode node)
     {
-        this.im(node.im());
+        this.SetBaseState(node.GetBaseState());
         if (node.GetKind() == StateKind.ArrayBinding)
         {
             ArrayBinding source = (ArrayBinding)node;

@@ -36,12 +36,12 @@ public sealed class ContactEditor : UserControl
     }
     private void SetLanguage()
     {
-        UI_label_call_contact.Text = ChannelService.to[ResourceStrings.ResolveString(281337973)];
-        UI_label_call_type.Text = ChannelService.to[ResourceStrings.ResolveString(281337954)];
-        label1.Text = ChannelService.to[ResourceStrings.ResolveString(281337967)];
-        label3.Text = ChannelService.to[ResourceStrings.ResolveString(281337876)];
-        UI_button_ok.Text = ChannelService.to[ResourceStrings.ResolveString(281337857)];
-        UI_button_cancel.Text = ChannelService.to[ResourceStrings.ResolveString(281337870)];
+        UI_label_call_contact.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281337973)];
+        UI_label_call_type.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281337954)];
+        label1.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281337967)];
+        label3.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281337876)];
+        UI_button_ok.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281337857)];
+        UI_button_cancel.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281337870)];
     }
     private void InitCallSelectItem()
     {
@@ -49,15 +49,15 @@ public sealed class ContactEditor : UserControl
         if (callBook.dwi(config) && editMode)
         {
             CallSelectCombobox.Items.AddRange(new object[] 
-		    { ChannelService.to[ResourceStrings.ResolveString(281337915)], 
-                ChannelService.to[ResourceStrings.ResolveString(281337888)]
+		    { ChannelService.LanguageList[ResourceStrings.ResolveString(281337915)], 
+                ChannelService.LanguageList[ResourceStrings.ResolveString(281337888)]
 		    });
         }
         else
         {
             CallSelectCombobox.Items.AddRange(new object[] 
-		    { ChannelService.to[ResourceStrings.ResolveString(281337915)], 
-                ChannelService.to[ResourceStrings.ResolveString(281337888)], ChannelService.to[ResourceStrings.ResolveString(281337901)]
+		    { ChannelService.LanguageList[ResourceStrings.ResolveString(281337915)], 
+                ChannelService.LanguageList[ResourceStrings.ResolveString(281337888)], ChannelService.LanguageList[ResourceStrings.ResolveString(281337901)]
 		    });
         }
     }
@@ -110,19 +110,19 @@ public sealed class ContactEditor : UserControl
         string sFirmatName = channelService.tu(contact.ucnName);
         if (DisplayNameTextBox.Text.Trim() == string.Empty)
         {
-            BFDX_MessageBox.ErrorMessage(ownerForm, ChannelService.to[ResourceStrings.ResolveString(281338330)]);
+            BFDX_MessageBox.ErrorMessage(ownerForm, ChannelService.LanguageList[ResourceStrings.ResolveString(281338330)]);
             DisplayNameTextBox.Focus();
             return bRet;
         }
         if (callBook.aqu(DisplayNameTextBox.Text.Trim(), contact.ucId, config))
         {
-            BFDX_MessageBox.ErrorMessage(ownerForm, ChannelService.to[ResourceStrings.ResolveString(281338311)]);
+            BFDX_MessageBox.ErrorMessage(ownerForm, ChannelService.LanguageList[ResourceStrings.ResolveString(281338311)]);
             DisplayNameTextBox.Focus();
             return bRet;
         }
         if ((CallSelectCombobox.SelectedIndex + 1 != 3) && (CheckCallIDNumericUpDownValue() == false))
         {
-            BFDX_MessageBox.ErrorMessage(ownerForm, ChannelService.to[ResourceStrings.ResolveString(281338316)]);
+            BFDX_MessageBox.ErrorMessage(ownerForm, ChannelService.LanguageList[ResourceStrings.ResolveString(281338316)]);
             CallIDNumericUpDown.Focus();
             return bRet;
         }
@@ -144,7 +144,7 @@ public sealed class ContactEditor : UserControl
         {
             if (CallSelectCombobox.SelectedIndex == 2)
             {
-                DisplayNameTextBox.Text = ChannelService.to[ResourceStrings.ResolveString(281337901)];
+                DisplayNameTextBox.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281337901)];
                 CallIDNumericUpDown.Enabled = false;
                 CallIDNumericUpDown.Maximum = 16777215;
                 CallIDNumericUpDown.Value = 16777215;
@@ -553,7 +553,7 @@ public sealed class AreaChannelService
     }
     public string CreateUniqueAreaName(RadioConfig cfg)
     {
-        string areaname = ChannelService.to[ResourceStrings.ResolveString(281308434)];
+        string areaname = ChannelService.LanguageList[ResourceStrings.ResolveString(281308434)];
         string retStr = string.Empty;
         for (int iCount = 0; iCount < 50; iCount++)
         {

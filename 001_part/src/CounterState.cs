@@ -14,7 +14,7 @@ internal sealed class CounterState : CounterBase
         set { _Maximum = value; }
     }
 
-    public override ItemKind Mode
+    public override ItemKind Kind
     {
         get { return ItemKind.Counter; }
     }

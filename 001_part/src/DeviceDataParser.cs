@@ -36,13 +36,13 @@ public sealed class DeviceDataParser
             switch (dataType)
             {
                 case CommandKind.ar:
-                    radioInfo.cjx((DEVICE_INFO_T)Serializer.js(dataBuffer, typeof(DEVICE_INFO_T)));
+                    radioInfo.cjx((DEVICE_INFO_T)Serializer.BytesToObj(dataBuffer, typeof(DEVICE_INFO_T)));
                     break;
                 case CommandKind.cw:
-                    radioInfo.cjx((IDENTITY_INFO_T)Serializer.js(dataBuffer, typeof(IDENTITY_INFO_T)));
+                    radioInfo.cjx((IDENTITY_INFO_T)Serializer.BytesToObj(dataBuffer, typeof(IDENTITY_INFO_T)));
                     break;
                 case CommandKind.cx:
-                    radioInfo.cjx((PROGRAM_KEY_T)Serializer.js(dataBuffer, typeof(PROGRAM_KEY_T))); 
+                    radioInfo.cjx((PROGRAM_KEY_T)Serializer.BytesToObj(dataBuffer, typeof(PROGRAM_KEY_T))); 
                     break;
                 case CommandKind.cy:
                     if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
@@ -55,10 +55,10 @@ public sealed class DeviceDataParser
                     }
                     break;
                 case CommandKind.cz:
-                    radioInfo.cjx((MENU_SET_T)Serializer.js(dataBuffer, typeof(MENU_SET_T)));
+                    radioInfo.cjx((MENU_SET_T)Serializer.BytesToObj(dataBuffer, typeof(MENU_SET_T)));
                     break;
                 case CommandKind.da:
-                    radioInfo.cjx((FUNTION_KEY_T)Serializer.js(dataBuffer, typeof(FUNTION_KEY_T)));
+                    radioInfo.cjx((FUNTION_KEY_T)Serializer.BytesToObj(dataBuffer, typeof(FUNTION_KEY_T)));
                     break;
                 case CommandKind.db:
                     lengthOfT = (int)(dataBuffer.Length / count);
@@ -95,7 +95,7 @@ public sealed class DeviceDataParser
                     }
                     break;
                 case CommandKind.dd:
-                    radioInfo.cjx((GPS_SET_T)Serializer.js(dataBuffer, typeof(GPS_SET_T))); 
+                    radioInfo.cjx((GPS_SET_T)Serializer.BytesToObj(dataBuffer, typeof(GPS_SET_T))); 
                     break;
                 case CommandKind.de:
                     lengthOfT = (int)(dataBuffer.Length / count);
@@ -149,7 +149,7 @@ public sealed class DeviceDataParser
                     }
                     break;
                 case CommandKind.dh:
-                    radioInfo.cjx((DMR_BASE_SET_T)Serializer.js(dataBuffer, typeof(DMR_BASE_SET_T))); 
+                    radioInfo.cjx((DMR_BASE_SET_T)Serializer.BytesToObj(dataBuffer, typeof(DMR_BASE_SET_T))); 
                     break;
                 case CommandKind.di:
                     lengthOfT = (int)(dataBuffer.Length / count);
@@ -158,7 +158,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.dzw().Add((DMR_CONTACT_T)Serializer.js(temp, typeof(DMR_CONTACT_T)));
+                        radioInfo.dzw().Add((DMR_CONTACT_T)Serializer.BytesToObj(temp, typeof(DMR_CONTACT_T)));
                     }
                     break;
                 case CommandKind.dj:
@@ -168,7 +168,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.dzx().Add((DMR_RXGROUP_T)Serializer.js(temp, typeof(DMR_RXGROUP_T)));
+                        radioInfo.dzx().Add((DMR_RXGROUP_T)Serializer.BytesToObj(temp, typeof(DMR_RXGROUP_T)));
                     }
                     break;
                 case CommandKind.dk:
@@ -195,7 +195,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.dzz().Add((TWO_TONE_SYS_T)Serializer.js(temp, typeof(TWO_TONE_SYS_T)));
+                        radioInfo.dzz().Add((TWO_TONE_SYS_T)Serializer.BytesToObj(temp, typeof(TWO_TONE_SYS_T)));
                     }
                     break;
                 case CommandKind.dm:
@@ -205,7 +205,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eaa().Add((TWO_TONE_CONTACT_T)Serializer.js(temp, typeof(TWO_TONE_CONTACT_T)));
+                        radioInfo.eaa().Add((TWO_TONE_CONTACT_T)Serializer.BytesToObj(temp, typeof(TWO_TONE_CONTACT_T)));
                     }
                     break;
                 case CommandKind.dn:
@@ -215,11 +215,11 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eab().Add((TWO_TONE_PROPERTY_T)Serializer.js(temp, typeof(TWO_TONE_PROPERTY_T)));
+                        radioInfo.eab().Add((TWO_TONE_PROPERTY_T)Serializer.BytesToObj(temp, typeof(TWO_TONE_PROPERTY_T)));
                     }
                     break;
                 case CommandKind.Five_dat:
-                    radioInfo.cjx((FIVE_TONE_SIGNAL_CONFIG_T)Serializer.js(dataBuffer, typeof(FIVE_TONE_SIGNAL_CONFIG_T)));
+                    radioInfo.cjx((FIVE_TONE_SIGNAL_CONFIG_T)Serializer.BytesToObj(dataBuffer, typeof(FIVE_TONE_SIGNAL_CONFIG_T)));
                     break;
                 case CommandKind.Five_dau:
                     lengthOfT = (int)(dataBuffer.Length / count);
@@ -228,7 +228,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.ead().Add((FIVE_TONE_SEQUENCE_T)Serializer.js(temp, typeof(FIVE_TONE_SEQUENCE_T)));
+                        radioInfo.ead().Add((FIVE_TONE_SEQUENCE_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_SEQUENCE_T)));
                     }
                     break;
                 case CommandKind.Five_dav:
@@ -238,7 +238,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eae().Add((FIVE_TONE_MSG_T)Serializer.js(temp, typeof(FIVE_TONE_MSG_T)));
+                        radioInfo.eae().Add((FIVE_TONE_MSG_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_MSG_T)));
                     }
                     break;
                 case CommandKind.Five_daw:
@@ -248,7 +248,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eaf().Add((FIVE_TONE_DECODE_DEFINE_T)Serializer.js(temp, typeof(FIVE_TONE_DECODE_DEFINE_T)));
+                        radioInfo.eaf().Add((FIVE_TONE_DECODE_DEFINE_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_DECODE_DEFINE_T)));
                     }
                     break;
                 case CommandKind.Five_dax:
@@ -258,7 +258,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eag().Add((FIVE_TONE_AUTO_REPLY_T)Serializer.js(temp, typeof(FIVE_TONE_AUTO_REPLY_T)));
+                        radioInfo.eag().Add((FIVE_TONE_AUTO_REPLY_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_AUTO_REPLY_T)));
                     }
                     break;
                 case CommandKind.Five_day:
@@ -268,7 +268,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eah().Add((FIVE_TONE_SYS_T)Serializer.js(temp, typeof(FIVE_TONE_SYS_T)));
+                        radioInfo.eah().Add((FIVE_TONE_SYS_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_SYS_T)));
                     }
                     break;
                 case CommandKind.Five_daz:
@@ -278,7 +278,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eai().Add((FIVE_TONE_CONTACT_T)Serializer.js(temp, typeof(FIVE_TONE_CONTACT_T)));
+                        radioInfo.eai().Add((FIVE_TONE_CONTACT_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_CONTACT_T)));
                     }
                     break;
                 case CommandKind.Five_eaa:
@@ -288,11 +288,11 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eaj().Add((PROPERTY_T)Serializer.js(temp, typeof(PROPERTY_T)));
+                        radioInfo.eaj().Add((PROPERTY_T)Serializer.BytesToObj(temp, typeof(PROPERTY_T)));
                     }
                     break;
                 case CommandKind.dtmf_dat:
-                    radioInfo.cjx((DTMF_SIGNAL_CONFIG_T)Serializer.js(dataBuffer, typeof(DTMF_SIGNAL_CONFIG_T)));
+                    radioInfo.cjx((DTMF_SIGNAL_CONFIG_T)Serializer.BytesToObj(dataBuffer, typeof(DTMF_SIGNAL_CONFIG_T)));
                     break;
                 case CommandKind.dtmf_dau:
                     lengthOfT = (int)(dataBuffer.Length / count);
@@ -301,7 +301,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eal().Add((DTMF_MSG_T)Serializer.js(temp, typeof(DTMF_MSG_T)));
+                        radioInfo.eal().Add((DTMF_MSG_T)Serializer.BytesToObj(temp, typeof(DTMF_MSG_T)));
                     }
                     break;
                 case CommandKind.dtmf_dav:
@@ -311,7 +311,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eam().Add((DTMF_DECODE_DEFINE_T)Serializer.js(temp, typeof(DTMF_DECODE_DEFINE_T)));
+                        radioInfo.eam().Add((DTMF_DECODE_DEFINE_T)Serializer.BytesToObj(temp, typeof(DTMF_DECODE_DEFINE_T)));
                     }
                     break;
                 case CommandKind.dtmf_daw:
@@ -321,7 +321,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.ean().Add((DTMF_AUTO_REPLY_T)Serializer.js(temp, typeof(DTMF_AUTO_REPLY_T)));
+                        radioInfo.ean().Add((DTMF_AUTO_REPLY_T)Serializer.BytesToObj(temp, typeof(DTMF_AUTO_REPLY_T)));
                     }
                     break;
                 case CommandKind.dtmf_dax:
@@ -331,7 +331,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eao().Add((DTMF_SYS_T)Serializer.js(temp, typeof(DTMF_SYS_T)));
+                        radioInfo.eao().Add((DTMF_SYS_T)Serializer.BytesToObj(temp, typeof(DTMF_SYS_T)));
                     }
                     break;
                 case CommandKind.dtmf_day:
@@ -350,7 +350,7 @@ public sealed class DeviceDataParser
                             Array.Copy(temp, 12, temp1, 20, 36);
                             temp = temp1;
                         }
-                        radioInfo.eap().Add((DTMF_CONTACT_T)Serializer.js(temp, typeof(DTMF_CONTACT_T)));
+                        radioInfo.eap().Add((DTMF_CONTACT_T)Serializer.BytesToObj(temp, typeof(DTMF_CONTACT_T)));
                     }
                     break;
                 case CommandKind.dtmf_daz:
@@ -360,11 +360,11 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.cjy().Add((PROPERTY_T)Serializer.js(temp, typeof(PROPERTY_T)));
+                        radioInfo.cjy().Add((PROPERTY_T)Serializer.BytesToObj(temp, typeof(PROPERTY_T)));
                     }
                     break;
                 case CommandKind.peo:
-                    radioInfo.cjx((ROAM_INFO_T)Serializer.js(dataBuffer, typeof(ROAM_INFO_T)));
+                    radioInfo.cjx((ROAM_INFO_T)Serializer.BytesToObj(dataBuffer, typeof(ROAM_INFO_T)));
                     break;
                 case CommandKind.pgz:
                     lengthOfT = (int)(dataBuffer.Length / count);
@@ -384,10 +384,10 @@ public sealed class DeviceDataParser
                     }
                     break;
                 case CommandKind.pgo:
-                    radioInfo.cjx((SCAN_INFO)Serializer.js(dataBuffer, typeof(SCAN_INFO))); 
+                    radioInfo.cjx((SCAN_INFO)Serializer.BytesToObj(dataBuffer, typeof(SCAN_INFO))); 
                     break;
                 case CommandKind.ssc:
-                    radioInfo.cjx((RTC_DATA_T)Serializer.js(dataBuffer, typeof(RTC_DATA_T))); 
+                    radioInfo.cjx((RTC_DATA_T)Serializer.BytesToObj(dataBuffer, typeof(RTC_DATA_T))); 
                     break;
             }
         }

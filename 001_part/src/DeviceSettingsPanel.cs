@@ -104,16 +104,16 @@ public sealed class DeviceSettingsPanel : UserControl
     /// </summary>
     private void ApplyLanguage()
     {
-        lblTitle.Text = ChannelService.to[ResourceStrings.ResolveString(281339052)];
-        lblDeviceId.Text = ChannelService.to[ResourceStrings.ResolveString(281338969)];
-        lblRepeaterId.Text = ChannelService.to[ResourceStrings.ResolveString(281338950)];
-        lblAwakeTime.Text = ChannelService.to[ResourceStrings.ResolveString(281338995)];
-        lblGroupHang.Text = ChannelService.to[ResourceStrings.ResolveString(281339000)];
-        lblIndividualHang.Text = ChannelService.to[ResourceStrings.ResolveString(281338981)];
-        lblVoiceType.Text = ChannelService.to[ResourceStrings.ResolveString(281338898)];
-        lblVoicePassword.Text = ChannelService.to[ResourceStrings.ResolveString(281338911)];
-        chkRefuseStrangeCall.Text = ChannelService.to[ResourceStrings.ResolveString(281338884)];
-        chkStraightMode.Text = ChannelService.to[ResourceStrings.ResolveString(281338929)];
+        lblTitle.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281339052)];
+        lblDeviceId.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281338969)];
+        lblRepeaterId.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281338950)];
+        lblAwakeTime.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281338995)];
+        lblGroupHang.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281339000)];
+        lblIndividualHang.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281338981)];
+        lblVoiceType.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281338898)];
+        lblVoicePassword.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281338911)];
+        chkRefuseStrangeCall.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281338884)];
+        chkStraightMode.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281338929)];
         if (this.model.ModelCode == ResourceStrings.ResolveString(281338942))
         {
             lblVoiceType.Visible = false;
@@ -130,7 +130,7 @@ public sealed class DeviceSettingsPanel : UserControl
     {
         object[] items = null;
         this.cboVoiceType.Items.Clear();
-        this.cboVoiceType.Items.AddRange(items = new object[] { ChannelService.to[ResourceStrings.ResolveString(281338927)], ChannelService.to[ResourceStrings.ResolveString(281339348)], ChannelService.to[ResourceStrings.ResolveString(281339329)] });
+        this.cboVoiceType.Items.AddRange(items = new object[] { ChannelService.LanguageList[ResourceStrings.ResolveString(281338927)], ChannelService.LanguageList[ResourceStrings.ResolveString(281339348)], ChannelService.LanguageList[ResourceStrings.ResolveString(281339329)] });
         if (this.model.ModelCode == ChannelService.ExtendedModel.ModelCode)
         {
             this.lblGroupHang.Visible = this.nudGroupHang.Visible = false;
@@ -287,7 +287,7 @@ public sealed class DeviceSettingsPanel : UserControl
         {
             if (this.txtVoicePassword.Text.Trim().Length != 0)
             {
-                BFDX_MessageBox.ErrorMessage(this.parentForm, ChannelService.to[ResourceStrings.ResolveString(281339342)]);      //密码必须为10个字符
+                BFDX_MessageBox.ErrorMessage(this.parentForm, ChannelService.LanguageList[ResourceStrings.ResolveString(281339342)]);      //密码必须为10个字符
                 this.txtVoicePassword.Text = string.Empty;
             }
         }

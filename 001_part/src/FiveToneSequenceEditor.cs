@@ -78,11 +78,11 @@ public sealed class FiveToneSequenceEditor : UserControl
     /// </summary>
     private void LoadControlTexts()
     {
-        this.preWaveLabel.Text = ChannelService.to[PO037.PreWave];
-        this.firstToneExtendLabel.Text = ChannelService.to[PO037.FirstToneExtend];
-        this.sequenceLabel.Text = ChannelService.to[PO037.Sequence];
-        this.explainLabel.Text = ChannelService.to[PO037.FiveToneExplain];
-        this.firstToneExtendInput.MinimumText = ChannelService.to[PO037.OnNoExtendTone];
+        this.preWaveLabel.Text = ChannelService.LanguageList[PO037.PreWave];
+        this.firstToneExtendLabel.Text = ChannelService.LanguageList[PO037.FirstToneExtend];
+        this.sequenceLabel.Text = ChannelService.LanguageList[PO037.Sequence];
+        this.explainLabel.Text = ChannelService.LanguageList[PO037.FiveToneExplain];
+        this.firstToneExtendInput.MinimumText = ChannelService.LanguageList[PO037.OnNoExtendTone];
     }
 
     /// <summary>
@@ -94,7 +94,7 @@ public sealed class FiveToneSequenceEditor : UserControl
         this.sequence = fil;
 
         // 绑定序列号
-        this.titleLabel.Text = ChannelService.to[PO037.Sequence] + PO037.Colon + ((int)this.sequence.ucId + 1).ToString();
+        this.titleLabel.Text = ChannelService.LanguageList[PO037.Sequence] + PO037.Colon + ((int)this.sequence.ucId + 1).ToString();
 
         // 绑定其他
         this.preWaveInput.Value = (decimal)channelService.tu(this.sequence.ucPreWaveTime, 10);
@@ -222,7 +222,7 @@ public sealed class FiveToneSequenceEditor : UserControl
     {
         if (this.sequenceTextBox.Text.Trim() == string.Empty)
         {
-            DialogResult rs = BFDX_Common.BFDX_MessageBox.ErrorMessage(this.hostForm, ChannelService.to[PO037.ParaNotCorrect]);
+            DialogResult rs = BFDX_Common.BFDX_MessageBox.ErrorMessage(this.hostForm, ChannelService.LanguageList[PO037.ParaNotCorrect]);
             this.sequenceTextBox.Text = PO037.SequenceDefault;
         }
     }

@@ -100,21 +100,21 @@ public sealed class FunctionKeyView : UserControl
 
 	private void InitializeOptions()
 	{
-		titleLabel.Text = ChannelService.to[ResourceStrings.ResolveString(281316705)];
-		longPressTimeLabel.Text = ChannelService.to[ResourceStrings.ResolveString(281316718)];
-		shortPressHeaderLabel.Text = ChannelService.to[ResourceStrings.ResolveString(281316635)];
-		longPressHeaderLabel.Text = ChannelService.to[ResourceStrings.ResolveString(281316608)];
-		key1Label.Text = ChannelService.to[ResourceStrings.ResolveString(281316621)];
-		key2Label.Text = ChannelService.to[ResourceStrings.ResolveString(281316666)];
-		key3Label.Text = ChannelService.to[ResourceStrings.ResolveString(281316647)];
-		key4Label.Text = ChannelService.to[ResourceStrings.ResolveString(281316652)];
-		key5Label.Text = ChannelService.to[ResourceStrings.ResolveString(281317081)];
-		oneTouchTitleLabel.Text = ChannelService.to[ResourceStrings.ResolveString(281317062)];
-		callModeColumn.HeaderText = ChannelService.to[ResourceStrings.ResolveString(281317107)];
-		callBookColumn.HeaderText = ChannelService.to[ResourceStrings.ResolveString(281317112)];
-		callTypeColumn.HeaderText = ChannelService.to[ResourceStrings.ResolveString(281317093)];
-		messageColumn.HeaderText = ChannelService.to[ResourceStrings.ResolveString(281317010)];
-		longPressTimeUpDown.MinimumText = ChannelService.to[ResourceStrings.ResolveString(281345437)];
+		titleLabel.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281316705)];
+		longPressTimeLabel.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281316718)];
+		shortPressHeaderLabel.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281316635)];
+		longPressHeaderLabel.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281316608)];
+		key1Label.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281316621)];
+		key2Label.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281316666)];
+		key3Label.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281316647)];
+		key4Label.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281316652)];
+		key5Label.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281317081)];
+		oneTouchTitleLabel.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281317062)];
+		callModeColumn.HeaderText = ChannelService.LanguageList[ResourceStrings.ResolveString(281317107)];
+		callBookColumn.HeaderText = ChannelService.LanguageList[ResourceStrings.ResolveString(281317112)];
+		callTypeColumn.HeaderText = ChannelService.LanguageList[ResourceStrings.ResolveString(281317093)];
+		messageColumn.HeaderText = ChannelService.LanguageList[ResourceStrings.ResolveString(281317010)];
+		longPressTimeUpDown.MinimumText = ChannelService.LanguageList[ResourceStrings.ResolveString(281345437)];
 		Model model = channelService.duv(channelService.tv(((MainForm)base.ParentForm).ame.dzl().ucDeviceInfo));
 		if (model.ModelCode == ChannelService.ExtendedModel.ModelCode)
 		{
@@ -267,9 +267,9 @@ public sealed class FunctionKeyView : UserControl
 	public void RefreshCallRows()
 	{
 		IList<ListItem> list = new List<ListItem>();
-		list.Add(new ListItem(255.ToString(), ChannelService.to[ResourceStrings.ResolveString(281316998)]));
-		list.Add(new ListItem(ResourceStrings.ResolveString(281345854), ChannelService.to[ResourceStrings.ResolveString(281317043)]));
-		list.Add(new ListItem(ResourceStrings.ResolveString(281345830), ChannelService.to[ResourceStrings.ResolveString(281317048)]));
+		list.Add(new ListItem(255.ToString(), ChannelService.LanguageList[ResourceStrings.ResolveString(281316998)]));
+		list.Add(new ListItem(ResourceStrings.ResolveString(281345854), ChannelService.LanguageList[ResourceStrings.ResolveString(281317043)]));
+		list.Add(new ListItem(ResourceStrings.ResolveString(281345830), ChannelService.LanguageList[ResourceStrings.ResolveString(281317048)]));
 		this.callModeColumn.DisplayMember = ResourceStrings.ResolveString(281338634);
 		this.callModeColumn.ValueMember = ResourceStrings.ResolveString(281338678);
 		this.callModeColumn.DataSource = list;
@@ -387,19 +387,19 @@ public sealed class FunctionKeyView : UserControl
 		callBookLookup.aqu(contact.ulCallId, ref ucCallType, ref num);
 		if (ucCallType == 1)
 		{
-			list.Add(new ListItem(ResourceStrings.ResolveString(281345830), ChannelService.to[ResourceStrings.ResolveString(281337915)]));
+			list.Add(new ListItem(ResourceStrings.ResolveString(281345830), ChannelService.LanguageList[ResourceStrings.ResolveString(281337915)]));
 			if (contactProvider.bxp(((MainForm)base.ParentForm).ame).Count > 0)
 			{
-				list.Add(new ListItem(ResourceStrings.ResolveString(281344222), ChannelService.to[ResourceStrings.ResolveString(281316895)]));
+				list.Add(new ListItem(ResourceStrings.ResolveString(281344222), ChannelService.LanguageList[ResourceStrings.ResolveString(281316895)]));
 			}
 		}
 		else if (ucCallType == 2)
 		{
-			list.Add(new ListItem(ResourceStrings.ResolveString(281345854), ChannelService.to[ResourceStrings.ResolveString(281337888)]));
-			list.Add(new ListItem(ResourceStrings.ResolveString(281344214), ChannelService.to[ResourceStrings.ResolveString(281316868)]));
+			list.Add(new ListItem(ResourceStrings.ResolveString(281345854), ChannelService.LanguageList[ResourceStrings.ResolveString(281337888)]));
+			list.Add(new ListItem(ResourceStrings.ResolveString(281344214), ChannelService.LanguageList[ResourceStrings.ResolveString(281316868)]));
 			if (contactProvider.bxp(((MainForm)base.ParentForm).ame).Count > 0)
 			{
-				list.Add(new ListItem(ResourceStrings.ResolveString(281344222), ChannelService.to[ResourceStrings.ResolveString(281316895)]));
+				list.Add(new ListItem(ResourceStrings.ResolveString(281344222), ChannelService.LanguageList[ResourceStrings.ResolveString(281316895)]));
 			}
 		}
 		return list;
@@ -683,7 +683,7 @@ public sealed class FunctionKeyView : UserControl
 	public IList<ListItem> BuildNoneItems()
 	{
 		IList<ListItem> list = new List<ListItem>();
-		list.Add(new ListItem(255.ToString(), ChannelService.to[ResourceStrings.ResolveString(281316998)]));
+		list.Add(new ListItem(255.ToString(), ChannelService.LanguageList[ResourceStrings.ResolveString(281316998)]));
 		return list;
 	}
 

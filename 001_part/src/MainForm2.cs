@@ -4,7 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using DM037_TM8250D.Function;
 
-public sealed class MainForm2 : Form
+public sealed partial class MainForm2 : Form
 {
     private ChannelService channelService;
     private Func_Common funcCommon;

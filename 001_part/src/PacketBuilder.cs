@@ -177,19 +177,19 @@ public sealed class PacketBuilder
             case CallKinds.CommandKind.cbi:
                 {
                     isContinue = false;
-                    dataBytes = Serializer.js((object)config.dzl());
+                    dataBytes = Serializer.ObjToBytes((object)config.dzl());
                     break;
                 }
             case CallKinds.CommandKind.cbj:
                 {
                     isContinue = false;
-                    dataBytes = Serializer.js((object)config.dzm());
+                    dataBytes = Serializer.ObjToBytes((object)config.dzm());
                     break;
                 }
             case CallKinds.CommandKind.cbk:
                 {
                     isContinue = false;
-                    dataBytes = Serializer.js((object)config.dzn());
+                    dataBytes = Serializer.ObjToBytes((object)config.dzn());
                     break;
                 }
             case CallKinds.CommandKind.cbl:
@@ -207,13 +207,13 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.cbm:
                 {
-                    dataBytes = Serializer.js((object)config.dzq());
+                    dataBytes = Serializer.ObjToBytes((object)config.dzq());
                     isContinue = false;
                     break;
                 }
             case CallKinds.CommandKind.cbn:
                 {
-                    dataBytes = Serializer.js((object)config.dzp());
+                    dataBytes = Serializer.ObjToBytes((object)config.dzp());
                     isContinue = false;
                     break;
                 }
@@ -271,7 +271,7 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.cbq:
                 {
-                    dataBytes = Serializer.js((object)config.dzr());
+                    dataBytes = Serializer.ObjToBytes((object)config.dzr());
                     isContinue = false;
                     break;
                 }
@@ -349,7 +349,7 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.cbu:
                 {
-                    dataBytes = Serializer.js((object)config.dzv());
+                    dataBytes = Serializer.ObjToBytes((object)config.dzv());
                     isContinue = false;
                     break;
                 }
@@ -357,7 +357,7 @@ public sealed class PacketBuilder
                 {
                     if (config.dzw().Count > 0)
                     {
-                        dataBytes = Serializer.js((object)config.dzw()[index]);
+                        dataBytes = Serializer.ObjToBytes((object)config.dzw()[index]);
                         if (index == config.dzw().Count - 1)
                         {
                             isContinue = false;
@@ -374,7 +374,7 @@ public sealed class PacketBuilder
                 {
                     if (config.dzx().Count > 0)
                     {
-                        dataBytes = Serializer.js((object)config.dzx()[index]);
+                        dataBytes = Serializer.ObjToBytes((object)config.dzx()[index]);
                         if (index == config.dzx().Count - 1)
                         {
                             isContinue = false;
@@ -417,7 +417,7 @@ public sealed class PacketBuilder
                 {
                     if (config.dzz().Count > 0)
                     {
-                        dataBytes = Serializer.js((object)config.dzz()[index]);
+                        dataBytes = Serializer.ObjToBytes((object)config.dzz()[index]);
                         if (index == config.dzz().Count - 1)
                         {
                             isContinue = false;
@@ -434,7 +434,7 @@ public sealed class PacketBuilder
                 {
                     if (config.eaa().Count > 0)
                     {
-                        dataBytes = Serializer.js((object)config.eaa()[index]);
+                        dataBytes = Serializer.ObjToBytes((object)config.eaa()[index]);
                         if (index == config.eaa().Count - 1)
                         {
                             isContinue = false;
@@ -451,7 +451,7 @@ public sealed class PacketBuilder
                 {
                     if (config.eab().Count > 0)
                     {
-                        dataBytes = Serializer.js((object)config.eab()[index]);
+                        dataBytes = Serializer.ObjToBytes((object)config.eab()[index]);
                         if (index == config.eab().Count - 1)
                         {
                             isContinue = false;
@@ -466,7 +466,7 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.ccb:
                 {
-                    dataBytes = Serializer.js((object)config.eac());
+                    dataBytes = Serializer.ObjToBytes((object)config.eac());
                     isContinue = false;
                     break;
                 }
@@ -474,7 +474,7 @@ public sealed class PacketBuilder
                 {
                     if (config.ead().Count > 0)
                     {
-                        dataBytes = Serializer.js((object)config.ead()[index]);
+                        dataBytes = Serializer.ObjToBytes((object)config.ead()[index]);
                         if (index == config.ead().Count - 1)
                         {
                             isContinue = false;
@@ -491,7 +491,7 @@ public sealed class PacketBuilder
                 {
                     if (config.eae().Count > 0)
                     {
-                        dataBytes = Serializer.js((object)config.eae()[index]);
+                        dataBytes = Serializer.ObjToBytes((object)config.eae()[index]);
                         if (index == config.eae().Count - 1)
                         {
                             isContinue = false;
@@ -508,7 +508,7 @@ public sealed class PacketBuilder
                 {
                     if (config.eaf().Count > 0)
                     {
-                        dataBytes = Serializer.js((object)config.eaf()[index]);
+                        dataBytes = Serializer.ObjToBytes((object)config.eaf()[index]);
                         if (index == config.eaf().Count - 1)
                         {
                             isContinue = false;
@@ -525,7 +525,7 @@ public sealed class PacketBuilder
                 {
                     if (config.eag().Count > 0)
                     {
-                        dataBytes = Serializer.js((object)config.eag()[index]);
+                        dataBytes = Serializer.ObjToBytes((object)config.eag()[index]);
                         if (index == config.eag().Count - 1)
                         {
                             isContinue = false;
@@ -542,7 +542,7 @@ public sealed class PacketBuilder
                 {
                     if (config.eah().Count > 0)
                     {
-                        dataBytes = Serializer.js((object)config.eah()[index]);
+                        dataBytes = Serializer.ObjToBytes((object)config.eah()[index]);
                         if (index == config.eah().Count - 1)
                         {
                             isContinue = false;
@@ -559,7 +559,7 @@ public sealed class PacketBuilder
                 {
                     if (config.eai().Count > 0)
                     {
-                        dataBytes = Serializer.js((object)config.eai()[index]);
+                        dataBytes = Serializer.ObjToBytes((object)config.eai()[index]);
                         if (index == config.eai().Count - 1)
                         {
                             isContinue = false;
@@ -576,7 +576,7 @@ public sealed class PacketBuilder
                 {
                     if (config.eaj().Count > 0)
                     {
-                        dataBytes = Serializer.js((object)config.eaj()[index]);
+                        dataBytes = Serializer.ObjToBytes((object)config.eaj()[index]);
                         if (index == config.eaj().Count - 1)
                         {
                             isContinue = false;
@@ -591,7 +591,7 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.ccj:
                 {
-                    dataBytes = Serializer.js((object)config.eak());
+                    dataBytes = Serializer.ObjToBytes((object)config.eak());
                     isContinue = false;
                     break;
                 }
@@ -599,7 +599,7 @@ public sealed class PacketBuilder
                 {
                     if (config.eal().Count > 0)
                     {
-                        dataBytes = Serializer.js((object)config.eal()[index]);
+                        dataBytes = Serializer.ObjToBytes((object)config.eal()[index]);
                         if (index == config.eal().Count - 1)
                         {
                             isContinue = false;
@@ -616,7 +616,7 @@ public sealed class PacketBuilder
                 {
                     if (config.eam().Count > 0)
                     {
-                        dataBytes = Serializer.js((object)config.eam()[index]);
+                        dataBytes = Serializer.ObjToBytes((object)config.eam()[index]);
                         if (index == config.eam().Count - 1)
                         {
                             isContinue = false;
@@ -633,7 +633,7 @@ public sealed class PacketBuilder
                 {
                     if (config.ean().Count > 0)
                     {
-                        dataBytes = Serializer.js((object)config.ean()[index]);
+                        dataBytes = Serializer.ObjToBytes((object)config.ean()[index]);
                         if (index == config.ean().Count - 1)
                         {
                             isContinue = false;
@@ -650,7 +650,7 @@ public sealed class PacketBuilder
                 {
                     if (config.eao().Count > 0)
                     {
-                        dataBytes = Serializer.js((object)config.eao()[index]);
+                        dataBytes = Serializer.ObjToBytes((object)config.eao()[index]);
                         if (index == config.eao().Count - 1)
                         {
                             isContinue = false;
@@ -667,7 +667,7 @@ public sealed class PacketBuilder
                 {
                     if (config.eap().Count > 0)
                     {
-                        dataBytes = Serializer.js((object)config.eap()[index]);
+                        dataBytes = Serializer.ObjToBytes((object)config.eap()[index]);
                         if (appLayer.tv(config.dzl().ucDeviceInfo) == ChannelService.ExtendedModel.ModelCode)
                         {
                             byte[] bytes = dataBytes;
@@ -692,7 +692,7 @@ public sealed class PacketBuilder
                 {
                     if (config.cjy().Count > 0)
                     {
-                        dataBytes = Serializer.js((object)config.cjy()[index]);
+                        dataBytes = Serializer.ObjToBytes((object)config.cjy()[index]);
                         if (index == config.cjy().Count - 1)
                         {
                             isContinue = false;
@@ -707,7 +707,7 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.ccq:
                 {
-                    dataBytes = Serializer.js((object)config.eas());
+                    dataBytes = Serializer.ObjToBytes((object)config.eas());
                     isContinue = false;
                     break;
                 }
@@ -737,13 +737,13 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.ccs:
                 {
-                    dataBytes = Serializer.js((object)config.eau());
+                    dataBytes = Serializer.ObjToBytes((object)config.eau());
                     isContinue = false;
                     break;
                 }
             case CallKinds.CommandKind.cct:
                 {
-                    dataBytes = Serializer.js((object)config.eav());
+                    dataBytes = Serializer.ObjToBytes((object)config.eav());
                     isContinue = false;
                     break;
                 }

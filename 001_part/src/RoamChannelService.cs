@@ -165,11 +165,11 @@ public sealed class RoamChannelService
         if (model.ModelCode == ChannelService.StandardModel.ModelCode)
         {
             ushort chId = 65534;
-            listItem = new BFDX_Common.ListItem(chId.ToString(), ChannelService.to[PO037.SelectChannelId]);
+            listItem = new BFDX_Common.ListItem(chId.ToString(), ChannelService.LanguageList[PO037.SelectChannelId]);
         }
         else
         {
-            listItem = new BFDX_Common.ListItem(254.ToString(), ChannelService.to[PO037.SelectChannelId]);
+            listItem = new BFDX_Common.ListItem(254.ToString(), ChannelService.LanguageList[PO037.SelectChannelId]);
         }
         nums.Add(listItem);
 
@@ -368,7 +368,7 @@ public sealed class RoamChannelService
     /// <returns></returns>
     public string GenerateRoamName(RadioConfig sf)
     {
-        string sRoam = ChannelService.to[PO037.RoamEntry];
+        string sRoam = ChannelService.LanguageList[PO037.RoamEntry];
         string sValue = string.Empty;
         for (int i = 0; i < 16; i++)
         {

@@ -51,14 +51,14 @@ public sealed class RoamingEditor : UserControl
 
     private void SetText()
     {
-        this.lbl_WirelessConnect.Text = ChannelService.FromText[ResourceStrings.ResolveString(281318731)];
-        this.lbl_WCName.Text = ChannelService.FromText[ResourceStrings.ResolveString(281318768)];
-        this.lbl_WCSSI.Text = ChannelService.FromText[ResourceStrings.ResolveString(281318781)];
-        this.lbl_NewCh.Text = ChannelService.FromText[ResourceStrings.ResolveString(281316367)];
-        this.lbl_OldCh.Text = ChannelService.FromText[ResourceStrings.ResolveString(281316404)];
+        this.lbl_WirelessConnect.Text = ChannelService.Texts[ResourceStrings.ResolveString(281318731)];
+        this.lbl_WCName.Text = ChannelService.Texts[ResourceStrings.ResolveString(281318768)];
+        this.lbl_WCSSI.Text = ChannelService.Texts[ResourceStrings.ResolveString(281318781)];
+        this.lbl_NewCh.Text = ChannelService.Texts[ResourceStrings.ResolveString(281316367)];
+        this.lbl_OldCh.Text = ChannelService.Texts[ResourceStrings.ResolveString(281316404)];
 
-        this.btn_Left.Text = ChannelService.FromText[ResourceStrings.ResolveString(281338640)];
-        this.btn_Right.Text = ChannelService.FromText[ResourceStrings.ResolveString(281338653)];
+        this.btn_Left.Text = ChannelService.Texts[ResourceStrings.ResolveString(281338640)];
+        this.btn_Right.Text = ChannelService.Texts[ResourceStrings.ResolveString(281338653)];
     }
 
     private void RoamingEditor_Validated(object sender, EventArgs e)
@@ -185,7 +185,7 @@ public sealed class RoamingEditor : UserControl
         }
         else
         {
-            BFDX_MessageBox.ErrorMessage(this.ParentForm, ChannelService.FromText[ResourceStrings.ResolveString(281345239)]);
+            BFDX_MessageBox.ErrorMessage(this.ParentForm, ChannelService.Texts[ResourceStrings.ResolveString(281345239)]);
         }
     }
     private void AddToRight()

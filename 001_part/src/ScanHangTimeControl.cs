@@ -20,8 +20,8 @@ public sealed class ScanHangTimeControl : System.Windows.Forms.UserControl
 
     private void ApplyTexts()
     {
-        _topLabel.Text = ChannelService.to[ResourceStrings.ResolveString(281317702)];
-        _scanHoldTimeLabel.Text = ChannelService.to[ResourceStrings.ResolveString(281317747)];
+        _topLabel.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281317702)];
+        _scanHoldTimeLabel.Text = ChannelService.LanguageList[ResourceStrings.ResolveString(281317747)];
     }
 
     public void LoadScanInfo(DM037.Model.SCAN_INFO scanInfo)

@@ -12,8 +12,8 @@ internal sealed class TargetSettings : CounterBase
     public bool GetIsEnabled() { return _isEnabled; }
     public void SetIsEnabled(bool isEnabled) { _isEnabled = isEnabled; }
 
-    public override ItemKind GetKind()
+    public override ItemKind Kind
     {
-        return ItemKind.Target;
+        get { return ItemKind.Target; }
     }
 }

@@ -7,7 +7,7 @@ internal sealed partial class CacheUtilities
     private void ProcessNode(ValueNode node)
     {
         ByteBuffer buffer = new ByteBuffer();
-        buffer.axt(8);
+        buffer.SetValue(8);
         eby(buffer);
     }
 

@@ -323,7 +323,7 @@ public sealed class ConfigCommandBuilder {
 
         try {
             switch (itemId) {
-            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_DMR_ENCRYPT_KEY_1:
+            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_DEL_B:
                 count = radio.GetDmrEncryptKeyListB().Count;
                 if (count > 0) {
                     DBT_DMR_ENCRYPT_KEY_T firstKey = radio.GetDmrEncryptKeyListB()[index];
@@ -332,7 +332,7 @@ public sealed class ConfigCommandBuilder {
                 }
 
                 break;
-            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_DMR_ENCRYPT_KEY_2:
+            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_DEL_C:
                 count = radio.GetDmrEncryptKeyListC().Count;
                 if (count > 0) {
                     DBT_DMR_ENCRYPT_KEY_T secondKey = radio.GetDmrEncryptKeyListC()[index];
@@ -341,28 +341,28 @@ public sealed class ConfigCommandBuilder {
                 }
 
                 break;
-            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_CG:
+            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_CG_EX:
                 count = radio.GetDcgs().Count;
                 if (radio.GetDcgs().Count > 0) {
                     result = this.serializer.SerializeDcg(radio.GetDcgs()[index]);
                 }
 
                 break;
-            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_CL:
+            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_CL_EX:
                 count = radio.GetDcontacts().Count;
                 if (radio.GetDcontacts().Count > 0) {
                     result = this.serializer.SerializeDigitalContact(radio.GetDcontacts()[index]);
                 }
 
                 break;
-            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_RXGL:
+            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_RXGL_EX:
                 count = radio.GetRxGroupLists().Count;
                 if (radio.GetRxGroupLists().Count > 0) {
                     result = this.serializer.SerializeRxGroupListVariant(radio.GetRxGroupLists()[index], true, radio.GetModel().IsR7F);
                 }
 
                 break;
-            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_PML:
+            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_PML_EX:
                 presetMessages = this.presetSmsReader.GetPresetSmsList(radio);
                 count = presetMessages.Count;
                 if (presetMessages.Count > 0) {
@@ -370,94 +370,94 @@ public sealed class ConfigCommandBuilder {
                 }
 
                 break;
-            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_TTS:
+            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_TTS_EX:
                 count = radio.GetTwoToneSystems().Count;
                 if (radio.GetTwoToneSystems().Count > 0) {
                     result = this.serializer.SerializeTwoToneSystem(radio.GetTwoToneSystems()[index]);
                 }
 
                 break;
-            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_TTCL:
+            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_TTCL_EX:
                 count = radio.GetTwoToneContacts().Count;
                 if (radio.GetTwoToneContacts().Count > 0) {
                     result = this.serializer.SerializeTwoToneContact(radio.GetTwoToneContacts()[index]);
                 }
 
                 break;
-            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_TTF:
+            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_TTF_EX:
                 count = radio.GetTwoToneProperties().Count;
                 if (radio.GetTwoToneProperties().Count > 0) {
                     result = this.serializer.SerializeTwoToneProperty(radio.GetTwoToneProperties()[index]);
                 }
 
                 break;
-            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_FTSS:
+            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_FTSS_EX:
                 result = this.serializer.SerializeFiveToneSignalConfig(radio.GetFiveToneSignalConfig());
                 break;
-            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_FTCS:
+            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_FTCS_EX:
                 count = radio.GetFiveToneCodeSeqs().Count;
                 if (radio.GetFiveToneCodeSeqs().Count > 0) {
                     result = this.serializer.SerializeFiveToneCodeSeq(radio.GetFiveToneCodeSeqs()[index]);
                 }
 
                 break;
-            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_FTCM:
+            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_FTCM_EX:
                 count = radio.GetFiveToneCodeTelegrams().Count;
                 if (radio.GetFiveToneCodeTelegrams().Count > 0) {
                     result = this.serializer.SerializeFiveToneCodeTelegram(radio.GetFiveToneCodeTelegrams()[index]);
                 }
 
                 break;
-            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_FTDD:
+            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_FTDD_EX:
                 count = radio.GetFiveToneDecodeDefs().Count;
                 if (radio.GetFiveToneDecodeDefs().Count > 0) {
                     result = this.serializer.SerializeFiveToneDecodeDef(radio.GetFiveToneDecodeDefs()[index]);
                 }
 
                 break;
-            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_FTAA:
+            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_FTAA_EX:
                 count = radio.GetFiveToneAutoAcks().Count;
                 if (radio.GetFiveToneAutoAcks().Count > 0) {
                     result = this.serializer.SerializeFiveToneAutoAck(radio.GetFiveToneAutoAcks()[index]);
                 }
 
                 break;
-            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_FTS:
+            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_FTS_EX:
                 count = radio.GetFiveToneSystems().Count;
                 if (radio.GetFiveToneSystems().Count > 0) {
                     result = this.serializer.SerializeFiveToneSystem(radio.GetFiveToneSystems()[index]);
                 }
 
                 break;
-            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_FTCL:
+            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_FTCL_EX:
                 count = radio.GetFiveToneContacts().Count;
                 if (radio.GetFiveToneContacts().Count > 0) {
                     result = this.serializer.SerializeFiveToneContact(radio.GetFiveToneContacts()[index]);
                 }
 
                 break;
-            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_FTF:
+            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_FTF_EX:
                 count = radio.GetFiveToneProperties().Count;
                 if (radio.GetFiveToneProperties().Count > 0) {
                     result = this.serializer.SerializeFiveToneProperty(radio.GetFiveToneProperties()[index]);
                 }
 
                 break;
-            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_ZL:
+            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_ZL_EX:
                 count = radio.GetZones().Count;
                 if (radio.GetZones().Count > 0) {
                     result = this.serializer.SerializeZoneVariant(radio.GetZones()[index], true);
                 }
 
                 break;
-            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_CHL:
+            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_CHL_EX:
                 count = radio.GetChannels().Count;
                 if (radio.GetChannels().Count > 0) {
                     result = this.serializer.SerializeChannel(radio.GetChannels()[index], true, radio.GetModel().IsR7F);
                 }
 
                 break;
-            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_TEL:
+            case ListOptions.ExtendedConfigItemId.CPS_DB_ID_TEL_EX:
                 count = radio.GetPContacts().Count;
                 if (count > 0) {
                     result = this.serializer.SerializePrivateContact(radio.GetPContacts()[index]);

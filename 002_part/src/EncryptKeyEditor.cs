@@ -72,13 +72,13 @@ public sealed class EncryptKeyEditor : UserControl
     /// </summary>
     private void SetLanguage()
     {
-        labelDMRXYMS.Text = RadioDataHelper.LabelTexts[StringTable.ctz(-450111282)];
-        ZENDETIA_ENCRPT_NUMBER.HeaderText=RadioDataHelper.LabelTexts[StringTable.ctz(-450111269)];
-        ZENDETIA_ENCRPT_ALAIS.HeaderText = RadioDataHelper.LabelTexts[StringTable.ctz(-450111276)];
-        ZENDETIA_ENCRPT_VALUE.HeaderText = RadioDataHelper.LabelTexts[StringTable.ctz(-450111263)];
-        buttonOrder.Text = RadioDataHelper.LabelTexts[StringTable.ctz(-450113205)];
-        buttonAdd.Text = RadioDataHelper.LabelTexts[StringTable.ctz(-450113212)];
-        buttonInsert.Text = RadioDataHelper.LabelTexts[StringTable.ctz(-450111238)];
+        labelDMRXYMS.Text = RadioDataHelper.LabelTexts[StringTable.Get(-450111282)];
+        ZENDETIA_ENCRPT_NUMBER.HeaderText=RadioDataHelper.LabelTexts[StringTable.Get(-450111269)];
+        ZENDETIA_ENCRPT_ALAIS.HeaderText = RadioDataHelper.LabelTexts[StringTable.Get(-450111276)];
+        ZENDETIA_ENCRPT_VALUE.HeaderText = RadioDataHelper.LabelTexts[StringTable.Get(-450111263)];
+        buttonOrder.Text = RadioDataHelper.LabelTexts[StringTable.Get(-450113205)];
+        buttonAdd.Text = RadioDataHelper.LabelTexts[StringTable.Get(-450113212)];
+        buttonInsert.Text = RadioDataHelper.LabelTexts[StringTable.Get(-450111238)];
         buttonAdd.Enabled = false;
     }
 
@@ -97,17 +97,17 @@ public sealed class EncryptKeyEditor : UserControl
 
             if (_encryptType == 6)//如果空中加密
             {
-                labelDMRXYMS.Text = RadioDataHelper.LabelTexts[StringTable.ctz(-450117059)];
+                labelDMRXYMS.Text = RadioDataHelper.LabelTexts[StringTable.Get(-450117059)];
                 ZENDETIA_ENCRPT_NUMBER.ReadOnly = false;
             }
             else if (_encryptType == 5)//如果原始加密
             {
-                labelDMRXYMS.Text = RadioDataHelper.LabelTexts[StringTable.ctz(-450117088)];
+                labelDMRXYMS.Text = RadioDataHelper.LabelTexts[StringTable.Get(-450117088)];
                 ZENDETIA_ENCRPT_NUMBER.ReadOnly = false;
             }
             else //如果出口加密
             {
-                labelDMRXYMS.Text = RadioDataHelper.LabelTexts[StringTable.ctz(-450111282)];
+                labelDMRXYMS.Text = RadioDataHelper.LabelTexts[StringTable.Get(-450111282)];
                 ZENDETIA_ENCRPT_NUMBER.ReadOnly = true;
             }
 
@@ -250,7 +250,7 @@ public sealed class EncryptKeyEditor : UserControl
 
             if (ifUsed)
             {
-                if (DialogResult.OK != MessageBox.Show(RadioDataHelper.LabelTexts[StringTable.ctz(-450111241)], string.Empty, MessageBoxButtons.OKCancel))
+                if (DialogResult.OK != MessageBox.Show(RadioDataHelper.LabelTexts[StringTable.Get(-450111241)], string.Empty, MessageBoxButtons.OKCancel))
                 {
                     return;
                 }
@@ -384,7 +384,7 @@ public sealed class EncryptKeyEditor : UserControl
             {
                 if (_encryptKey.dpf(_dmrEncryptKeyBindingList, encryptKeyNew.ucKeyNumber))
                 {
-                    BFDX_MessageBox.ErrorMessage(this.ParentForm, RadioDataHelper.LabelTexts[StringTable.ctz(-450111360)]);
+                    BFDX_MessageBox.ErrorMessage(this.ParentForm, RadioDataHelper.LabelTexts[StringTable.Get(-450111360)]);
                     ZENDETIA_ENCRPT[0, index].Value = encryptKey.ucKeyNumber;
                     return;
                 }
@@ -397,7 +397,7 @@ public sealed class EncryptKeyEditor : UserControl
             {
                 if (_encryptKey.dpf(_dmrEncryptKeyBindingList, encryptKeyNew.ucKeyAlias))
                 {
-                    BFDX_MessageBox.ErrorMessage(this.ParentForm, RadioDataHelper.LabelTexts[StringTable.ctz(-450111331)]);
+                    BFDX_MessageBox.ErrorMessage(this.ParentForm, RadioDataHelper.LabelTexts[StringTable.Get(-450111331)]);
                     ZENDETIA_ENCRPT[1, index].Value = _radioDataHelper.DecodeUnicodeString(encryptKey.ucKeyAlias);
                     return;
                 }
@@ -558,7 +558,7 @@ public sealed class EncryptKeyEditor : UserControl
         this.tableLayoutPanel1.Controls.Add(this.buttonShowHide, 3, 7);
         this.tableLayoutPanel1.Dock = DockStyle.Fill;
         this.tableLayoutPanel1.Location = new Point(0, 0);
-        this.tableLayoutPanel1.Name = StringTable.ctz(-450106994);
+        this.tableLayoutPanel1.Name = StringTable.Get(-450106994);
         this.tableLayoutPanel1.RowCount = 5;
         this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 30F));
         this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, 20F));
@@ -581,13 +581,13 @@ public sealed class EncryptKeyEditor : UserControl
         this.labelDMRXYMS.BackColor = SystemColors.ActiveBorder;
         this.tableLayoutPanel1.SetColumnSpan(this.labelDMRXYMS, 3);
         this.labelDMRXYMS.Dock = DockStyle.Fill;
-        this.labelDMRXYMS.Font = new Font(StringTable.ctz(-450105471), 15.75F, FontStyle.Bold);
+        this.labelDMRXYMS.Font = new Font(StringTable.Get(-450105471), 15.75F, FontStyle.Bold);
         this.labelDMRXYMS.Location = new Point(20, 0);
         this.labelDMRXYMS.Margin = new Padding(0);
-        this.labelDMRXYMS.Name = StringTable.ctz(-450111189);
+        this.labelDMRXYMS.Name = StringTable.Get(-450111189);
         this.labelDMRXYMS.Size = new Size(928, 30);
         this.labelDMRXYMS.TabIndex = 59;
-        this.labelDMRXYMS.Text = StringTable.ctz(-450113760);
+        this.labelDMRXYMS.Text = StringTable.Get(-450113760);
         this.labelDMRXYMS.TextAlign = ContentAlignment.MiddleCenter;
         // 
         // ZENDETIA_ENCRPT
@@ -603,7 +603,7 @@ public sealed class EncryptKeyEditor : UserControl
         this.ZENDETIA_ENCRPT.Dock = DockStyle.Fill;
         this.ZENDETIA_ENCRPT.Location = new Point(23, 53);
         this.ZENDETIA_ENCRPT.MultiSelect = false;
-        this.ZENDETIA_ENCRPT.Name = StringTable.ctz(-450111338);
+        this.ZENDETIA_ENCRPT.Name = StringTable.Get(-450111338);
         this.tableLayoutPanel1.SetRowSpan(this.ZENDETIA_ENCRPT, 7);
         this.ZENDETIA_ENCRPT.RowTemplate.Height = 25;
         this.ZENDETIA_ENCRPT.SelectionMode = DataGridViewSelectionMode.CellSelect;
@@ -616,38 +616,38 @@ public sealed class EncryptKeyEditor : UserControl
         // 
         // ZENDETIA_ENCRPT_NUMBER
         // 
-        this.ZENDETIA_ENCRPT_NUMBER.DataPropertyName = StringTable.ctz(-450111300);
-        this.ZENDETIA_ENCRPT_NUMBER.HeaderText = StringTable.ctz(-450111414);
+        this.ZENDETIA_ENCRPT_NUMBER.DataPropertyName = StringTable.Get(-450111300);
+        this.ZENDETIA_ENCRPT_NUMBER.HeaderText = StringTable.Get(-450111414);
         this.ZENDETIA_ENCRPT_NUMBER.MaxInputLength = 16;
-        this.ZENDETIA_ENCRPT_NUMBER.Name = StringTable.ctz(-450111419);
+        this.ZENDETIA_ENCRPT_NUMBER.Name = StringTable.Get(-450111419);
         this.ZENDETIA_ENCRPT_NUMBER.ReadOnly = true;
         this.ZENDETIA_ENCRPT_NUMBER.Width = 80;
         // 
         // ZENDETIA_ENCRPT_ALAIS
         // 
-        this.ZENDETIA_ENCRPT_ALAIS.HeaderText = StringTable.ctz(-450111401);
+        this.ZENDETIA_ENCRPT_ALAIS.HeaderText = StringTable.Get(-450111401);
         this.ZENDETIA_ENCRPT_ALAIS.MaxInputLength = 16;
-        this.ZENDETIA_ENCRPT_ALAIS.Name = StringTable.ctz(-450111388);
+        this.ZENDETIA_ENCRPT_ALAIS.Name = StringTable.Get(-450111388);
         this.ZENDETIA_ENCRPT_ALAIS.Resizable = DataGridViewTriState.True;
         this.ZENDETIA_ENCRPT_ALAIS.Width = 200;
         // 
         // ZENDETIA_ENCRPT_VALUE
         // 
-        dataGridViewCellStyle1.Font = new Font(StringTable.ctz(-450111477), 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+        dataGridViewCellStyle1.Font = new Font(StringTable.Get(-450111477), 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
         this.ZENDETIA_ENCRPT_VALUE.DefaultCellStyle = dataGridViewCellStyle1;
-        this.ZENDETIA_ENCRPT_VALUE.HeaderText = StringTable.ctz(-450111464);
+        this.ZENDETIA_ENCRPT_VALUE.HeaderText = StringTable.Get(-450111464);
         this.ZENDETIA_ENCRPT_VALUE.MaxInputLength = 10;
-        this.ZENDETIA_ENCRPT_VALUE.Name = StringTable.ctz(-450111465);
+        this.ZENDETIA_ENCRPT_VALUE.Name = StringTable.Get(-450111465);
         this.ZENDETIA_ENCRPT_VALUE.Width = 500;
         // 
         // buttonAdd
         // 
         this.buttonAdd.Anchor = AnchorStyles.Top;
         this.buttonAdd.Location = new Point(864, 151);
-        this.buttonAdd.Name = StringTable.ctz(-450111430);
+        this.buttonAdd.Name = StringTable.Get(-450111430);
         this.buttonAdd.Size = new Size(75, 23);
         this.buttonAdd.TabIndex = 121;
-        this.buttonAdd.Text = StringTable.ctz(-450113425);
+        this.buttonAdd.Text = StringTable.Get(-450113425);
         this.buttonAdd.UseVisualStyleBackColor = true;
         this.buttonAdd.Click += new EventHandler(this.buttonDel_Click);
         // 
@@ -655,10 +655,10 @@ public sealed class EncryptKeyEditor : UserControl
         // 
         this.buttonInsert.Anchor = AnchorStyles.Top | AnchorStyles.Bottom;
         this.buttonInsert.Location = new Point(864, 122);
-        this.buttonInsert.Name = StringTable.ctz(-450123827);
+        this.buttonInsert.Name = StringTable.Get(-450123827);
         this.buttonInsert.Size = new Size(75, 23);
         this.buttonInsert.TabIndex = 120;
-        this.buttonInsert.Text = StringTable.ctz(-450123812);
+        this.buttonInsert.Text = StringTable.Get(-450123812);
         this.buttonInsert.UseVisualStyleBackColor = true;
         this.buttonInsert.Click += new EventHandler(this.ButtonInsert_Click);
         // 
@@ -666,10 +666,10 @@ public sealed class EncryptKeyEditor : UserControl
         // 
         this.buttonOrder.Anchor = AnchorStyles.Top | AnchorStyles.Bottom;
         this.buttonOrder.Location = new Point(864, 93);
-        this.buttonOrder.Name = StringTable.ctz(-450123799);
+        this.buttonOrder.Name = StringTable.Get(-450123799);
         this.buttonOrder.Size = new Size(75, 23);
         this.buttonOrder.TabIndex = 119;
-        this.buttonOrder.Text = StringTable.ctz(-450123801);
+        this.buttonOrder.Text = StringTable.Get(-450123801);
         this.buttonOrder.UseVisualStyleBackColor = true;
         this.buttonOrder.Click += new EventHandler(this.buttonAdd_Click);
         // 
@@ -677,10 +677,10 @@ public sealed class EncryptKeyEditor : UserControl
         // 
         this.buttonShowHide.Anchor = AnchorStyles.Top;
         this.buttonShowHide.Location = new Point(864, 180);
-        this.buttonShowHide.Name = StringTable.ctz(-450123792);
+        this.buttonShowHide.Name = StringTable.Get(-450123792);
         this.buttonShowHide.Size = new Size(75, 23);
         this.buttonShowHide.TabIndex = 121;
-        this.buttonShowHide.Text = StringTable.ctz(-450123903);
+        this.buttonShowHide.Text = StringTable.Get(-450123903);
         this.buttonShowHide.UseVisualStyleBackColor = true;
         this.buttonShowHide.Click += new EventHandler(this.buttonShowHide_Click);
         // 
@@ -689,7 +689,7 @@ public sealed class EncryptKeyEditor : UserControl
         this.AutoScaleDimensions = new SizeF(6F, 12F);
         this.AutoScaleMode = AutoScaleMode.Font;
         this.Controls.Add(this.tableLayoutPanel1);
-        this.Name = StringTable.ctz(-450123878);
+        this.Name = StringTable.Get(-450123878);
         this.Size = new Size(983, 418);
         this.Load += new EventHandler(this.OnLanguagePackageRefreshed);
         this.Validating += new CancelEventHandler(this.CurDmrEncrypt_Validating);

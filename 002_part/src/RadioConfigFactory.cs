@@ -1,7 +1,8 @@
 using System;
+using Model = DM037_V2.Model;
 using System.Collections.Generic;
 using DM037_V2;
-using DM037_V2.Properties;
+using DM037.Properties;
 
 public sealed class RadioConfigFactory
 {
@@ -580,7 +581,7 @@ public sealed class RadioConfigFactory
                                   {
                                       ucFeature = (byte)Model.DBT_TELEMETRY_FEATURE.APRS_OFF,
                                       ucAction = 0xFF,
-                                      strDescription = bytesConvert.EncodeUnicodeString(StringTable.ctz(-450143551), 34),
+                                      strDescription = bytesConvert.EncodeUnicodeString(StringTable.Get(-450143551), 34),
                                       usPulseTime = 200,
                                       usDigitalCall = 0xFFFF,
                                       ucTargetVio = 0xFF,
@@ -593,7 +594,7 @@ public sealed class RadioConfigFactory
                                   {
                                       ucFeature = (byte)Model.DBT_TELEMETRY_FEATURE.APRS_RX_OFF,
                                       ucAction = 0xFF,
-                                      strDescription = bytesConvert.EncodeUnicodeString(StringTable.ctz(-450143521), 34),
+                                      strDescription = bytesConvert.EncodeUnicodeString(StringTable.Get(-450143521), 34),
                                       usPulseTime = 200,
                                       usDigitalCall = 0xFFFF,
                                       ucTargetVio = 0xFF,
@@ -606,7 +607,7 @@ public sealed class RadioConfigFactory
                                   {
                                       ucFeature = (byte)Model.DBT_TELEMETRY_FEATURE.APRS_POSITION_SEND,
                                       ucAction = 0xFF,
-                                      strDescription = bytesConvert.EncodeUnicodeString(StringTable.ctz(-450143507), 34),
+                                      strDescription = bytesConvert.EncodeUnicodeString(StringTable.Get(-450143507), 34),
                                       usPulseTime = 200,
                                       usDigitalCall = 0xFFFF,
                                       ucTargetVio = 0xFF,
@@ -619,7 +620,7 @@ public sealed class RadioConfigFactory
                                   {
                                       ucFeature = (byte)Model.DBT_TELEMETRY_FEATURE.APRS_POSITION_TIMING,
                                       ucAction = 0xFF,
-                                      strDescription = bytesConvert.EncodeUnicodeString(StringTable.ctz(-450143493), 34),
+                                      strDescription = bytesConvert.EncodeUnicodeString(StringTable.Get(-450143493), 34),
                                       usPulseTime = 200,
                                       usDigitalCall = 0xFFFF,
                                       ucTargetVio = 0xFF,
@@ -632,7 +633,7 @@ public sealed class RadioConfigFactory
                                   {
                                       ucFeature = (byte)Model.DBT_TELEMETRY_FEATURE.APRS_INFO_SEND,
                                       ucAction = 0xFF,
-                                      strDescription = bytesConvert.EncodeUnicodeString(StringTable.ctz(-450143601), 34),
+                                      strDescription = bytesConvert.EncodeUnicodeString(StringTable.Get(-450143601), 34),
                                       usPulseTime = 200,
                                       usDigitalCall = 0xFFFF,
                                       ucTargetVio = 0xFF,
@@ -645,7 +646,7 @@ public sealed class RadioConfigFactory
                                   {
                                       ucFeature = (byte)Model.DBT_TELEMETRY_FEATURE.APRS_INFO_TIMING,
                                       ucAction = 0xFF,
-                                      strDescription = bytesConvert.EncodeUnicodeString(StringTable.ctz(-450143597), 34),
+                                      strDescription = bytesConvert.EncodeUnicodeString(StringTable.Get(-450143597), 34),
                                       usPulseTime = 200,
                                       usDigitalCall = 0xFFFF,
                                       ucTargetVio = 0xFF,
@@ -658,7 +659,7 @@ public sealed class RadioConfigFactory
                                   {
                                       ucFeature = (byte)Model.DBT_TELEMETRY_FEATURE.APRS_NAVI_INFO_SEND,
                                       ucAction = 0xFF,
-                                      strDescription = bytesConvert.EncodeUnicodeString(StringTable.ctz(-450143577), 34),
+                                      strDescription = bytesConvert.EncodeUnicodeString(StringTable.Get(-450143577), 34),
                                       usPulseTime = 200,
                                       usDigitalCall = 0xFFFF,
                                       ucTargetVio = 0xFF,
@@ -671,7 +672,7 @@ public sealed class RadioConfigFactory
                                   {
                                       ucFeature = (byte)Model.DBT_TELEMETRY_FEATURE.APRS_PARTROL_SEND,
                                       ucAction = 0xFF,
-                                      strDescription = bytesConvert.EncodeUnicodeString(StringTable.ctz(-450143669), 34),
+                                      strDescription = bytesConvert.EncodeUnicodeString(StringTable.Get(-450143669), 34),
                                       usPulseTime = 200,
                                       usDigitalCall = 0xFFFF,
                                       ucTargetVio = 0xFF,
@@ -684,7 +685,7 @@ public sealed class RadioConfigFactory
                                   {
                                       ucFeature = (byte)Model.DBT_TELEMETRY_FEATURE.APRS_COMMAND,
                                       ucAction = 0xFF,
-                                      strDescription = bytesConvert.EncodeUnicodeString(StringTable.ctz(-450143649), 34),
+                                      strDescription = bytesConvert.EncodeUnicodeString(StringTable.Get(-450143649), 34),
                                       usPulseTime = 200,
                                       usDigitalCall = 0xFFFF,
                                       ucTargetVio = 0xFF,
@@ -898,7 +899,7 @@ public sealed class RadioConfigFactory
 
         if (oDBT_DCG.ucDcgId == 0)
         {
-            oDBT_DCG.strName = bytesConvert.EncodeUnicodeString(RadioDataHelper.LabelTexts[StringTable.ctz(-450143736)], 34);
+            oDBT_DCG.strName = bytesConvert.EncodeUnicodeString(RadioDataHelper.LabelTexts[StringTable.Get(-450143736)], 34);
         }
         else
         {
@@ -948,7 +949,7 @@ public sealed class RadioConfigFactory
         string dcgName = string.Empty;
         if (ucDcgId == 0)
         {
-            dcgName = RadioDataHelper.LabelTexts[StringTable.ctz(-450143736)];
+            dcgName = RadioDataHelper.LabelTexts[StringTable.Get(-450143736)];
         }
         else
         {

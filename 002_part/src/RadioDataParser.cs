@@ -1626,11 +1626,11 @@ public sealed class RadioDataParser
         System.Array.Copy(data, i, result.strName, 0, result.strName.Length);
         i += 34;
 
-        result.usnContactArray = new ushort[ChannelLimits.abd];
+        result.usnContactArray = new ushort[ChannelLimits.iMaxDcgContact];
 
         byte[] buffer = new byte[2];
 
-        for (int k = 0; k < ChannelLimits.abd; k++)
+        for (int k = 0; k < ChannelLimits.iMaxDcgContact; k++)
         {
             buffer = new byte[2];
             System.Array.Copy(data, i, buffer, 0, buffer.Length);
@@ -2373,9 +2373,9 @@ public sealed class RadioDataParser
         result.ucChNum = data[i];
         i += 1;
 
-        result.usnChArray = new ushort[ChannelLimits.abw];
+        result.usnChArray = new ushort[ChannelLimits.iZoneShort];
         byte[] buffer = new byte[2];
-        for (int k = 0; k < ChannelLimits.abw; k++)
+        for (int k = 0; k < ChannelLimits.iZoneShort; k++)
         {
             buffer = new byte[2];
             System.Array.Copy(data, i, buffer, 0, buffer.Length);
@@ -2423,10 +2423,10 @@ public sealed class RadioDataParser
         result.ucChNum = data[i];
         i += 1;
 
-        result.usnChArray = Enumerable.Repeat((ushort)0xFFFF, ChannelLimits.aby).ToArray();
+        result.usnChArray = Enumerable.Repeat((ushort)0xFFFF, ChannelLimits.iZoneLong).ToArray();
 
         byte[] buffer = new byte[2];
-        for (int k = 0; k < ChannelLimits.aby; k++)
+        for (int k = 0; k < ChannelLimits.iZoneLong; k++)
         {
             buffer = new byte[2];
             System.Array.Copy(data, i, buffer, 0, buffer.Length);
@@ -2451,7 +2451,7 @@ public sealed class RadioDataParser
             i += 2;
         }
 
-        i += 2 * (64 - ChannelLimits.aby);
+        i += 2 * (64 - ChannelLimits.iZoneLong);
 
         var nameBytes = new Byte[34];
 
@@ -2973,7 +2973,7 @@ public sealed class RadioDataParser
 
         if (result.ucnPhoneID == string.Empty)
         {
-            result.ucnPhoneID = StringTable.ctz(-450143480);
+            result.ucnPhoneID = StringTable.Get(-450143480);
         }
         i += 8;
 

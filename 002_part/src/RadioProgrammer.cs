@@ -52,7 +52,7 @@ public sealed class RadioProgrammer
 
     public RadioProgrammer()
     {
-        this.SetIsUsb(DM037_V2.Properties.Settings.Default.IfUSB);
+        this.SetIsUsb(DM037.Properties.Settings.Default.IfUSB);
         signatureVerifier = new RSAsvr(StringTable.Get(-450165049));
 
         md5 = new MD5CryptoServiceProvider();
@@ -1464,7 +1464,7 @@ public sealed class RadioProgrammer
     {
         bool flag = false;
         ResponseData = null;
-        byte[] data = StructMarshaller.StructToBytes(control);
+        byte[] data = Serializer.ObjToBytes(control);
         byte[] msg = this.BuildMessage(CommandCode.CC_IND_RF_TX_CONTROL, 0, data);
         Send(msg);
         Receive();
@@ -1504,7 +1504,7 @@ public sealed class RadioProgrammer
     {
         bool flag = false;
         ResponseData = null;
-        byte[] data = StructMarshaller.StructToBytes(param);
+        byte[] data = Serializer.ObjToBytes(param);
         byte[] msg = commandBuilder.BuildItemCommand(tableId, 1, 0, 8, data, false);
         msg = this.BuildMessage(CommandCode.CC_IND_DB_OPER, 0, msg);
         Send(msg);
@@ -2240,7 +2240,7 @@ public sealed class RadioProgrammer
         byte[] data = new byte[2];
         fqq.ucnReserved = data;
 
-        byte[] list = StructMarshaller.StructToBytes(fqq);
+        byte[] list = Serializer.ObjToBytes(fqq);
         byte[] fgr = this.BuildMessage(CommandCode.CC_IND_READ_FILE, 3, list);
 
         Send(fgr);
@@ -2261,7 +2261,7 @@ public sealed class RadioProgrammer
 
         if (this.ParseResponse(frm, ResponseData, ref array, ref notype))
         {
-            rspreadBH = (RSPReadFile)StructMarshaller.BytesToStruct(array, typeof(RSPReadFile));
+            rspreadBH = (RSPReadFile)Serializer.BytesToObj(array, typeof(RSPReadFile));
         }
         return rspreadBH.ucFileLength;
     }
@@ -2269,7 +2269,7 @@ public sealed class RadioProgrammer
     public FileBlockModel ReadFileBlockData(Form frm, uint offset)
     {
         ResponseData = null;
-        byte[] list = StructMarshaller.StructToBytes(new ReadFileBlock() { ucOffSet = offset });
+        byte[] list = Serializer.ObjToBytes(new ReadFileBlock() { ucOffSet = offset });
         byte[] fgr = this.BuildMessage(CommandCode.CC_IND_READ_FILE_BLOCK, 3, list);
 
         Send(fgr);
@@ -2307,7 +2307,7 @@ public sealed class RadioProgrammer
         fileModel.ucnFileName = dataname;
         fileModel.ucFileSize = (uint)filength;
 
-        byte[] datawrite = StructMarshaller.StructToBytes(fileModel);
+        byte[] datawrite = Serializer.ObjToBytes(fileModel);
 
         receiveTimeout = 10000;
 

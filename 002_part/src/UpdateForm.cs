@@ -5,7 +5,7 @@ using BFDX.IO.USB;
 using BFDX_Common;
 using DM037_V2;
 using DM037_V2.Model;
-using DM037_V2.Properties;
+using DM037.Properties;
 
 /// <summary>
 /// 模式切换
@@ -87,12 +87,12 @@ public sealed partial class UpdateForm : Form
     /// </summary>
     public void ApplyLocalizedText()
     {
-        Text = RadioDataHelper.LabelTexts[StringTable.ctz(-450155526)];
-        commPasswordLabel.Text = RadioDataHelper.LabelTexts[StringTable.ctz(-450154559)];
-        userPasswordLabel.Text = RadioDataHelper.LabelTexts[StringTable.ctz(-450154327)];
-        repeatPasswordLabel.Text = RadioDataHelper.LabelTexts[StringTable.ctz(-450154334)];
-        startButton.Text = RadioDataHelper.LabelTexts[StringTable.ctz(-450105579)];
-        cancelButton.Text = RadioDataHelper.LabelTexts[StringTable.ctz(-450105554)];
+        Text = RadioDataHelper.LabelTexts[StringTable.Get(-450155526)];
+        commPasswordLabel.Text = RadioDataHelper.LabelTexts[StringTable.Get(-450154559)];
+        userPasswordLabel.Text = RadioDataHelper.LabelTexts[StringTable.Get(-450154327)];
+        repeatPasswordLabel.Text = RadioDataHelper.LabelTexts[StringTable.Get(-450154334)];
+        startButton.Text = RadioDataHelper.LabelTexts[StringTable.Get(-450105579)];
+        cancelButton.Text = RadioDataHelper.LabelTexts[StringTable.Get(-450105554)];
     }
 
     /// <summary>
@@ -127,12 +127,12 @@ public sealed partial class UpdateForm : Form
     {
         if (isValidation)
         {
-            statusLabel.Text = RadioDataHelper.LabelTexts[StringTable.ctz(-450158283)];
+            statusLabel.Text = RadioDataHelper.LabelTexts[StringTable.Get(-450158283)];
             statusLabel.BackColor = System.Drawing.Color.LimeGreen;//设置通讯状态灯颜色-绿色
             startButton.Enabled = true;
             return;
         }
-        statusLabel.Text = RadioDataHelper.LabelTexts[StringTable.ctz(-450158386)];
+        statusLabel.Text = RadioDataHelper.LabelTexts[StringTable.Get(-450158386)];
         statusLabel.BackColor = BackColor;//还原背景色
         startButton.Enabled = false;
     }
@@ -173,21 +173,21 @@ public sealed partial class UpdateForm : Form
         }
         if (!LicenseCheck.ees())
         {
-            BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.LabelTexts[StringTable.ctz(-450158280)]);
+            BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.LabelTexts[StringTable.Get(-450158280)]);
             cancelButton.Enabled = true;
             startButton.Enabled = true;
             return;
         }
         if (programmer.ejx() && !ProUSB.Validation(proUsb))
         {
-            BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.LabelTexts[StringTable.ctz(-450158289)]);
+            BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.LabelTexts[StringTable.Get(-450158289)]);
             cancelButton.Enabled = true;
             startButton.Enabled = true;
             return;
         }
         if (null == backgroundWorker || backgroundWorker.IsBusy)
         {
-            BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.LabelTexts[StringTable.ctz(-450158318)]);
+            BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.LabelTexts[StringTable.Get(-450158318)]);
             cancelButton.Enabled = true;
             startButton.Enabled = true;
             return;
@@ -226,7 +226,7 @@ public sealed partial class UpdateForm : Form
         }
         backgroudWorker.ReportProgress(50);
         programmer.lv(commPasswordTextBox.Text.Trim());//设置通讯密码
-        if (!programmer.lv(this, ListOptions.TransferCommand.HIO, 1, false))//连接测试
+        if (!programmer.lv(this, ListOptions.TransferCommand.SETWORKMODE_PROGRAM_W_MODE, 1, false))//连接测试
         {
             programmer.eki(this, null);//断开连接
             return;
@@ -237,18 +237,18 @@ public sealed partial class UpdateForm : Form
             var model = dataHelper.FindModelByDeviceBytes(productInfo.ucnDeviceInfo);
             if (null == model || (null != model && model.ModelCode != codeplug.GetModel().ModelCode))
             {
-                BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.LabelTexts[StringTable.ctz(-450154305)]);
+                BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.LabelTexts[StringTable.Get(-450154305)]);
                 return;
             }
             if (codeplug.GetProductInfo().usRfFreqLow != productInfo.usRfFreqLow && codeplug.GetProductInfo().usRfFreqHigh != productInfo.usRfFreqHigh)
             {//判断频率是否匹配
-                BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.LabelTexts[StringTable.ctz(-450154424)]);
+                BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.LabelTexts[StringTable.Get(-450154424)]);
                 return;
             }
         }
         else
         {
-            BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.LabelTexts[StringTable.ctz(-450154427)]);
+            BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.LabelTexts[StringTable.Get(-450154427)]);
             return;
         }
 
@@ -261,14 +261,14 @@ public sealed partial class UpdateForm : Form
         dataValue = programmer.ekm(firstImageBox.Text.Trim());
         if (!programmer.lv(this, dataType, 1, 0, dataValue.Length, dataValue, 1, caseB))
         {
-            BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.LabelTexts[StringTable.ctz(-450154402)]);
+            BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.LabelTexts[StringTable.Get(-450154402)]);
             return;
         }
         dataType = 4;
         dataValue = programmer.ekm(secondImageBox.Text.Trim());
         if (!programmer.lv(this, dataType, 1, 0, dataValue.Length, dataValue, 1, caseB))
         {
-            BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.LabelTexts[StringTable.ctz(-450154402)]);
+            BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.LabelTexts[StringTable.Get(-450154402)]);
             return;
         }
         //正在操作,通讯等待对象
@@ -278,7 +278,7 @@ public sealed partial class UpdateForm : Form
             backgroudWorker.ReportProgress(100);
             return;
         }
-        BFDX_MessageBox.DefaultMessage(this, RadioDataHelper.LabelTexts[StringTable.ctz(-450154389)]);
+        BFDX_MessageBox.DefaultMessage(this, RadioDataHelper.LabelTexts[StringTable.Get(-450154389)]);
         backgroudWorker.ReportProgress(100);
     }
 

@@ -53,7 +53,7 @@ public sealed partial class UpdateForm
         tableLayoutPanel.Controls.Add(commPasswordTextBox, 4, 1);
         tableLayoutPanel.Controls.Add(userPasswordLabel, 0, 3);
         tableLayoutPanel.Location = new Point(-3, 4);
-        tableLayoutPanel.Name = StringTable.ctz(-450106994);
+        tableLayoutPanel.Name = StringTable.Get(-450106994);
         tableLayoutPanel.RowCount = 8;
         tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 20F));
         tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 29F));
@@ -69,10 +69,10 @@ public sealed partial class UpdateForm
         // commPasswordTextBox
         // 
         commPasswordTextBox.Anchor = (AnchorStyles)(AnchorStyles.Left);
-        commPasswordTextBox.Font = new Font(StringTable.ctz(-450105471), 10F, FontStyle.Regular, GraphicsUnit.Point, (byte)(134));
+        commPasswordTextBox.Font = new Font(StringTable.Get(-450105471), 10F, FontStyle.Regular, GraphicsUnit.Point, (byte)(134));
         commPasswordTextBox.Location = new Point(403, 23);
         commPasswordTextBox.MaxLength = 8;
-        commPasswordTextBox.Name = StringTable.ctz(-450158505);
+        commPasswordTextBox.Name = StringTable.Get(-450158505);
         commPasswordTextBox.PasswordChar = '*';
         commPasswordTextBox.Size = new Size(80, 23);
         commPasswordTextBox.TabIndex = 87;
@@ -82,7 +82,7 @@ public sealed partial class UpdateForm
         tableLayoutPanel.SetColumnSpan(progressBar, 6);
         progressBar.Dock = DockStyle.Bottom;
         progressBar.Location = new Point(3, 150);
-        progressBar.Name = StringTable.ctz(-450143767);
+        progressBar.Name = StringTable.Get(-450143767);
         progressBar.Size = new Size(500, 23);
         progressBar.TabIndex = 1;
         // 
@@ -91,31 +91,31 @@ public sealed partial class UpdateForm
         commPasswordLabel.Anchor = (AnchorStyles)(AnchorStyles.Right);
         commPasswordLabel.AutoSize = true;
         commPasswordLabel.Location = new Point(338, 28);
-        commPasswordLabel.Name = StringTable.ctz(-450158373);
+        commPasswordLabel.Name = StringTable.Get(-450158373);
         commPasswordLabel.Size = new Size(59, 12);
         commPasswordLabel.TabIndex = 0;
-        commPasswordLabel.Text = StringTable.ctz(-450154678);
+        commPasswordLabel.Text = StringTable.Get(-450154678);
         // 
         // statusLabel
         // 
         statusLabel.Anchor = AnchorStyles.None;
         statusLabel.AutoSize = true;
         statusLabel.BackColor = SystemColors.Control;
-        statusLabel.Font = new Font(StringTable.ctz(-450105471), 15.75F, FontStyle.Bold, GraphicsUnit.Point, (byte)(134));
+        statusLabel.Font = new Font(StringTable.Get(-450105471), 15.75F, FontStyle.Bold, GraphicsUnit.Point, (byte)(134));
         statusLabel.Location = new Point(201, 24);
-        statusLabel.Name = StringTable.ctz(-450158344);
+        statusLabel.Name = StringTable.Get(-450158344);
         statusLabel.Size = new Size(76, 21);
         statusLabel.TabIndex = 5;
-        statusLabel.Text = StringTable.ctz(-450158456);
+        statusLabel.Text = StringTable.Get(-450158456);
         // 
         // startButton
         // 
         startButton.Anchor = AnchorStyles.Left;
         startButton.Location = new Point(322, 101);
-        startButton.Name = StringTable.ctz(-450105541);
+        startButton.Name = StringTable.Get(-450105541);
         startButton.Size = new Size(75, 23);
         startButton.TabIndex = 1;
-        startButton.Text = StringTable.ctz(-450105546);
+        startButton.Text = StringTable.Get(-450105546);
         startButton.UseVisualStyleBackColor = true;
         startButton.Click += StartButton_Click;
         // 
@@ -124,10 +124,10 @@ public sealed partial class UpdateForm
         cancelButton.Anchor = AnchorStyles.Right;
         cancelButton.DialogResult = DialogResult.Cancel;
         cancelButton.Location = new Point(408, 101);
-        cancelButton.Name = StringTable.ctz(-450135871);
+        cancelButton.Name = StringTable.Get(-450135871);
         cancelButton.Size = new Size(75, 23);
         cancelButton.TabIndex = 2;
-        cancelButton.Text = StringTable.ctz(-450105645);
+        cancelButton.Text = StringTable.Get(-450105645);
         cancelButton.UseVisualStyleBackColor = true;
         cancelButton.Click += CancelButton_Click;
         // 
@@ -137,10 +137,10 @@ public sealed partial class UpdateForm
         userPasswordLabel.AutoSize = true;
         tableLayoutPanel.SetColumnSpan(userPasswordLabel, 2);
         userPasswordLabel.Location = new Point(80, 77);
-        userPasswordLabel.Name = StringTable.ctz(-450154396);
+        userPasswordLabel.Name = StringTable.Get(-450154396);
         userPasswordLabel.Size = new Size(77, 12);
         userPasswordLabel.TabIndex = 88;
-        userPasswordLabel.Text = StringTable.ctz(-450154495);
+        userPasswordLabel.Text = StringTable.Get(-450154495);
         // 
         // firstImageBox
         // 
@@ -148,7 +148,7 @@ public sealed partial class UpdateForm
         firstImageBox.Location = new Point(165, 73);
         firstImageBox.Margin = new Padding(5, 3, 3, 3);
         firstImageBox.MaxLength = 8;
-        firstImageBox.Name = StringTable.ctz(-450154478);
+        firstImageBox.Name = StringTable.Get(-450154478);
         firstImageBox.PasswordChar = '*';
         firstImageBox.Size = new Size(120, 21);
         firstImageBox.TabIndex = 89;
@@ -159,10 +159,10 @@ public sealed partial class UpdateForm
         repeatPasswordLabel.AutoSize = true;
         tableLayoutPanel.SetColumnSpan(repeatPasswordLabel, 2);
         repeatPasswordLabel.Location = new Point(80, 106);
-        repeatPasswordLabel.Name = StringTable.ctz(-450154433);
+        repeatPasswordLabel.Name = StringTable.Get(-450154433);
         repeatPasswordLabel.Size = new Size(77, 12);
         repeatPasswordLabel.TabIndex = 104;
-        repeatPasswordLabel.Text = StringTable.ctz(-450150437);
+        repeatPasswordLabel.Text = StringTable.Get(-450150437);
         // 
         // secondImageBox
         // 
@@ -170,7 +170,7 @@ public sealed partial class UpdateForm
         secondImageBox.Location = new Point(165, 102);
         secondImageBox.Margin = new Padding(5, 3, 3, 3);
         secondImageBox.MaxLength = 8;
-        secondImageBox.Name = StringTable.ctz(-450150420);
+        secondImageBox.Name = StringTable.Get(-450150420);
         secondImageBox.PasswordChar = '*';
         secondImageBox.Size = new Size(120, 21);
         secondImageBox.TabIndex = 105;
@@ -187,10 +187,10 @@ public sealed partial class UpdateForm
         MaximumSize = new Size(519, 217);
         MinimizeBox = false;
         MinimumSize = new Size(519, 217);
-        Name = StringTable.ctz(-450150520);
+        Name = StringTable.Get(-450150520);
         ShowInTaskbar = false;
         StartPosition = FormStartPosition.CenterScreen;
-        Text = StringTable.ctz(-450154770);
+        Text = StringTable.Get(-450154770);
         FormClosing += UpdateForm_FormClosing;
         Load += UpdateForm_Load;
         tableLayoutPanel.ResumeLayout(false);

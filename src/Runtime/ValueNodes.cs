@@ -1,0 +1,308 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+// Base types of the obfuscator's virtual-machine runtime (Eazfuscator.NET): the first commit holds fragments of it
+// (ArrayBinding, IntegerValueState, LongItem, NativeUIntItem, ValueNodeFactory, CacheUtilities, MemberRegistry, ...)
+// but not the types they derive from or call. Written from those fragments.
+
+internal enum DataKind
+{
+    Byte, Float, Double, Decimal, UInt16, UInt32, UInt64, Int64, Int32, Boolean, Enum, IntPtr, UIntPtr, Int16, SByte,
+    Char, String, Array, Struct
+}
+
+internal enum ValueKind
+{
+}
+
+internal abstract class ValueNode
+{
+    private object tag;
+    private Type type;
+
+    public object GetTag()
+    {
+        return this.tag;
+    }
+
+    public void SetTag(object value)
+    {
+        this.tag = value;
+    }
+
+    public void SetType(Type value)
+    {
+        this.type = value;
+    }
+
+    public abstract object GetObjectValue();
+
+    public abstract void Assign(object source);
+
+    public abstract ValueNode Clone();
+
+    public abstract DataKind Kind();
+
+    public abstract ValueNode Assign(ValueNode source);
+}
+
+// One value of a primitive CLR type; the fragments' class names are scrambled (ByteBuffer holds an int, ...).
+internal abstract class PrimitiveNode<T> : ValueNode
+{
+    private readonly DataKind kind;
+    private T value;
+
+    protected PrimitiveNode(DataKind kind)
+    {
+        this.kind = kind;
+    }
+
+    public T GetValue()
+    {
+        return this.value;
+    }
+
+    public void SetValue(T newValue)
+    {
+        this.value = newValue;
+    }
+
+    public override object GetObjectValue()
+    {
+        return this.value;
+    }
+
+    public override void Assign(object source)
+    {
+        this.value = source is T ? (T)source : (T)Convert.ChangeType(source, typeof(T));
+    }
+
+    public override ValueNode Clone()
+    {
+        return (ValueNode)this.MemberwiseClone();
+    }
+
+    public override DataKind Kind()
+    {
+        return this.kind;
+    }
+
+    public override ValueNode Assign(ValueNode source)
+    {
+        this.SetTag(source.GetTag());
+        this.Assign(source.GetObjectValue());
+        return this;
+    }
+}
+
+internal sealed class BoolValue : PrimitiveNode<bool> { public BoolValue() : base(DataKind.Byte) { } }
+internal sealed class UIntItem : PrimitiveNode<byte> { public UIntItem() : base(DataKind.Float) { } }
+internal sealed class ShortItem : PrimitiveNode<short> { public ShortItem() : base(DataKind.Double) { } }
+internal sealed class ByteBuffer : PrimitiveNode<int> { public ByteBuffer() : base(DataKind.Decimal) { } }
+internal sealed class FloatItem : PrimitiveNode<sbyte> { public FloatItem() : base(DataKind.UInt16) { } }
+internal sealed class DoubleItem : PrimitiveNode<ushort> { public DoubleItem() : base(DataKind.UInt32) { } }
+internal sealed class NIntItem : PrimitiveNode<uint> { public NIntItem() : base(DataKind.UInt64) { } }
+internal sealed class SByteItem : PrimitiveNode<ulong> { public SByteItem() : base(DataKind.Int32) { } }
+internal sealed class CharItem : PrimitiveNode<object> { public CharItem() : base(DataKind.Enum) { } }
+internal sealed class IntPtrItem : PrimitiveNode<IntPtr> { public IntPtrItem() : base(DataKind.IntPtr) { } }
+internal sealed class FloatValue : PrimitiveNode<float> { public FloatValue() : base(DataKind.Int16) { } }
+internal sealed class DoubleValue : PrimitiveNode<double> { public DoubleValue() : base(DataKind.SByte) { } }
+internal sealed class CharValue : PrimitiveNode<char> { public CharValue() : base(DataKind.Char) { } }
+internal sealed class StringItem : PrimitiveNode<string> { public StringItem() : base(DataKind.String) { } }
+internal sealed class ArrayValue : PrimitiveNode<Array> { public ArrayValue() : base(DataKind.Array) { } }
+
+internal sealed class ObjectItem : PrimitiveNode<Enum>
+{
+    public ObjectItem(Enum value) : base(DataKind.Boolean)
+    {
+        this.SetValue(value);
+    }
+}
+
+internal sealed class StructItem : PrimitiveNode<object>
+{
+    public StructItem(object value) : base(DataKind.Struct)
+    {
+        this.SetValue(value);
+    }
+}
+
+internal static class TypeResolver
+{
+    public static Type Resolve(Type type)
+    {
+        return type.IsByRef ? type.GetElementType() : type;
+    }
+}
+
+internal static class KnownTypes
+{
+    public static readonly Type ObjectType = typeof(object);
+    public static readonly Type DateTimeType = typeof(DateTime);
+    public static readonly Type BitEnumType = typeof(Enum);
+
+    public static bool IsSpecialType(Type type)
+    {
+        return type.IsPointer;
+    }
+}
+
+internal sealed partial class CacheUtilities
+{
+    private readonly Stack<ValueNode> stack = new Stack<ValueNode>();
+
+    private void eby(ValueNode node)
+    {
+        this.stack.Push(node);
+    }
+
+    private partial struct MethodKey
+    {
+        public MethodKey(MethodBase method, bool flag)
+        {
+            this.method = method;
+            this.flag = flag;
+        }
+
+        public MethodBase edf()
+        {
+            return this.method;
+        }
+
+        public bool faa()
+        {
+            return this.flag;
+        }
+    }
+}
+
+internal enum MemberKind
+{
+    Kind0, Kind1, Kind2, Kind3, Kind4, Kind5, Kind6, Kind7, Kind8, Kind9,
+    Kind10, Kind11, Kind12, Kind13, Kind14, Kind15, Kind16, Kind17, Kind18, Kind19
+}
+
+internal sealed class CommandHandler
+{
+    public readonly int Code;
+    public readonly MemberKind OperandKind;
+
+    public CommandHandler(int code, MemberKind operandKind)
+    {
+        this.Code = code;
+        this.OperandKind = operandKind;
+    }
+}
+
+// 001's spelling of the value root.
+internal enum StateKind
+{
+    ArrayBinding, WebBrowserPlacementChanged
+}
+
+internal abstract class IValueNode
+{
+    private object baseState;
+
+    public object GetBaseState()
+    {
+        return this.baseState;
+    }
+
+    public void SetBaseState(object value)
+    {
+        this.baseState = value;
+    }
+
+    public abstract IValueNode Clone();
+
+    public abstract StateKind GetKind();
+
+    public abstract IValueNode CopyFrom(IValueNode node);
+}
+
+internal abstract class ValueBase : IValueNode
+{
+    private object elementType;
+
+    public object ata()
+    {
+        return this.elementType;
+    }
+
+    public void ata(object value)
+    {
+        this.elementType = value;
+    }
+
+    public abstract object GetValue();
+
+    public abstract void SetValue(object value);
+
+    public abstract bool IsEqualTo(ValueBase value);
+}
+
+internal abstract class ValueBase2 : IValueNode
+{
+}
+
+internal static class ArrayUtil
+{
+    public static bool jt(int[] first, int[] second)
+    {
+        if (first.Length != second.Length)
+        {
+            return false;
+        }
+        for (int i = 0; i < first.Length; i++)
+        {
+            if (first[i] != second[i])
+            {
+                return false;
+            }
+        }
+        return true;
+    }
+}
+
+// Operand records of the virtual machine.
+internal enum ItemKind
+{
+    ChannelName, Counter, Target
+}
+
+internal abstract class CounterBase
+{
+    public abstract ItemKind Kind { get; }
+}
+
+internal sealed class TargetInfo
+{
+}
+
+internal sealed class ChannelInfo
+{
+}
+
+internal sealed class ChannelSlot
+{
+}
+
+internal sealed class DeviceProfile
+{
+}
+
+internal sealed class DeviceOptions
+{
+}
+
+namespace Glacier
+{
+    internal static class Constants
+    {
+        internal struct HandleID
+        {
+        }
+    }
+}
