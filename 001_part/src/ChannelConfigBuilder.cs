@@ -4,7 +4,7 @@ public sealed class ChannelConfigBuilder
 
     public DM037.Model.DIGITAL_ALARM_SYS_T BuildDigitalAlarm(byte id, RadioConfig controlMode)
     {
-        DM037.Model.Model model = channelService.duv(channelService.tv(controlMode.dzl().ucDeviceInfo));
+        DM037.Model.Model model = channelService.GetModel(channelService.GetModelCode(controlMode.GetDeviceParameters().ucDeviceInfo));
         AlarmTextSource alarmText = new AlarmTextSource();
 
         DM037.Model.DIGITAL_ALARM_SYS_T result = new DM037.Model.DIGITAL_ALARM_SYS_T();
@@ -25,14 +25,14 @@ public sealed class ChannelConfigBuilder
         result.ucHotMicTime = 10;
         string name = alarmText.dwd(controlMode);
         result.ucTXInterrupt = 1;
-        result.ucnName = channelService.tu(name, 33);
+        result.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
 
         return result;
     }
 
     public DM037.Model.ANALOG_ALARM_SYS_T BuildAnalogAlarm(byte id, RadioConfig controlMode)
     {
-        DM037.Model.Model model = channelService.duv(channelService.tv(controlMode.dzl().ucDeviceInfo));
+        DM037.Model.Model model = channelService.GetModel(channelService.GetModelCode(controlMode.GetDeviceParameters().ucDeviceInfo));
         AlarmTextSource alarmText = new AlarmTextSource();
         DM037.Model.ANALOG_ALARM_SYS_T result = new DM037.Model.ANALOG_ALARM_SYS_T();
 
@@ -63,14 +63,14 @@ public sealed class ChannelConfigBuilder
 
         result.ucAutoEmergencyCall = 1;
         string name = alarmText.dwc(controlMode);
-        result.ucnName = channelService.tu(name, 33);
+        result.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
         return result;
     }
 
 
     public DM037.Model.SCAN_T BuildScan(byte id, RadioConfig controlMode)
     {
-        DM037.Model.Model model = channelService.duv(channelService.tv(controlMode.dzl().ucDeviceInfo));
+        DM037.Model.Model model = channelService.GetModel(channelService.GetModelCode(controlMode.GetDeviceParameters().ucDeviceInfo));
         ScanChannelListBuilder scanBuilder = new ScanChannelListBuilder();
         DM037.Model.SCAN_T result = new DM037.Model.SCAN_T();
 
@@ -99,7 +99,7 @@ public sealed class ChannelConfigBuilder
 
         result.ucAck = 1;
         string name = scanBuilder.GenerateScanName(controlMode);
-        result.ucnName = channelService.tu(name, 33);
+        result.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
         return result;
     }
 
@@ -121,7 +121,7 @@ public sealed class ChannelConfigBuilder
         }
         result.ulCallId = (uint)callBook.aqu((int)callKind, callId);
         string name = callBook.dwj(callKind, controlMode);
-        result.ucnName = channelService.tu(name, 33);
+        result.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
         return result;
     }
 
@@ -134,7 +134,7 @@ public sealed class ChannelConfigBuilder
         result.ucnIdNum = 0;
         result.usnGroupId = new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF };
         string name = rxGroupSource.dxw(controlMode);
-        result.ucnName = channelService.tu(name, 33);
+        result.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
         return result;
     }
 
@@ -152,7 +152,7 @@ public sealed class ChannelConfigBuilder
         result.tTwoToneBaseSet.ucLongToneTime = 50;
         result.tTwoToneBaseSet.ucAudioIntervalTime = 0;
         string name = twoToneSource.dym(controlMode);
-        result.tTwoToneBaseSet.ucnName = channelService.tu(name, 33);
+        result.tTwoToneBaseSet.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
 
         result.tTwoToneAdvanceSet.ucPoliteWaitTime = 0;
         result.tTwoToneAdvanceSet.ucIdleToReply = 0;
@@ -193,7 +193,7 @@ public sealed class ChannelConfigBuilder
         result.usFistToneFreq = 5000;
         result.usSecondToneFreq = 5000;
         string name = textHelper.dvn(controlMode);
-        result.ucnName = channelService.tu(name, 33);
+        result.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
         return result;
     }
 
@@ -239,7 +239,7 @@ public sealed class ChannelConfigBuilder
         DM037.Model.FIVE_TONE_MSG_T result = new DM037.Model.FIVE_TONE_MSG_T()
         {
             ucId = id,
-            ucFiveToneSysId = contolMode.eah()[0].ucId,
+            ucFiveToneSysId = contolMode.FiveTone[0].ucId,
             ucFstSequenceId = contolMode.ead()[0].ucId,
             ucSecSequenceId = 0xFF,
             ucThdSequenceId = 0xFF,
@@ -321,7 +321,7 @@ public sealed class ChannelConfigBuilder
         result.ucSortId = contactSource.dya(controlMode);
         result.ucnFiveToneCode = channelService.tv((contactSource.bjb(controlMode) + 1).ToString(), 8);
         string name = contactSource.dxy(controlMode);
-        result.ucnName = channelService.tu(name, 33);
+        result.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
         return result;
     }
 
@@ -368,7 +368,7 @@ public sealed class ChannelConfigBuilder
         DM037.Model.DTMF_MSG_T result = new DM037.Model.DTMF_MSG_T()
         {
             ucId = id,
-            ucSysId = controlMode.eao()[0].ucId,
+            ucSysId = controlMode.DtmfTone[0].ucId,
             ucPreWaveTime = 140,
             ucFstToneLenExTime = 0,
             ucnSequence = channelService.tv(ResourceStrings.ResolveString(281345555), 16),
@@ -438,7 +438,7 @@ public sealed class ChannelConfigBuilder
         
         string name = dtmfSource.dyg(controlMode);
         result.ucSortId = dtmfSource.dyi(controlMode);
-        result.ucnName = channelService.tu(name, 33);
+        result.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
         return result;
     }
 
@@ -478,7 +478,7 @@ public sealed class ChannelConfigBuilder
 
     public DM037.Model.AREA_T BuildArea(byte id, RadioConfig controlMode)
     {
-        DM037.Model.Model model = channelService.duv(channelService.tv(controlMode.dzl().ucDeviceInfo));
+        DM037.Model.Model model = channelService.GetModel(channelService.GetModelCode(controlMode.GetDeviceParameters().ucDeviceInfo));
         AreaChannelService areaService = new AreaChannelService();
         DM037.Model.AREA_T result = new DM037.Model.AREA_T();
 
@@ -492,13 +492,13 @@ public sealed class ChannelConfigBuilder
             result.ucnChId = new ushort[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF };
         }
         string name = areaService.CreateUniqueAreaName(controlMode);
-        result.ucnName = channelService.tu(name, 33);
+        result.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
         return result;
     }
 
     public DM037.Model.CHANNEL_PARA_T BuildChannel(ushort id, RadioConfig controlMode)
     {
-        DM037.Model.Model model = channelService.duv(channelService.tv(controlMode.dzl().ucDeviceInfo));
+        DM037.Model.Model model = channelService.GetModel(channelService.GetModelCode(controlMode.GetDeviceParameters().ucDeviceInfo));
         ListItemProvider listItemProvider = new ListItemProvider();
         DM037.Model.CHANNEL_PARA_T result = new DM037.Model.CHANNEL_PARA_T();
 
@@ -520,7 +520,7 @@ public sealed class ChannelConfigBuilder
 
         result.tDigital = this.BuildDigitalChannel();
         string name = listItemProvider.GenerateUniqueChannelName(controlMode, 0x00);
-        result.ucnName = channelService.tu(name, 33);
+        result.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
 
         result.tAnalog = this.BuildAnalogChannel();
 
@@ -605,7 +605,7 @@ public sealed class ChannelConfigBuilder
         result.ucChId = id;
 
         string name = listItemProvider.GenerateUniqueChannelName(controlMode, 0x01);
-        result.ucnName = channelService.tu(name, 33);
+        result.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
 
         result.tAnalog = new DM037.Model.ANALOG_CH_T()
         {
@@ -643,8 +643,8 @@ public sealed class ChannelConfigBuilder
         DM037.Model.CHANNEL_PARA_T result = new DM037.Model.CHANNEL_PARA_T();
 
         result.ucChId = id;
-        result.uiRxFreq = controlMode.dzl().usStartSupportFreq * 1000000u;
-        result.uiTxFreq = controlMode.dzl().usStartSupportFreq * 1000000u;
+        result.uiRxFreq = controlMode.GetDeviceParameters().usStartSupportFreq * 1000000u;
+        result.uiTxFreq = controlMode.GetDeviceParameters().usStartSupportFreq * 1000000u;
         result.ucChannelType = channelType;
         result.ucScanId = 0xFF;
         result.ucAutoScan = 0x00;
@@ -663,7 +663,7 @@ public sealed class ChannelConfigBuilder
         result.tDigital = this.BuildDigitalChannel();
 
         string name = listItemProvider.GenerateUniqueChannelName(controlMode, channelType);
-        result.ucnName = channelService.tu(name, 33);
+        result.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
 
         result.tAnalog = this.BuildAnalogChannel();
 
@@ -672,7 +672,7 @@ public sealed class ChannelConfigBuilder
 
     public DM037.Model.ROAM_T BuildRoam(byte id, RadioConfig controlMode)
     {
-        DM037.Model.Model model = channelService.duv(channelService.tv(controlMode.dzl().ucDeviceInfo));
+        DM037.Model.Model model = channelService.GetModel(channelService.GetModelCode(controlMode.GetDeviceParameters().ucDeviceInfo));
         RoamChannelService roamService = new RoamChannelService();
         DM037.Model.ROAM_T result = new DM037.Model.ROAM_T();
 
@@ -688,7 +688,7 @@ public sealed class ChannelConfigBuilder
         }
         result.ucRSSINum = 120;
         string name = roamService.GenerateRoamName(controlMode);
-        result.ucnName = channelService.tu(name, 33);
+        result.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
         return result;
     }
 }

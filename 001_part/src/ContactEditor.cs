@@ -77,7 +77,7 @@ public sealed class ContactEditor : UserControl
             CallIDNumericUpDown.Maximum = 16776415;
         }
         CallIDNumericUpDown.Value = callId;
-        DisplayNameTextBox.Text = channelService.tu(contact.ucnName);
+        DisplayNameTextBox.Text = channelService.ConvertNTStringToGB2312String(contact.ucnName);
         if (!editMode)
         {
             CallSelectCombobox.Enabled = false;
@@ -107,7 +107,7 @@ public sealed class ContactEditor : UserControl
     private bool OK()
     {
         bool bRet = false;
-        string sFirmatName = channelService.tu(contact.ucnName);
+        string sFirmatName = channelService.ConvertNTStringToGB2312String(contact.ucnName);
         if (DisplayNameTextBox.Text.Trim() == string.Empty)
         {
             BFDX_MessageBox.ErrorMessage(ownerForm, ChannelService.LanguageList[ResourceStrings.ResolveString(281338330)]);
@@ -127,7 +127,7 @@ public sealed class ContactEditor : UserControl
             return bRet;
         }
         contact.ulCallId = callBook.aqu(CallSelectCombobox.SelectedIndex + 1, (int)CallIDNumericUpDown.Value);
-        contact.ucnName = channelService.tu(DisplayNameTextBox.Text.Trim(), 33);
+        contact.ucnName = channelService.ConvertGB2312StringToNTString(DisplayNameTextBox.Text.Trim(), 33);
         callBook.aqu(contact, config);
         bRet = true;
         return bRet;
@@ -377,7 +377,7 @@ public sealed class AreaChannelService
         int iCount;
 
         IList<ListItem> listItems;
-        Model dm037Model = channelService.duv(channelService.tv(cfg.dzl().ucDeviceInfo));
+        Model dm037Model = channelService.GetModel(channelService.GetModelCode(cfg.GetDeviceParameters().ucDeviceInfo));
         listItems = new List<ListItem>();
         for (iCount = 0; iCount < 16; iCount++)
         {
@@ -385,11 +385,11 @@ public sealed class AreaChannelService
             {
                 if (area.ucnChId[iCount] != 65535)
                 {
-                    foreach (CHANNEL_PARA_T channelarea in cfg.ear())
+                    foreach (CHANNEL_PARA_T channelarea in cfg.GetChannelList())
                     {
                         if (channelarea.ucChId == area.ucnChId[iCount])
                         {
-                            listItems.Add(new ListItem(channelarea.ucChId.ToString(), channelService.tu(channelarea.ucnName)));
+                            listItems.Add(new ListItem(channelarea.ucChId.ToString(), channelService.ConvertNTStringToGB2312String(channelarea.ucnName)));
                             break;
                         }
                     }
@@ -399,11 +399,11 @@ public sealed class AreaChannelService
             {
                 if (area.ucnChId[iCount] != byte.MaxValue)
                 {
-                    foreach (CHANNEL_PARA_T channelarea in cfg.ear())
+                    foreach (CHANNEL_PARA_T channelarea in cfg.GetChannelList())
                     {
                         if (channelarea.ucChId == area.ucnChId[iCount])
                         {
-                            listItems.Add(new ListItem(channelarea.ucChId.ToString(), channelService.tu(channelarea.ucnName)));
+                            listItems.Add(new ListItem(channelarea.ucChId.ToString(), channelService.ConvertNTStringToGB2312String(channelarea.ucnName)));
                             break;
                         }
                     }
@@ -418,12 +418,12 @@ public sealed class AreaChannelService
         bool bExistChannel;
         ListItem channelItem;
         IList<ListItem> items;
-        Model dm037Model = channelService.duv(channelService.tv(cfg.dzl().ucDeviceInfo));
+        Model dm037Model = channelService.GetModel(channelService.GetModelCode(cfg.GetDeviceParameters().ucDeviceInfo));
 
         items = new List<ListItem>();
         channelItem = null;
         bExistChannel = false;
-        foreach (CHANNEL_PARA_T channel in cfg.ear().OrderBy(GetChannelType).ToList())
+        foreach (CHANNEL_PARA_T channel in cfg.GetChannelList().OrderBy(GetChannelType).ToList())
         {
             bExistChannel = false;
             if (dm037Model.ModelCode == ChannelService.StandardModel.ModelCode)
@@ -440,7 +440,7 @@ public sealed class AreaChannelService
                     }
                     if (!bExistChannel)
                     {
-                        channelItem = new ListItem(channel.ucChId.ToString(), channelService.tu(channel.ucnName));
+                        channelItem = new ListItem(channel.ucChId.ToString(), channelService.ConvertNTStringToGB2312String(channel.ucnName));
                         items.Add(channelItem);
                     }
                 }
@@ -459,7 +459,7 @@ public sealed class AreaChannelService
                     }
                     if (!bExistChannel)
                     {
-                        channelItem = new ListItem(channel.ucChId.ToString(), channelService.tu(channel.ucnName));
+                        channelItem = new ListItem(channel.ucChId.ToString(), channelService.ConvertNTStringToGB2312String(channel.ucnName));
                         items.Add(channelItem);
                     }
                 }
@@ -471,9 +471,9 @@ public sealed class AreaChannelService
     public bool HasDuplicateAreaName(string name, byte id, RadioConfig cfg)
     {
         bool bRepeated = false;
-        foreach (AREA_T area in cfg.eaq())
+        foreach (AREA_T area in cfg.ZoneGroup)
         {
-            if (channelService.tu(area.ucnName) == name && area.ucId != id)
+            if (channelService.ConvertNTStringToGB2312String(area.ucnName) == name && area.ucId != id)
             {
                 bRepeated = true;
                 break;
@@ -490,7 +490,7 @@ public sealed class AreaChannelService
         for (i = 0; i < 50; i++)
         {
             bExistID = false;
-            foreach (AREA_T area in cfg.eaq())
+            foreach (AREA_T area in cfg.ZoneGroup)
             {
                 if (area.ucId == i)
                 {
@@ -512,16 +512,16 @@ public sealed class AreaChannelService
         if (area.ucId == byte.MaxValue)
         {
             area.ucId = NextFreeAreaId(cfg);
-            cfg.eaq().Add(area);
+            cfg.ZoneGroup.Add(area);
         }
         //编辑
         else
         {
-            for (int iCount = 0; iCount < cfg.eaq().Count; iCount++)
+            for (int iCount = 0; iCount < cfg.ZoneGroup.Count; iCount++)
             {
-                if (cfg.eaq()[iCount].ucId == area.ucId)
+                if (cfg.ZoneGroup[iCount].ucId == area.ucId)
                 {
-                    cfg.eaq()[iCount] = area;
+                    cfg.ZoneGroup[iCount] = area;
                     break;
                 }
             }
@@ -529,11 +529,11 @@ public sealed class AreaChannelService
     }
     public void RemoveArea(byte id, RadioConfig cfg)
     {
-        for (int iCount = 0; iCount < cfg.eaq().Count; iCount++)
+        for (int iCount = 0; iCount < cfg.ZoneGroup.Count; iCount++)
         {
-            if (cfg.eaq()[iCount].ucId == id)
+            if (cfg.ZoneGroup[iCount].ucId == id)
             {
-                cfg.eaq().RemoveAt(iCount);
+                cfg.ZoneGroup.RemoveAt(iCount);
                 break;
             }
         }
@@ -541,11 +541,11 @@ public sealed class AreaChannelService
     public AREA_T FindArea(byte id, RadioConfig cfg)
     {
         AREA_T temp = new AREA_T();
-        for (int iCount = 0; iCount < cfg.eaq().Count; iCount++)
+        for (int iCount = 0; iCount < cfg.ZoneGroup.Count; iCount++)
         {
-            if (cfg.eaq()[iCount].ucId == id)
+            if (cfg.ZoneGroup[iCount].ucId == id)
             {
-                temp = cfg.eaq()[iCount];
+                temp = cfg.ZoneGroup[iCount];
                 break;
             }
         }
@@ -568,14 +568,14 @@ public sealed class AreaChannelService
     }
     public void RemoveChannelFromAreas(byte id, ushort ch, RadioConfig cfg)
     {
-        Model dm037Model = channelService.duv(channelService.tv(cfg.dzl().ucDeviceInfo));
+        Model dm037Model = channelService.GetModel(channelService.GetModelCode(cfg.GetDeviceParameters().ucDeviceInfo));
         SCAN_T new_scanc_list;
         new_scanc_list = new SCAN_T();
         if (!IsChannelInOtherArea(id, ch, cfg))
         {
-            for (int iCount = 0; iCount < cfg.dzu().Count; iCount++)
+            for (int iCount = 0; iCount < cfg.GetScanList().Count; iCount++)
             {
-                new_scanc_list = cfg.dzu()[iCount];
+                new_scanc_list = cfg.GetScanList()[iCount];
                 for (int j = 0; j < new_scanc_list.ucnChId.Length; j++)
                 {
                     if (new_scanc_list.ucnChId[j] == ch)
@@ -592,8 +592,8 @@ public sealed class AreaChannelService
                         break;
                     }
                 }
-                new_scanc_list.ucnChId = channelService.dvb(new_scanc_list.ucnChId, dm037Model.ModelCode);
-                cfg.dzu()[iCount] = new_scanc_list;
+                new_scanc_list.ucnChId = channelService.CompactChannelIds(new_scanc_list.ucnChId, dm037Model.ModelCode);
+                cfg.GetScanList()[iCount] = new_scanc_list;
             }
         }
     }
@@ -601,13 +601,13 @@ public sealed class AreaChannelService
     private bool IsChannelInOtherArea(byte id, ushort ch, RadioConfig cfg)
     {
         bool bRepeat = false;
-        for (int iCount = 0; iCount < cfg.eaq().Count; iCount++)
+        for (int iCount = 0; iCount < cfg.ZoneGroup.Count; iCount++)
         {
-            if (cfg.eaq()[iCount].ucId != id)
+            if (cfg.ZoneGroup[iCount].ucId != id)
             {
-                for (int iIndex = 0; iIndex < cfg.eaq()[iCount].ucnChId.Length; iIndex++)
+                for (int iIndex = 0; iIndex < cfg.ZoneGroup[iCount].ucnChId.Length; iIndex++)
                 {
-                    if (cfg.eaq()[iCount].ucnChId[iIndex] == ch)
+                    if (cfg.ZoneGroup[iCount].ucnChId[iIndex] == ch)
                     {
                         bRepeat = true;
                         break;

@@ -135,8 +135,8 @@ public sealed class ContactListSorter<T0>
                 {
                     if (key == ResourceStrings.ResolveString(281312598))
                     {
-                        string itemName = channelService.GetNameText(item.ucnName);
-                        string testName = channelService.GetNameText(test.ucnName);
+                        string itemName = channelService.ConvertNTStringToGB2312String(item.ucnName);
+                        string testName = channelService.ConvertNTStringToGB2312String(test.ucnName);
                         if (SortBy)
                         {
                             result = (testName).CompareTo((itemName));

@@ -16,9 +16,9 @@ public sealed class DeviceDataParser
     {
         //判断机型类型
         Model model = null;
-        if (radioInfo.dzl().ucDeviceInfo != null)
+        if (radioInfo.GetDeviceParameters().ucDeviceInfo != null)
         {
-            model = channelService.duv(channelService.tv(radioInfo.dzl().ucDeviceInfo));
+            model = channelService.GetModel(channelService.GetModelCode(radioInfo.GetDeviceParameters().ucDeviceInfo));
         }
         CommandKind dataType = (CommandKind)radioData[0];
         byte[] pbLengthBuffer = new byte[2] { 0, 0 };
@@ -36,29 +36,29 @@ public sealed class DeviceDataParser
             switch (dataType)
             {
                 case CommandKind.ar:
-                    radioInfo.cjx((DEVICE_INFO_T)Serializer.BytesToObj(dataBuffer, typeof(DEVICE_INFO_T)));
+                    radioInfo.Set_DevData((DEVICE_INFO_T)Serializer.BytesToObj(dataBuffer, typeof(DEVICE_INFO_T)));
                     break;
                 case CommandKind.cw:
-                    radioInfo.cjx((IDENTITY_INFO_T)Serializer.BytesToObj(dataBuffer, typeof(IDENTITY_INFO_T)));
+                    radioInfo.Set_DevData((IDENTITY_INFO_T)Serializer.BytesToObj(dataBuffer, typeof(IDENTITY_INFO_T)));
                     break;
                 case CommandKind.cx:
-                    radioInfo.cjx((PROGRAM_KEY_T)Serializer.BytesToObj(dataBuffer, typeof(PROGRAM_KEY_T))); 
+                    radioInfo.Set_DevData((PROGRAM_KEY_T)Serializer.BytesToObj(dataBuffer, typeof(PROGRAM_KEY_T))); 
                     break;
                 case CommandKind.cy:
                     if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
                     {
-                        radioInfo.cjx(legacyConverter.rr(dataBuffer));
+                        radioInfo.Set_DevData(legacyConverter.rr(dataBuffer));
                     }
                     else
                     {
-                        radioInfo.cjx(legacyConverter.rq(dataBuffer));
+                        radioInfo.Set_DevData(legacyConverter.rq(dataBuffer));
                     }
                     break;
                 case CommandKind.cz:
-                    radioInfo.cjx((MENU_SET_T)Serializer.BytesToObj(dataBuffer, typeof(MENU_SET_T)));
+                    radioInfo.Set_DevData((MENU_SET_T)Serializer.BytesToObj(dataBuffer, typeof(MENU_SET_T)));
                     break;
                 case CommandKind.da:
-                    radioInfo.cjx((FUNTION_KEY_T)Serializer.BytesToObj(dataBuffer, typeof(FUNTION_KEY_T)));
+                    radioInfo.Set_DevData((FUNTION_KEY_T)Serializer.BytesToObj(dataBuffer, typeof(FUNTION_KEY_T)));
                     break;
                 case CommandKind.db:
                     lengthOfT = (int)(dataBuffer.Length / count);
@@ -69,11 +69,11 @@ public sealed class DeviceDataParser
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
                         if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            radioInfo.eaq().Add(legacyConverter.dul(temp));
+                            radioInfo.ZoneGroup.Add(legacyConverter.dul(temp));
                         }
                         else
                         {
-                            radioInfo.eaq().Add(legacyConverter.duc(temp));
+                            radioInfo.ZoneGroup.Add(legacyConverter.duc(temp));
                         }
                     }
                     break;
@@ -86,16 +86,16 @@ public sealed class DeviceDataParser
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
                         if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            radioInfo.ear().Add(legacyConverter.dun(temp));
+                            radioInfo.GetChannelList().Add(legacyConverter.dun(temp));
                         }
                         else
                         {
-                            radioInfo.ear().Add(legacyConverter.due(temp));
+                            radioInfo.GetChannelList().Add(legacyConverter.due(temp));
                         }
                     }
                     break;
                 case CommandKind.dd:
-                    radioInfo.cjx((GPS_SET_T)Serializer.BytesToObj(dataBuffer, typeof(GPS_SET_T))); 
+                    radioInfo.Set_DevData((GPS_SET_T)Serializer.BytesToObj(dataBuffer, typeof(GPS_SET_T))); 
                     break;
                 case CommandKind.de:
                     lengthOfT = (int)(dataBuffer.Length / count);
@@ -106,11 +106,11 @@ public sealed class DeviceDataParser
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
                         if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            radioInfo.dzu().Add(legacyConverter.duj(temp));
+                            radioInfo.GetScanList().Add(legacyConverter.duj(temp));
                         }
                         else
                         {
-                            radioInfo.dzu().Add(legacyConverter.dua(temp));
+                            radioInfo.GetScanList().Add(legacyConverter.dua(temp));
                         }
                     }
                     break;
@@ -123,11 +123,11 @@ public sealed class DeviceDataParser
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
                         if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            radioInfo.dzt().Add(legacyConverter.dui(temp));
+                            radioInfo.AnalogSys.Add(legacyConverter.dui(temp));
                         }
                         else
                         {
-                            radioInfo.dzt().Add(legacyConverter.dtz(temp));
+                            radioInfo.AnalogSys.Add(legacyConverter.dtz(temp));
                         }
                     }
                     break;
@@ -140,16 +140,16 @@ public sealed class DeviceDataParser
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
                         if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            radioInfo.dzs().Add(legacyConverter.duh(temp));
+                            radioInfo.DigitalSys.Add(legacyConverter.duh(temp));
                         }
                         else
                         {
-                            radioInfo.dzs().Add(legacyConverter.dty(temp));
+                            radioInfo.DigitalSys.Add(legacyConverter.dty(temp));
                         }
                     }
                     break;
                 case CommandKind.dh:
-                    radioInfo.cjx((DMR_BASE_SET_T)Serializer.BytesToObj(dataBuffer, typeof(DMR_BASE_SET_T))); 
+                    radioInfo.Set_DevData((DMR_BASE_SET_T)Serializer.BytesToObj(dataBuffer, typeof(DMR_BASE_SET_T))); 
                     break;
                 case CommandKind.di:
                     lengthOfT = (int)(dataBuffer.Length / count);
@@ -158,7 +158,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.dzw().Add((DMR_CONTACT_T)Serializer.BytesToObj(temp, typeof(DMR_CONTACT_T)));
+                        radioInfo.DmrContact.Add((DMR_CONTACT_T)Serializer.BytesToObj(temp, typeof(DMR_CONTACT_T)));
                     }
                     break;
                 case CommandKind.dj:
@@ -168,7 +168,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.dzx().Add((DMR_RXGROUP_T)Serializer.BytesToObj(temp, typeof(DMR_RXGROUP_T)));
+                        radioInfo.TxGroup.Add((DMR_RXGROUP_T)Serializer.BytesToObj(temp, typeof(DMR_RXGROUP_T)));
                     }
                     break;
                 case CommandKind.dk:
@@ -180,11 +180,11 @@ public sealed class DeviceDataParser
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
                         if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            radioInfo.dzy().Add(legacyConverter.dum(temp));
+                            radioInfo.Get_PresetData().Add(legacyConverter.dum(temp));
                         }
                         else
                         {
-                            radioInfo.dzy().Add(legacyConverter.dud(temp));
+                            radioInfo.Get_PresetData().Add(legacyConverter.dud(temp));
                         }
                     }
                     break;
@@ -195,7 +195,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.dzz().Add((TWO_TONE_SYS_T)Serializer.BytesToObj(temp, typeof(TWO_TONE_SYS_T)));
+                        radioInfo.TwoTone.Add((TWO_TONE_SYS_T)Serializer.BytesToObj(temp, typeof(TWO_TONE_SYS_T)));
                     }
                     break;
                 case CommandKind.dm:
@@ -215,11 +215,11 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eab().Add((TWO_TONE_PROPERTY_T)Serializer.BytesToObj(temp, typeof(TWO_TONE_PROPERTY_T)));
+                        radioInfo.TwoProperty.Add((TWO_TONE_PROPERTY_T)Serializer.BytesToObj(temp, typeof(TWO_TONE_PROPERTY_T)));
                     }
                     break;
                 case CommandKind.Five_dat:
-                    radioInfo.cjx((FIVE_TONE_SIGNAL_CONFIG_T)Serializer.BytesToObj(dataBuffer, typeof(FIVE_TONE_SIGNAL_CONFIG_T)));
+                    radioInfo.Set_DevData((FIVE_TONE_SIGNAL_CONFIG_T)Serializer.BytesToObj(dataBuffer, typeof(FIVE_TONE_SIGNAL_CONFIG_T)));
                     break;
                 case CommandKind.Five_dau:
                     lengthOfT = (int)(dataBuffer.Length / count);
@@ -268,7 +268,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eah().Add((FIVE_TONE_SYS_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_SYS_T)));
+                        radioInfo.FiveTone.Add((FIVE_TONE_SYS_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_SYS_T)));
                     }
                     break;
                 case CommandKind.Five_daz:
@@ -288,11 +288,11 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eaj().Add((PROPERTY_T)Serializer.BytesToObj(temp, typeof(PROPERTY_T)));
+                        radioInfo.FiveProperty.Add((PROPERTY_T)Serializer.BytesToObj(temp, typeof(PROPERTY_T)));
                     }
                     break;
                 case CommandKind.dtmf_dat:
-                    radioInfo.cjx((DTMF_SIGNAL_CONFIG_T)Serializer.BytesToObj(dataBuffer, typeof(DTMF_SIGNAL_CONFIG_T)));
+                    radioInfo.Set_DevData((DTMF_SIGNAL_CONFIG_T)Serializer.BytesToObj(dataBuffer, typeof(DTMF_SIGNAL_CONFIG_T)));
                     break;
                 case CommandKind.dtmf_dau:
                     lengthOfT = (int)(dataBuffer.Length / count);
@@ -331,7 +331,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eao().Add((DTMF_SYS_T)Serializer.BytesToObj(temp, typeof(DTMF_SYS_T)));
+                        radioInfo.DtmfTone.Add((DTMF_SYS_T)Serializer.BytesToObj(temp, typeof(DTMF_SYS_T)));
                     }
                     break;
                 case CommandKind.dtmf_day:
@@ -360,11 +360,11 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.cjy().Add((PROPERTY_T)Serializer.BytesToObj(temp, typeof(PROPERTY_T)));
+                        radioInfo.DtmfProperty.Add((PROPERTY_T)Serializer.BytesToObj(temp, typeof(PROPERTY_T)));
                     }
                     break;
                 case CommandKind.peo:
-                    radioInfo.cjx((ROAM_INFO_T)Serializer.BytesToObj(dataBuffer, typeof(ROAM_INFO_T)));
+                    radioInfo.Set_DevData((ROAM_INFO_T)Serializer.BytesToObj(dataBuffer, typeof(ROAM_INFO_T)));
                     break;
                 case CommandKind.pgz:
                     lengthOfT = (int)(dataBuffer.Length / count);
@@ -375,19 +375,19 @@ public sealed class DeviceDataParser
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
                         if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            radioInfo.eat().Add(legacyConverter.duk(temp));
+                            radioInfo.RoamGroup.Add(legacyConverter.duk(temp));
                         }
                         else
                         {
-                            radioInfo.eat().Add(legacyConverter.dub(temp));
+                            radioInfo.RoamGroup.Add(legacyConverter.dub(temp));
                         }
                     }
                     break;
                 case CommandKind.pgo:
-                    radioInfo.cjx((SCAN_INFO)Serializer.BytesToObj(dataBuffer, typeof(SCAN_INFO))); 
+                    radioInfo.Set_DevData((SCAN_INFO)Serializer.BytesToObj(dataBuffer, typeof(SCAN_INFO))); 
                     break;
                 case CommandKind.ssc:
-                    radioInfo.cjx((RTC_DATA_T)Serializer.BytesToObj(dataBuffer, typeof(RTC_DATA_T))); 
+                    radioInfo.Set_DevData((RTC_DATA_T)Serializer.BytesToObj(dataBuffer, typeof(RTC_DATA_T))); 
                     break;
             }
         }

@@ -34,7 +34,7 @@ public sealed partial class DeviceSettingsControl : UserControl
     /// <param name="e"></param>
     private void DeviceSettingsControl_Load(object sender, EventArgs e)
     {
-        this._Model = this._ChannelService.GetModel(this._ChannelService.GetModelCode(((MainForm)this.ParentForm).MainFunction.Get_ModelInfo().ucDeviceInfo));
+        this._Model = this._ChannelService.GetModel(this._ChannelService.GetModelCode(((MainForm)this.ParentForm).DeviceConfig.GetDeviceParameters().ucDeviceInfo));
 
         this.Init_Limt();
 
@@ -209,50 +209,50 @@ public sealed partial class DeviceSettingsControl : UserControl
     /// </summary>
     private void Init_Value()
     {
-        this.txtDeviceName.Text = this._ChannelService.ConvertNTStringToGB2312String(((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo().ucnDeviceName);
+        this.txtDeviceName.Text = this._ChannelService.ConvertNTStringToGB2312String(((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo().ucnDeviceName);
 
-        this.txtPassWord.Text = this._ChannelService.ConvertNTStringToPassword(((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo().ucnPassword);
-        this.cbLanguageType.SelectedIndex = ((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo().ucLanguageType;
+        this.txtPassWord.Text = this._ChannelService.ConvertNTStringToPassword(((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo().ucnPassword);
+        this.cbLanguageType.SelectedIndex = ((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo().ucLanguageType;
 
-        this.nudVoiceLevel.Value = ((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo().ucVoiceLevel;
-        if (!string.IsNullOrEmpty(((MainForm)this.ParentForm).MainFunction.Get_BootPwd()))
+        this.nudVoiceLevel.Value = ((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo().ucVoiceLevel;
+        if (!string.IsNullOrEmpty(((MainForm)this.ParentForm).DeviceConfig.Get_BootPwd()))
         {
-            this.txtBootPwd.Text = ((MainForm)this.ParentForm).MainFunction.Get_BootPwd();
+            this.txtBootPwd.Text = ((MainForm)this.ParentForm).DeviceConfig.Get_BootPwd();
         }
         if (this.nudVoiceLevel.Value == this.nudVoiceLevel.Minimum)
         {
             this.nudVoiceLevel.Text = this.nudVoiceLevel.MinimumText;
         }
 
-        this.nudVoiceDelay.Value = this._ChannelService.Multiply(((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo().ucVoiceDelay, 500);
-        this.cbPowerSave.SelectedIndex = ((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo().ucPowerSave;
-        this.cbDisableLed.Checked = ((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo().ucDisableAllLed == 1;
-        this.cbFreqShow.Checked = ((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo().ucFreqShow == 1;
-        this.cbMenuTimeOut.Checked = ((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo().ucMenuClose == 1;
-        this.cbContactShow.SelectedIndex = ((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo().ucContactShow;
-        this.cbDisableVoiceBroadcast.Checked = ((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo().ucDisableVoice == 1;
+        this.nudVoiceDelay.Value = this._ChannelService.ToDisplayValue(((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo().ucVoiceDelay, 500);
+        this.cbPowerSave.SelectedIndex = ((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo().ucPowerSave;
+        this.cbDisableLed.Checked = ((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo().ucDisableAllLed == 1;
+        this.cbFreqShow.Checked = ((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo().ucFreqShow == 1;
+        this.cbMenuTimeOut.Checked = ((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo().ucMenuClose == 1;
+        this.cbContactShow.SelectedIndex = ((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo().ucContactShow;
+        this.cbDisableVoiceBroadcast.Checked = ((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo().ucDisableVoice == 1;
 
         this.cbDisableVoiceBroadcast_CheckedChanged(this.cbDisableVoiceBroadcast, null);
 
-        this.cbSingleContactVoice.Checked = ((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo().ucVoiceTip == 1;
-        this.cbAllContactVoice.Checked = ((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo().ucChannelIdleTip == 1;
-        this.cbCallAllowType.SelectedIndex = ((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo().ucCallAllowTpye;
-        this.nudLowPowerTip.Value = this._ChannelService.Multiply(((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo().ucLowPowerTip, 5);
-        this.cbLowPowerAlert.Checked = ((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo().ucSideTone == 1;
-        this.cbVoiceMonitor.Checked = ((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo().ucDecodeRightTip == 1;
+        this.cbSingleContactVoice.Checked = ((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo().ucVoiceTip == 1;
+        this.cbAllContactVoice.Checked = ((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo().ucChannelIdleTip == 1;
+        this.cbCallAllowType.SelectedIndex = ((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo().ucCallAllowTpye;
+        this.nudLowPowerTip.Value = this._ChannelService.ToDisplayValue(((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo().ucLowPowerTip, 5);
+        this.cbLowPowerAlert.Checked = ((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo().ucSideTone == 1;
+        this.cbVoiceMonitor.Checked = ((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo().ucDecodeRightTip == 1;
 
-        byte vr = ((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo().ucVrCompressionRatio;
+        byte vr = ((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo().ucVrCompressionRatio;
         this.cbVrCompressionRatio.SelectedValue = vr.ToString();
         if (this.cbVrCompressionRatio.SelectedValue == null)
         {
             this.cbVrCompressionRatio.SelectedIndex = 0;
         }
 
-        this.cbVoiceRecord.Checked = ((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo().ucnVoiceRecord == 1;
+        this.cbVoiceRecord.Checked = ((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo().ucnVoiceRecord == 1;
 
         if (this._Model.ModelCode == ChannelService.StandardModel.ModelCode)
         {
-            this.nudCallPriority.Value = ((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo().ucCallPriority;
+            this.nudCallPriority.Value = ((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo().ucCallPriority;
         }
 
         if (this._Model.ModelCode == ChannelService.LiteModel.ModelCode)
@@ -276,14 +276,14 @@ public sealed partial class DeviceSettingsControl : UserControl
     private void SetInfo()
     {
         string value = this.txtDeviceName.Text;
-        GENERAL_PARA_T tmpGeneral = ((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo();
+        GENERAL_PARA_T tmpGeneral = ((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo();
         if (value != string.Empty)
         {
             tmpGeneral.ucnDeviceName = this._ChannelService.ConvertGB2312StringToNTString(value, 33);
         }
         else
         {
-            tmpGeneral.ucnDeviceName = ((MainForm)this.ParentForm).MainFunction.Get_GeneralParaInfo().ucnDeviceName;
+            tmpGeneral.ucnDeviceName = ((MainForm)this.ParentForm).DeviceConfig.Get_GeneralParaInfo().ucnDeviceName;
         }
 
         if (this.txtPassWord.Text.Trim().Length != 6)
@@ -294,7 +294,7 @@ public sealed partial class DeviceSettingsControl : UserControl
 
         tmpGeneral.ucLanguageType = ((byte)this.cbLanguageType.SelectedIndex);
         tmpGeneral.ucVoiceLevel = ((byte)this.nudVoiceLevel.Value);
-        tmpGeneral.ucVoiceDelay = ((byte)this._ChannelService.Divide((int)this.nudVoiceDelay.Value, 500));
+        tmpGeneral.ucVoiceDelay = ((byte)this._ChannelService.ToStoredValue((int)this.nudVoiceDelay.Value, 500));
         tmpGeneral.ucPowerSave = ((byte)this.cbPowerSave.SelectedIndex);
         tmpGeneral.ucDisableAllLed = ((byte)(this.cbDisableLed.Checked ? 1 : 0));
         tmpGeneral.ucFreqShow = ((byte)(this.cbFreqShow.Checked ? 1 : 0));
@@ -304,7 +304,7 @@ public sealed partial class DeviceSettingsControl : UserControl
         tmpGeneral.ucVoiceTip = ((byte)(this.cbSingleContactVoice.Checked ? 1 : 0));
         tmpGeneral.ucChannelIdleTip = ((byte)(this.cbAllContactVoice.Checked ? 1 : 0));
         tmpGeneral.ucCallAllowTpye = ((byte)this.cbCallAllowType.SelectedIndex);
-        tmpGeneral.ucLowPowerTip = ((byte)this._ChannelService.Divide((int)this.nudLowPowerTip.Value, 5));
+        tmpGeneral.ucLowPowerTip = ((byte)this._ChannelService.ToStoredValue((int)this.nudLowPowerTip.Value, 5));
         tmpGeneral.ucSideTone = ((byte)(this.cbLowPowerAlert.Checked ? 1 : 0));
         tmpGeneral.ucDecodeRightTip = ((byte)(this.cbVoiceMonitor.Checked ? 1 : 0));
         tmpGeneral.ucVrCompressionRatio = (byte)int.Parse(this.cbVrCompressionRatio.SelectedValue.ToString());
@@ -315,8 +315,8 @@ public sealed partial class DeviceSettingsControl : UserControl
             tmpGeneral.ucCallPriority = ((byte)this.nudCallPriority.Value);
         }
 
-        ((MainForm)this.ParentForm).MainFunction.Set_GeneralParaInfo(tmpGeneral);
-        ((MainForm)this.ParentForm).MainFunction.Set_BootPwd(this.txtBootPwd.Text.Trim());
+        ((MainForm)this.ParentForm).DeviceConfig.Set_DevData(tmpGeneral);
+        ((MainForm)this.ParentForm).DeviceConfig.Set_BootPwd(this.txtBootPwd.Text.Trim());
     }
 
     /// <summary>

@@ -89,7 +89,7 @@ public sealed class DeviceSettingsPanel : UserControl
     /// <param name="e">加载事件参数</param>
     void DeviceSettingsPanel_Load(object sender, EventArgs e)
     {
-        this.model = this.channelService.duv(this.channelService.tv(((MainForm)this.ParentForm).ame.dzl().ucDeviceInfo));
+        this.model = this.channelService.GetModel(this.channelService.GetModelCode(((MainForm)this.ParentForm).DeviceConfig.GetDeviceParameters().ucDeviceInfo));
         ApplyLanguage();    //国际化
         InitializeRanges();    //初始化控件范围
         LoadDeviceValues();
@@ -157,7 +157,7 @@ public sealed class DeviceSettingsPanel : UserControl
     /// </summary>
     public void LoadDeviceValues()
     {
-        this.radioConfig = ((MainForm)this.ParentForm).ame;
+        this.radioConfig = ((MainForm)this.ParentForm).DeviceConfig;
 
         if (this.model.ModelCode == ChannelService.ExtendedModel.ModelCode)
         {
@@ -168,7 +168,7 @@ public sealed class DeviceSettingsPanel : UserControl
             int iDeviceNet = 0;
             #region 加载设备识别符
             {
-                this.channelService.tu(this.radioConfig.dzv().ulDeviceId, out iDeviceMin, out iDeviceMid, out iDeviceRem, out iDeviceBox, out iDeviceNet);
+                this.channelService.tu(this.radioConfig.Get_DevData().ulDeviceId, out iDeviceMin, out iDeviceMid, out iDeviceRem, out iDeviceBox, out iDeviceNet);
                 this.nudDeviceId.Value = (this.channelService.tu(iDeviceMin, this.nudDeviceId));
                 this.nudSegment2.Value = (this.channelService.tu(iDeviceMid, this.nudSegment2));
                 this.nudSegment3.Value = (this.channelService.tu(iDeviceRem, this.nudSegment3));
@@ -179,16 +179,16 @@ public sealed class DeviceSettingsPanel : UserControl
         }
         else
         {
-            this.nudDeviceId.Value = (this.channelService.tu((int)this.radioConfig.dzv().ulDeviceId, this.nudDeviceId));
+            this.nudDeviceId.Value = (this.channelService.tu((int)this.radioConfig.Get_DevData().ulDeviceId, this.nudDeviceId));
         }
-        this.nudRepeaterId.Value = this.radioConfig.dzv().ulRepeatorId;
-        this.nudAwakeTime.Value = (this.channelService.tu(this.radioConfig.dzv().ucAwakeTime, 240));
-        this.nudGroupHang.Value = (this.channelService.tu(this.radioConfig.dzv().ucGroupHang, 500));
-        this.nudIndividualHang.Value = (this.channelService.tu(this.radioConfig.dzv().ucIndivisualHang, 500));
-        this.cboVoiceType.SelectedIndex = this.radioConfig.dzv().ucVoiceType;
-        this.txtVoicePassword.Text = this.channelService.tw(this.radioConfig.dzv().ucnVoicePwd);
-        this.chkRefuseStrangeCall.Checked = this.radioConfig.dzv().ucRefuseStrangeCall == 1;
-        this.chkStraightMode.Checked = this.radioConfig.dzv().ucStraightMode == 1;
+        this.nudRepeaterId.Value = this.radioConfig.Get_DevData().ulRepeatorId;
+        this.nudAwakeTime.Value = (this.channelService.ToDisplayValue(this.radioConfig.Get_DevData().ucAwakeTime, 240));
+        this.nudGroupHang.Value = (this.channelService.ToDisplayValue(this.radioConfig.Get_DevData().ucGroupHang, 500));
+        this.nudIndividualHang.Value = (this.channelService.ToDisplayValue(this.radioConfig.Get_DevData().ucIndivisualHang, 500));
+        this.cboVoiceType.SelectedIndex = this.radioConfig.Get_DevData().ucVoiceType;
+        this.txtVoicePassword.Text = this.channelService.ConvertNTStringToPassword(this.radioConfig.Get_DevData().ucnVoicePwd);
+        this.chkRefuseStrangeCall.Checked = this.radioConfig.Get_DevData().ucRefuseStrangeCall == 1;
+        this.chkStraightMode.Checked = this.radioConfig.Get_DevData().ucStraightMode == 1;
     }
     #endregion UI 表现层
 
@@ -216,14 +216,14 @@ public sealed class DeviceSettingsPanel : UserControl
         }
         #endregion
         tiDmrBaseSetT.ulRepeatorId = (uint)this.nudRepeaterId.Value;
-        tiDmrBaseSetT.ucAwakeTime = (byte)(this.channelService.tv((int)this.nudAwakeTime.Value, 240));
-        tiDmrBaseSetT.ucGroupHang = (byte)(this.channelService.tv((int)this.nudGroupHang.Value, 500));
-        tiDmrBaseSetT.ucIndivisualHang = (byte)(this.channelService.tv((int)this.nudIndividualHang.Value, 500));
+        tiDmrBaseSetT.ucAwakeTime = (byte)(this.channelService.ToStoredValue((int)this.nudAwakeTime.Value, 240));
+        tiDmrBaseSetT.ucGroupHang = (byte)(this.channelService.ToStoredValue((int)this.nudGroupHang.Value, 500));
+        tiDmrBaseSetT.ucIndivisualHang = (byte)(this.channelService.ToStoredValue((int)this.nudIndividualHang.Value, 500));
         tiDmrBaseSetT.ucVoiceType = (byte)this.cboVoiceType.SelectedIndex;
-        tiDmrBaseSetT.ucnVoicePwd = this.channelService.tw(this.txtVoicePassword.Text, 10);
+        tiDmrBaseSetT.ucnVoicePwd = this.channelService.ConvertPasswordToNTString(this.txtVoicePassword.Text, 10);
         tiDmrBaseSetT.ucRefuseStrangeCall = (byte)(this.chkRefuseStrangeCall.Checked ? 1 : 0);
         tiDmrBaseSetT.ucStraightMode = (byte)(this.chkStraightMode.Checked ? 1 : 0);
-        ((MainForm)this.ParentForm).ame.cjx(tiDmrBaseSetT);
+        ((MainForm)this.ParentForm).DeviceConfig.Set_DevData(tiDmrBaseSetT);
     }
 
     /// <summary>

@@ -321,9 +321,9 @@ public sealed class DeviceSetupForm : Form
 
                     if (ifMan.Read(this, worker, this.txtConnPwd.Text.Trim(), out devInfo, out identInfo))
                     {
-                        string modCode = paraMan.BytesToModelCode(devInfo.ucDeviceInfo);
+                        string modCode = paraMan.GetModelCode(devInfo.ucDeviceInfo);
 
-                        if (paraMan.GetAttribute(modCode) == null)
+                        if (paraMan.GetModel(modCode) == null)
                         {
                             BFDX_Common.BFDX_MessageBox.ErrorMessage(this, ChannelService.Texts["errReadFirmTypeMismatched"]);
                         }
@@ -331,7 +331,7 @@ public sealed class DeviceSetupForm : Form
                         {
                             this.frmDM037 = new RadioConfig();
                             this.frmDM037.Set_DevData(devInfo);
-                            this.frmDM037.Set_IDData(identInfo);
+                            this.frmDM037.Set_DevData(identInfo);
 
                             if (ifMan.ReadParameters(this, worker, this.frmDM037, this.txtConnPwd.Text.Trim()))
                             {
@@ -348,17 +348,17 @@ public sealed class DeviceSetupForm : Form
 
                                 if (modCode == ChannelService.DM037Model.ModelCode)
                                 {
-                                    DM037.Model.GENERAL_PARA_T generalPara = this.frmDM037.Get_GenParaData();
+                                    DM037.Model.GENERAL_PARA_T generalPara = this.frmDM037.Get_GeneralParaInfo();
                                     generalPara.ucLanguageType = 1;
                                     generalPara.ucnVoiceRecord = 0;
-                                    this.frmDM037.Set_GenParaData(generalPara);
+                                    this.frmDM037.Set_DevData(generalPara);
 
                                     DM037.Model.MENU_SET_T menuPara = this.frmDM037.Get_MenuParaData();
                                     menuPara.ucLanguage = 0;
                                     menuPara.ucRecord = 0;
                                     menuPara.ucRecordPlay = 0;
                                     menuPara.ucVrCompRatio = 0;
-                                    this.frmDM037.Set_MenuParaData(menuPara);
+                                    this.frmDM037.Set_DevData(menuPara);
                                 }
 
                                 ChannelService.ParaDM037 = this.frmDM037;
@@ -419,7 +419,7 @@ public sealed class DeviceSetupForm : Form
                 {
                     if (this.frmDM037 != null)
                     {
-                        if (this.frmDM037.GetLstSms().Count == 0 || this.frmDM037.GetLstReportPara().Count == 0)
+                        if (this.frmDM037.Get_PresetData().Count == 0 || this.frmDM037.GetChannelList().Count == 0)
                         {
                             BFDX_Common.BFDX_MessageBox.ErrorMessage(this, ChannelService.Texts["errDataInDM037Invalid"]);
                             return;

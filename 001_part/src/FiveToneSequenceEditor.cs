@@ -97,8 +97,8 @@ public sealed class FiveToneSequenceEditor : UserControl
         this.titleLabel.Text = ChannelService.LanguageList[PO037.Sequence] + PO037.Colon + ((int)this.sequence.ucId + 1).ToString();
 
         // 绑定其他
-        this.preWaveInput.Value = (decimal)channelService.tu(this.sequence.ucPreWaveTime, 10);
-        this.firstToneExtendInput.Value = (decimal)channelService.tu(this.sequence.ucFstToneLenExTime, 10);
+        this.preWaveInput.Value = (decimal)channelService.ToDisplayValue(this.sequence.ucPreWaveTime, 10);
+        this.firstToneExtendInput.Value = (decimal)channelService.ToDisplayValue(this.sequence.ucFstToneLenExTime, 10);
         this.FirstToneExtendInput_ValueChanged(null, null);
         if (this.firstToneExtendInput.Value == this.firstToneExtendInput.Minimum)
         {
@@ -107,7 +107,7 @@ public sealed class FiveToneSequenceEditor : UserControl
         }
 
         // 加载序列地址
-        this.sequenceTextBox.Text = channelService.tw(channelService.tv(this.sequence.ucnSequence));
+        this.sequenceTextBox.Text = channelService.tw(channelService.GetModelCode(this.sequence.ucnSequence));
     }
 
     /// <summary>
@@ -116,10 +116,10 @@ public sealed class FiveToneSequenceEditor : UserControl
     private void SaveSequence()
     {
         // 设置前导时间
-        this.sequence.ucPreWaveTime = (byte)channelService.tv((int)this.preWaveInput.Value, 10);
+        this.sequence.ucPreWaveTime = (byte)channelService.ToStoredValue((int)this.preWaveInput.Value, 10);
 
         // 设置首音延长时间
-        this.sequence.ucFstToneLenExTime = (byte)channelService.tv((int)this.firstToneExtendInput.Value, 10);
+        this.sequence.ucFstToneLenExTime = (byte)channelService.ToStoredValue((int)this.firstToneExtendInput.Value, 10);
 
         // 设置序列
         int lineNum = 0;
@@ -127,7 +127,7 @@ public sealed class FiveToneSequenceEditor : UserControl
         this.sequence.ucnSequence = channelService.tv(stTemp, 8);
 
         // 保存
-        this.paramService.jr(this.sequence, ((MainForm)this.ParentForm).ame);
+        this.paramService.jr(this.sequence, ((MainForm)this.ParentForm).DeviceConfig);
     }
 
     /// <summary>

@@ -59,7 +59,7 @@ public sealed partial class FiveToneSettingsPanel : UserControl
         config.ucMsgResendCounts = (byte)(TwoCodeWaitTime.Value);
         config.ucWaveDectectWaitTime = (byte)channelService.ToStoredValue((int)(compareErrorsTime.Value), 20);
         //保存参数到配置
-        ((MainForm)ParentForm).DeviceConfig.SetFiveToneSignalConfig(config);
+        ((MainForm)ParentForm).DeviceConfig.Set_DevData(config);
     }
     /// <summary>
     /// 窗口失去焦点保存参数

@@ -115,7 +115,7 @@ public sealed class FunctionKeyView : UserControl
 		callTypeColumn.HeaderText = ChannelService.LanguageList[ResourceStrings.ResolveString(281317093)];
 		messageColumn.HeaderText = ChannelService.LanguageList[ResourceStrings.ResolveString(281317010)];
 		longPressTimeUpDown.MinimumText = ChannelService.LanguageList[ResourceStrings.ResolveString(281345437)];
-		Model model = channelService.duv(channelService.tv(((MainForm)base.ParentForm).ame.dzl().ucDeviceInfo));
+		Model model = channelService.GetModel(channelService.GetModelCode(((MainForm)base.ParentForm).DeviceConfig.GetDeviceParameters().ucDeviceInfo));
 		if (model.ModelCode == ChannelService.ExtendedModel.ModelCode)
 		{
 			oneTouchTitleLabel.Visible = false;
@@ -206,57 +206,57 @@ public sealed class FunctionKeyView : UserControl
 
 	private void LoadSettings()
 	{
-		((NumericUpDown)this.longPressTimeUpDown).Value = (decimal)channelService.tu((int)((MainForm)base.ParentForm).ame.dzp().ucLongPresTime, 250);
+		((NumericUpDown)this.longPressTimeUpDown).Value = (decimal)channelService.ToDisplayValue((int)((MainForm)base.ParentForm).DeviceConfig.dzp().ucLongPresTime, 250);
 		if (((NumericUpDown)this.longPressTimeUpDown).Value == ((NumericUpDown)this.longPressTimeUpDown).Minimum)
 		{
 			((Control)this.longPressTimeUpDown).Text = this.longPressTimeUpDown.MinimumText;
 		}
-		this.key1ShortCombo.SelectedValue = ((MainForm)base.ParentForm).ame.dzp().ucKey1SPF.ToString();
+		this.key1ShortCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.dzp().ucKey1SPF.ToString();
 		if (this.key1ShortCombo.SelectedValue == null)
 		{
 			this.key1ShortCombo.SelectedIndex = 0;
 		}
-		this.key1LongCombo.SelectedValue = ((MainForm)base.ParentForm).ame.dzp().ucKey1LPF.ToString();
+		this.key1LongCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.dzp().ucKey1LPF.ToString();
 		if (this.key1LongCombo.SelectedValue == null)
 		{
 			this.key1LongCombo.SelectedIndex = 0;
 		}
-		this.key2ShortCombo.SelectedValue = ((MainForm)base.ParentForm).ame.dzp().ucKey2SPF.ToString();
+		this.key2ShortCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.dzp().ucKey2SPF.ToString();
 		if (this.key2ShortCombo.SelectedValue == null)
 		{
 			this.key2ShortCombo.SelectedIndex = 0;
 		}
-		this.key2LongCombo.SelectedValue = ((MainForm)base.ParentForm).ame.dzp().ucKey2LPF.ToString();
+		this.key2LongCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.dzp().ucKey2LPF.ToString();
 		if (this.key2LongCombo.SelectedValue == null)
 		{
 			this.key2LongCombo.SelectedIndex = 0;
 		}
-		this.key3ShortCombo.SelectedValue = ((MainForm)base.ParentForm).ame.dzp().ucKey3SPF.ToString();
+		this.key3ShortCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.dzp().ucKey3SPF.ToString();
 		if (this.key3ShortCombo.SelectedValue == null)
 		{
 			this.key3ShortCombo.SelectedIndex = 0;
 		}
-		this.key3LongCombo.SelectedValue = ((MainForm)base.ParentForm).ame.dzp().ucKey3LPF.ToString();
+		this.key3LongCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.dzp().ucKey3LPF.ToString();
 		if (this.key3LongCombo.SelectedValue == null)
 		{
 			this.key3LongCombo.SelectedIndex = 0;
 		}
-		this.key4ShortCombo.SelectedValue = ((MainForm)base.ParentForm).ame.dzp().ucKey4SPF.ToString();
+		this.key4ShortCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.dzp().ucKey4SPF.ToString();
 		if (this.key4ShortCombo.SelectedValue == null)
 		{
 			this.key4ShortCombo.SelectedIndex = 0;
 		}
-		this.key4LongCombo.SelectedValue = ((MainForm)base.ParentForm).ame.dzp().ucKey4LPF.ToString();
+		this.key4LongCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.dzp().ucKey4LPF.ToString();
 		if (this.key4LongCombo.SelectedValue == null)
 		{
 			this.key4LongCombo.SelectedIndex = 0;
 		}
-		this.key5ShortCombo.SelectedValue = ((MainForm)base.ParentForm).ame.dzp().ucKey5SPF.ToString();
+		this.key5ShortCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.dzp().ucKey5SPF.ToString();
 		if (this.key5ShortCombo.SelectedValue == null)
 		{
 			this.key5ShortCombo.SelectedIndex = 0;
 		}
-		this.key5LongCombo.SelectedValue = ((MainForm)base.ParentForm).ame.dzp().ucKey5LPF.ToString();
+		this.key5LongCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.dzp().ucKey5LPF.ToString();
 		if (this.key5LongCombo.SelectedValue == null)
 		{
 			this.key5LongCombo.SelectedIndex = 0;
@@ -273,15 +273,15 @@ public sealed class FunctionKeyView : UserControl
 		this.callModeColumn.DisplayMember = ResourceStrings.ResolveString(281338634);
 		this.callModeColumn.ValueMember = ResourceStrings.ResolveString(281338678);
 		this.callModeColumn.DataSource = list;
-		if (this.contactProvider.bxp(((MainForm)base.ParentForm).ame).Count > 0)
+		if (this.contactProvider.bxp(((MainForm)base.ParentForm).DeviceConfig).Count > 0)
 		{
 			this.messageColumn.DisplayMember = ResourceStrings.ResolveString(281338634);
 			this.messageColumn.ValueMember = ResourceStrings.ResolveString(281338678);
-			this.messageColumn.DataSource = this.contactProvider.bxp(((MainForm)base.ParentForm).ame);
+			this.messageColumn.DataSource = this.contactProvider.bxp(((MainForm)base.ParentForm).DeviceConfig);
 		}
 		for (int i = 0; i < 6; i++)
 		{
-			ONE_TOUCH_CALL_T oneTouchCall = ((MainForm)base.ParentForm).ame.dzp().tOneTouchList[i];
+			ONE_TOUCH_CALL_T oneTouchCall = ((MainForm)base.ParentForm).DeviceConfig.dzp().tOneTouchList[i];
 			DataGridViewComboBoxCell cell = callGrid.Rows[i].Cells[ResourceStrings.ResolveString(281317029)] as DataGridViewComboBoxCell;
 			cell.Value = oneTouchCall.ucCallMode.ToString();
 			string callMode = oneTouchCall.ucCallMode.ToString();
@@ -292,7 +292,7 @@ public sealed class FunctionKeyView : UserControl
 				bookCell.ValueMember = ResourceStrings.ResolveString(281338678);
 				if (callMode == ResourceStrings.ResolveString(281345854))
 				{
-					bookCell.DataSource = contactProvider.bxo(((MainForm)base.ParentForm).ame);
+					bookCell.DataSource = contactProvider.bxo(((MainForm)base.ParentForm).DeviceConfig);
 				}
 				else
 				{
@@ -308,7 +308,7 @@ public sealed class FunctionKeyView : UserControl
 					cell.DisplayMember = ResourceStrings.ResolveString(281338634);
 					cell.ValueMember = ResourceStrings.ResolveString(281338678);
 					cell.DataSource = targetItems;
-					if (contactProvider.bxp(((MainForm)base.ParentForm).ame).Count == 0 && oneTouchCall.ucCallType.ToString() == ResourceStrings.ResolveString(281344222))
+					if (contactProvider.bxp(((MainForm)base.ParentForm).DeviceConfig).Count == 0 && oneTouchCall.ucCallType.ToString() == ResourceStrings.ResolveString(281344222))
 					{
 						cell.Value = ResourceStrings.ResolveString(281345830);
 						cell.ReadOnly = false;
@@ -382,13 +382,13 @@ public sealed class FunctionKeyView : UserControl
 	{
 		CallBookLookup callBookLookup = new CallBookLookup();
 		IList<ListItem> list = new List<ListItem>();
-		DMR_CONTACT_T contact = callBookLookup.dwk(ucCallBookIndex, ((MainForm)base.ParentForm).ame);
+		DMR_CONTACT_T contact = callBookLookup.dwk(ucCallBookIndex, ((MainForm)base.ParentForm).DeviceConfig);
 		int num = 0;
 		callBookLookup.aqu(contact.ulCallId, ref ucCallType, ref num);
 		if (ucCallType == 1)
 		{
 			list.Add(new ListItem(ResourceStrings.ResolveString(281345830), ChannelService.LanguageList[ResourceStrings.ResolveString(281337915)]));
-			if (contactProvider.bxp(((MainForm)base.ParentForm).ame).Count > 0)
+			if (contactProvider.bxp(((MainForm)base.ParentForm).DeviceConfig).Count > 0)
 			{
 				list.Add(new ListItem(ResourceStrings.ResolveString(281344222), ChannelService.LanguageList[ResourceStrings.ResolveString(281316895)]));
 			}
@@ -397,7 +397,7 @@ public sealed class FunctionKeyView : UserControl
 		{
 			list.Add(new ListItem(ResourceStrings.ResolveString(281345854), ChannelService.LanguageList[ResourceStrings.ResolveString(281337888)]));
 			list.Add(new ListItem(ResourceStrings.ResolveString(281344214), ChannelService.LanguageList[ResourceStrings.ResolveString(281316868)]));
-			if (contactProvider.bxp(((MainForm)base.ParentForm).ame).Count > 0)
+			if (contactProvider.bxp(((MainForm)base.ParentForm).DeviceConfig).Count > 0)
 			{
 				list.Add(new ListItem(ResourceStrings.ResolveString(281344222), ChannelService.LanguageList[ResourceStrings.ResolveString(281316895)]));
 			}
@@ -408,7 +408,7 @@ public sealed class FunctionKeyView : UserControl
 	private void SaveSettings()
 	{
 		FUNTION_KEY_T functionKey = default(FUNTION_KEY_T);
-		functionKey.ucLongPresTime = (byte)channelService.tv((int)((NumericUpDown)this.longPressTimeUpDown).Value, 250);
+		functionKey.ucLongPresTime = (byte)channelService.ToStoredValue((int)((NumericUpDown)this.longPressTimeUpDown).Value, 250);
 		functionKey.ucKey1SPF = (byte)int.Parse(key1ShortCombo.SelectedValue.ToString());
 		functionKey.ucKey1LPF = (byte)int.Parse(key1LongCombo.SelectedValue.ToString());
 		functionKey.ucKey2SPF = (byte)int.Parse(key2ShortCombo.SelectedValue.ToString());
@@ -429,7 +429,7 @@ public sealed class FunctionKeyView : UserControl
 		{
 			functionKey.tOneTouchList[i] = emptyCall;
 		}
-		((MainForm)base.ParentForm).ame.cjx(functionKey);
+		((MainForm)base.ParentForm).DeviceConfig.Set_DevData(functionKey);
 		SaveOneTouchList();
 	}
 
@@ -438,34 +438,34 @@ public sealed class FunctionKeyView : UserControl
 		for (int i = 0; i < callGrid.Rows.Count; i++)
 		{
 			DataGridViewComboBoxCell cell = callGrid.Rows[i].Cells[ResourceStrings.ResolveString(281317029)] as DataGridViewComboBoxCell;
-			((MainForm)base.ParentForm).ame.dzp().tOneTouchList[i].ucCallMode = (byte)Convert.ToInt16(cell.Value.ToString());
+			((MainForm)base.ParentForm).DeviceConfig.dzp().tOneTouchList[i].ucCallMode = (byte)Convert.ToInt16(cell.Value.ToString());
 			string callMode = cell.Value.ToString();
 			if ((byte)Convert.ToInt16(cell.Value.ToString()) == 255)
 			{
 				continue;
 			}
 			cell = callGrid.Rows[i].Cells[ResourceStrings.ResolveString(281316952)] as DataGridViewComboBoxCell;
-			((MainForm)base.ParentForm).ame.dzp().tOneTouchList[i].ucCallBookIndex = (byte)Convert.ToInt16(cell.Value.ToString());
+			((MainForm)base.ParentForm).DeviceConfig.dzp().tOneTouchList[i].ucCallBookIndex = (byte)Convert.ToInt16(cell.Value.ToString());
 			if (cell.Value.ToString() != 255.ToString() && callMode != ResourceStrings.ResolveString(281345830))
 			{
 				cell = callGrid.Rows[i].Cells[ResourceStrings.ResolveString(281316982)] as DataGridViewComboBoxCell;
-				((MainForm)base.ParentForm).ame.dzp().tOneTouchList[i].ucCallType = (byte)Convert.ToInt16(cell.Value.ToString());
+				((MainForm)base.ParentForm).DeviceConfig.dzp().tOneTouchList[i].ucCallType = (byte)Convert.ToInt16(cell.Value.ToString());
 				if (cell.Value.ToString() == ResourceStrings.ResolveString(281344222))
 				{
 					cell = callGrid.Rows[i].Cells[ResourceStrings.ResolveString(281316969)] as DataGridViewComboBoxCell;
 					if (cell.Value != null)
 					{
-						((MainForm)base.ParentForm).ame.dzp().tOneTouchList[i].ucMsgId = (byte)Convert.ToInt16(cell.Value.ToString());
+						((MainForm)base.ParentForm).DeviceConfig.dzp().tOneTouchList[i].ucMsgId = (byte)Convert.ToInt16(cell.Value.ToString());
 					}
 					else
 					{
-						((MainForm)base.ParentForm).ame.dzp().tOneTouchList[i].ucMsgId = byte.MaxValue;
+						((MainForm)base.ParentForm).DeviceConfig.dzp().tOneTouchList[i].ucMsgId = byte.MaxValue;
 					}
 				}
 			}
 			else
 			{
-				((MainForm)base.ParentForm).ame.dzp().tOneTouchList[i].ucMsgId = byte.MaxValue;
+				((MainForm)base.ParentForm).DeviceConfig.dzp().tOneTouchList[i].ucMsgId = byte.MaxValue;
 			}
 		}
 	}
@@ -531,7 +531,7 @@ public sealed class FunctionKeyView : UserControl
 			DataGridViewComboBoxCell messageCell = callGrid.Rows[rowIndex].Cells[3] as DataGridViewComboBoxCell;
 			messageCell.DisplayMember = ResourceStrings.ResolveString(281338634);
 			messageCell.ValueMember = ResourceStrings.ResolveString(281338678);
-			IList<ListItem> messages = contactProvider.bxp(((MainForm)base.ParentForm).ame);
+			IList<ListItem> messages = contactProvider.bxp(((MainForm)base.ParentForm).DeviceConfig);
 			messageCell.DataSource = messages;
 			callGrid.Rows[rowIndex].Cells[3].Value = messages[0].Key.ToString();
 		}
@@ -664,7 +664,7 @@ public sealed class FunctionKeyView : UserControl
 		{
 			cell.DisplayMember = ResourceStrings.ResolveString(281338634);
 			cell.ValueMember = ResourceStrings.ResolveString(281338678);
-			cell.DataSource = contactProvider.bxo(((MainForm)base.ParentForm).ame);
+			cell.DataSource = contactProvider.bxo(((MainForm)base.ParentForm).DeviceConfig);
 			cell = callGrid.Rows[editingControlRowIndex].Cells[2] as DataGridViewComboBoxCell;
 			cell.DisplayMember = ResourceStrings.ResolveString(281338634);
 			cell.ValueMember = ResourceStrings.ResolveString(281338678);

@@ -58,13 +58,13 @@ public sealed class ListItemProvider
         int nIndex = 0;
         entryLs.Add(new EntryRecord(nIndex, (255).ToString(), ChannelService.m_KindsItems[ResourceStrings.ResolveString(281313200)], true));
         nIndex++;
-        foreach (DM037.Model.SCAN_T scanItem in a.ScanGroup)
+        foreach (DM037.Model.SCAN_T scanItem in a.GetScanList())
         {
             if (scanItem.ucId == 255)
             {
                 continue;
             }
-            entryLs.Add(new EntryRecord(nIndex, scanItem.ucId.ToString(), m_publicFunction.BytesToString(scanItem.ucnName), true));
+            entryLs.Add(new EntryRecord(nIndex, scanItem.ucId.ToString(), m_publicFunction.ConvertNTStringToGB2312String(scanItem.ucnName), true));
             nIndex++;
         }
         if (ucType == 0)
@@ -75,7 +75,7 @@ public sealed class ListItemProvider
                 {
                     continue;
                 }
-                entryLs.Add(new EntryRecord(nIndex, roamItem.ucId.ToString(), m_publicFunction.BytesToString(roamItem.ucnName), false));
+                entryLs.Add(new EntryRecord(nIndex, roamItem.ucId.ToString(), m_publicFunction.ConvertNTStringToGB2312String(roamItem.ucnName), false));
                 nIndex++;
             }
         }
@@ -281,7 +281,7 @@ public sealed class ListItemProvider
                     {
                         continue;
                     }
-                    networkLs.Add(new ListItem(alarmList.ucId.ToString(), m_publicFunction.BytesToString(alarmList.ucnName)));
+                    networkLs.Add(new ListItem(alarmList.ucId.ToString(), m_publicFunction.ConvertNTStringToGB2312String(alarmList.ucnName)));
                 }
                 break;
 
@@ -292,7 +292,7 @@ public sealed class ListItemProvider
                     {
                         continue;
                     }
-                    networkLs.Add(new ListItem(alarmList.ucId.ToString(), m_publicFunction.BytesToString(alarmList.ucnName)));
+                    networkLs.Add(new ListItem(alarmList.ucId.ToString(), m_publicFunction.ConvertNTStringToGB2312String(alarmList.ucnName)));
                 }
                 break;
         }
@@ -309,7 +309,7 @@ public sealed class ListItemProvider
             {
                 continue;
             }
-            networkLs.Add(new ListItem(alarmList.ucId.ToString(), m_publicFunction.BytesToString(alarmList.ucnName)));
+            networkLs.Add(new ListItem(alarmList.ucId.ToString(), m_publicFunction.ConvertNTStringToGB2312String(alarmList.ucnName)));
         }
         return networkLs;
     }
@@ -324,7 +324,7 @@ public sealed class ListItemProvider
             {
                 continue;
             }
-            networkLs.Add(new ListItem(alarmList.ucId.ToString(), m_publicFunction.BytesToString(alarmList.ucnName)));
+            networkLs.Add(new ListItem(alarmList.ucId.ToString(), m_publicFunction.ConvertNTStringToGB2312String(alarmList.ucnName)));
         }
         return networkLs;
     }
@@ -413,7 +413,7 @@ public sealed class ListItemProvider
                     {
                         continue;
                     }
-                    networkLs.Add(new ListItem(alarmList.ucId.ToString(), m_publicFunction.BytesToString(alarmList.tTwoToneBaseSet.ucnName)));
+                    networkLs.Add(new ListItem(alarmList.ucId.ToString(), m_publicFunction.ConvertNTStringToGB2312String(alarmList.tTwoToneBaseSet.ucnName)));
                 }
                 break;
 
@@ -448,7 +448,7 @@ public sealed class ListItemProvider
         bool bFind = false;
         UInt16 chIdMin = 0;
         int nCount = 160;
-        DM037.Model.Model model = m_publicFunction.GetDeviceInfoModel(m_publicFunction.ReduceByte(curForm.DevicePara.ucDeviceInfo));
+        DM037.Model.Model model = m_publicFunction.GetModel(m_publicFunction.GetModelCode(curForm.GetDeviceParameters().ucDeviceInfo));
         if (model.ModelCode == ChannelService.StandardModel.ModelCode)
         {
             nCount = 1024;
@@ -456,7 +456,7 @@ public sealed class ListItemProvider
         for (nAry = 0; nAry < nCount; nAry++)
         {
             bFind = false;
-            foreach (DM037.Model.CHANNEL_PARA_T chPara in curForm.ChannelPara)
+            foreach (DM037.Model.CHANNEL_PARA_T chPara in curForm.GetChannelList())
             {
                 if (chPara.ucChId == nAry)
                 {
@@ -476,9 +476,9 @@ public sealed class ListItemProvider
     public bool HasChannelNameConflict(string pValue, ushort recordId, RadioConfig a)
     {
         bool bFind = false;
-        foreach (DM037.Model.CHANNEL_PARA_T chPara in a.ChannelPara)
+        foreach (DM037.Model.CHANNEL_PARA_T chPara in a.GetChannelList())
         {
-            if (!(m_publicFunction.BytesToString(chPara.ucnName) == pValue) || chPara.ucChId == recordId)
+            if (!(m_publicFunction.ConvertNTStringToGB2312String(chPara.ucnName) == pValue) || chPara.ucChId == recordId)
             {
                 continue;
             }
@@ -490,21 +490,21 @@ public sealed class ListItemProvider
 
     public void SaveChannel(DM037.Model.CHANNEL_PARA_T chYuv, RadioConfig SysInfo)
     {
-        DM037.Model.Model model = m_publicFunction.GetDeviceInfoModel(m_publicFunction.ReduceByte(SysInfo.DevicePara.ucDeviceInfo));
+        DM037.Model.Model model = m_publicFunction.GetModel(m_publicFunction.GetModelCode(SysInfo.GetDeviceParameters().ucDeviceInfo));
         if ((model.ModelCode == ChannelService.StandardModel.ModelCode && chYuv.ucChId == 65535) || (model.ModelCode != ChannelService.StandardModel.ModelCode && chYuv.ucChId == 255))
         {
             chYuv.ucChId = FindFreeChannelId(SysInfo);
-            SysInfo.ChannelPara.Add(chYuv);
+            SysInfo.GetChannelList().Add(chYuv);
         }
         else
         {
-            for (int i = 0; i < SysInfo.ChannelPara.Count; i++)
+            for (int i = 0; i < SysInfo.GetChannelList().Count; i++)
             {
-                if (SysInfo.ChannelPara[i].ucChId != chYuv.ucChId)
+                if (SysInfo.GetChannelList()[i].ucChId != chYuv.ucChId)
                 {
                     continue;
                 }
-                SysInfo.ChannelPara[i] = chYuv;
+                SysInfo.GetChannelList()[i] = chYuv;
                 break;
             }
         }
@@ -513,7 +513,7 @@ public sealed class ListItemProvider
     public int CountAnalogChannels(RadioConfig curForm)
     {
         int Index = 0;
-        foreach (DM037.Model.CHANNEL_PARA_T chPara in curForm.ChannelPara)
+        foreach (DM037.Model.CHANNEL_PARA_T chPara in curForm.GetChannelList())
         {
             if (chPara.ucChannelType != 0)
             {
@@ -527,7 +527,7 @@ public sealed class ListItemProvider
     public int CountDigitalChannels(RadioConfig curForm)
     {
         int Index = 0;
-        foreach (DM037.Model.CHANNEL_PARA_T chPara in curForm.ChannelPara)
+        foreach (DM037.Model.CHANNEL_PARA_T chPara in curForm.GetChannelList())
         {
             if (chPara.ucChannelType != 1)
             {
@@ -541,12 +541,12 @@ public sealed class ListItemProvider
     public void RemoveChannel(UInt16 ucChId, RadioConfig a)
     {
         int i;
-        DM037.Model.Model model = m_publicFunction.GetDeviceInfoModel(m_publicFunction.ReduceByte(a.DevicePara.ucDeviceInfo));
-        for (i = 0; i < a.ChannelPara.Count; i++)
+        DM037.Model.Model model = m_publicFunction.GetModel(m_publicFunction.GetModelCode(a.GetDeviceParameters().ucDeviceInfo));
+        for (i = 0; i < a.GetChannelList().Count; i++)
         {
-            if (a.ChannelPara[i].ucChId == ucChId)
+            if (a.GetChannelList()[i].ucChId == ucChId)
             {
-                a.ChannelPara.RemoveAt(i);
+                a.GetChannelList().RemoveAt(i);
                 break;
             }
         }
@@ -597,9 +597,9 @@ public sealed class ListItemProvider
                 a.AnalogSys[i] = alarmItem2;
             }
         }
-        for (i = 0; i < a.ScanGroup.Count; i++)
+        for (i = 0; i < a.GetScanList().Count; i++)
         {
-            DM037.Model.SCAN_T groupItem = a.ScanGroup[i];
+            DM037.Model.SCAN_T groupItem = a.GetScanList()[i];
             if (groupItem.ucFirstPriChId == ucChId)
             {
                 if (model.ModelCode == ChannelService.StandardModel.ModelCode)
@@ -648,11 +648,11 @@ public sealed class ListItemProvider
                         groupItem.ucnChId[j] = 255;
                     }
                     groupItem.ucMemberNum = (byte)(groupItem.ucMemberNum - 1);
-                    groupItem.ucnChId = m_publicFunction.BubbleSort(groupItem.ucnChId, model.ModelCode);
+                    groupItem.ucnChId = m_publicFunction.CompactChannelIds(groupItem.ucnChId, model.ModelCode);
                     break;
                 }
             }
-            a.ScanGroup[i] = groupItem;
+            a.GetScanList()[i] = groupItem;
         }
         for (i = 0; i < a.ZoneGroup.Count; i++)
         {
@@ -669,7 +669,7 @@ public sealed class ListItemProvider
                     {
                         zoneItem.ucnChId[j] = 255;
                     }
-                    zoneItem.ucnChId = m_publicFunction.BubbleSort(zoneItem.ucnChId, model.ModelCode);
+                    zoneItem.ucnChId = m_publicFunction.CompactChannelIds(zoneItem.ucnChId, model.ModelCode);
                     break;
                 }
             }
@@ -691,7 +691,7 @@ public sealed class ListItemProvider
                         roamItem.ucnChId[j] = 255;
                     }
                     roamItem.ucIdNum = (byte)(roamItem.ucIdNum - 1);
-                    roamItem.ucnChId = m_publicFunction.BubbleSort(roamItem.ucnChId, model.ModelCode);
+                    roamItem.ucnChId = m_publicFunction.CompactChannelIds(roamItem.ucnChId, model.ModelCode);
                     break;
                 }
             }
@@ -702,11 +702,11 @@ public sealed class ListItemProvider
     public DM037.Model.CHANNEL_PARA_T FindChannel(UInt16 ucId, RadioConfig a)
     {
         DM037.Model.CHANNEL_PARA_T channelPara = default(DM037.Model.CHANNEL_PARA_T);
-        for (int i = 0; i < a.ChannelPara.Count; i++)
+        for (int i = 0; i < a.GetChannelList().Count; i++)
         {
-            if (a.ChannelPara[i].ucChId == ucId)
+            if (a.GetChannelList()[i].ucChId == ucId)
             {
-                channelPara = a.ChannelPara[i];
+                channelPara = a.GetChannelList()[i];
                 break;
             }
         }
@@ -718,7 +718,7 @@ public sealed class ListItemProvider
         string pValue;
         string strname;
         int nIndex;
-        DM037.Model.Model model = m_publicFunction.GetDeviceInfoModel(m_publicFunction.ReduceByte(a.DevicePara.ucDeviceInfo));
+        DM037.Model.Model model = m_publicFunction.GetModel(m_publicFunction.GetModelCode(a.GetDeviceParameters().ucDeviceInfo));
 
         pValue = ChannelService.m_KindsItems[ResourceStrings.ResolveString(281308420)];
         if (ucType == 1)

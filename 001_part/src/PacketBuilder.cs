@@ -168,7 +168,7 @@ public sealed class PacketBuilder
 
         IList<DM037.Model.PRESET_SMS_T> lstPresetSMS;
         ChannelService appLayer = new ChannelService();
-        model = appLayer.duv(appLayer.tv(config.dzl().ucDeviceInfo));
+        model = appLayer.GetModel(appLayer.GetModelCode(config.GetDeviceParameters().ucDeviceInfo));
         validSendBytes = null;
         dataBytes = null;
 
@@ -177,7 +177,7 @@ public sealed class PacketBuilder
             case CallKinds.CommandKind.cbi:
                 {
                     isContinue = false;
-                    dataBytes = Serializer.ObjToBytes((object)config.dzl());
+                    dataBytes = Serializer.ObjToBytes((object)config.GetDeviceParameters());
                     break;
                 }
             case CallKinds.CommandKind.cbj:
@@ -196,18 +196,18 @@ public sealed class PacketBuilder
                 {
                     if (model.ModelCode == ChannelService.StandardModel.ModelCode)
                     {
-                        dataBytes = this.encoder.amd(config.dzo());
+                        dataBytes = this.encoder.amd(config.Get_GeneralParaInfo());
                     }
                     else
                     {
-                        dataBytes = this.encoder.amc(config.dzo());
+                        dataBytes = this.encoder.amc(config.Get_GeneralParaInfo());
                     }
                     isContinue = false;
                     break;
                 }
             case CallKinds.CommandKind.cbm:
                 {
-                    dataBytes = Serializer.ObjToBytes((object)config.dzq());
+                    dataBytes = Serializer.ObjToBytes((object)config.Get_MenuParaData());
                     isContinue = false;
                     break;
                 }
@@ -219,17 +219,17 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.cbo:
                 {
-                    if (config.eaq().Count > 0)
+                    if (config.ZoneGroup.Count > 0)
                     {
                         if (model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            dataBytes = this.encoder.amd(config.eaq()[index]);
+                            dataBytes = this.encoder.amd(config.ZoneGroup[index]);
                         }
                         else
                         {
-                            dataBytes = this.encoder.amc(config.eaq()[index]);
+                            dataBytes = this.encoder.amc(config.ZoneGroup[index]);
                         }
-                        if (index == config.eaq().Count - 1)
+                        if (index == config.ZoneGroup.Count - 1)
                         {
                             isContinue = false;
                         }
@@ -244,9 +244,9 @@ public sealed class PacketBuilder
             case CallKinds.CommandKind.cbp:
                 {
                     #region
-                    if (config.ear().Count > 0)
+                    if (config.GetChannelList().Count > 0)
                     {
-                        DM037.Model.CHANNEL_PARA_T oItem = config.ear()[index];
+                        DM037.Model.CHANNEL_PARA_T oItem = config.GetChannelList()[index];
                         oItem.ucIsSwoon = 0;
                         if (model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
@@ -257,7 +257,7 @@ public sealed class PacketBuilder
                             dataBytes = this.encoder.amc(oItem);
                         }
 
-                        if (index == config.ear().Count - 1)
+                        if (index == config.GetChannelList().Count - 1)
                         {
                             isContinue = false;
                         }
@@ -277,17 +277,17 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.cbr:
                 {
-                    if (config.dzu().Count > 0)
+                    if (config.GetScanList().Count > 0)
                     {
                         if (model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            dataBytes = this.encoder.amd(config.dzu()[index]);
+                            dataBytes = this.encoder.amd(config.GetScanList()[index]);
                         }
                         else
                         {
-                            dataBytes = this.encoder.amc(config.dzu()[index]);
+                            dataBytes = this.encoder.amc(config.GetScanList()[index]);
                         }
-                        if (index == config.dzu().Count - 1)
+                        if (index == config.GetScanList().Count - 1)
                         {
                             isContinue = false;
                         }
@@ -301,17 +301,17 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.cbs:
                 {
-                    if (config.dzt().Count > 0)
+                    if (config.AnalogSys.Count > 0)
                     {
                         if (model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            dataBytes = this.encoder.amd(config.dzt()[index]);
+                            dataBytes = this.encoder.amd(config.AnalogSys[index]);
                         }
                         else
                         {
-                            dataBytes = this.encoder.amc(config.dzt()[index]);
+                            dataBytes = this.encoder.amc(config.AnalogSys[index]);
                         }
-                        if (index == config.dzt().Count - 1)
+                        if (index == config.AnalogSys.Count - 1)
                         {
                             isContinue = false;
                         }
@@ -325,17 +325,17 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.cbt:
                 {
-                    if (config.dzs().Count > 0)
+                    if (config.DigitalSys.Count > 0)
                     {
                         if (model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            dataBytes = this.encoder.amd(config.dzs()[index]);
+                            dataBytes = this.encoder.amd(config.DigitalSys[index]);
                         }
                         else
                         {
-                            dataBytes = this.encoder.amc(config.dzs()[index]);
+                            dataBytes = this.encoder.amc(config.DigitalSys[index]);
                         }
-                        if (index == config.dzs().Count - 1)
+                        if (index == config.DigitalSys.Count - 1)
                         {
                             isContinue = false;
                         }
@@ -349,16 +349,16 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.cbu:
                 {
-                    dataBytes = Serializer.ObjToBytes((object)config.dzv());
+                    dataBytes = Serializer.ObjToBytes((object)config.Get_DevData());
                     isContinue = false;
                     break;
                 }
             case CallKinds.CommandKind.cbv:
                 {
-                    if (config.dzw().Count > 0)
+                    if (config.DmrContact.Count > 0)
                     {
-                        dataBytes = Serializer.ObjToBytes((object)config.dzw()[index]);
-                        if (index == config.dzw().Count - 1)
+                        dataBytes = Serializer.ObjToBytes((object)config.DmrContact[index]);
+                        if (index == config.DmrContact.Count - 1)
                         {
                             isContinue = false;
                         }
@@ -372,10 +372,10 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.cbw:
                 {
-                    if (config.dzx().Count > 0)
+                    if (config.TxGroup.Count > 0)
                     {
-                        dataBytes = Serializer.ObjToBytes((object)config.dzx()[index]);
-                        if (index == config.dzx().Count - 1)
+                        dataBytes = Serializer.ObjToBytes((object)config.TxGroup[index]);
+                        if (index == config.TxGroup.Count - 1)
                         {
                             isContinue = false;
                         }
@@ -415,10 +415,10 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.cby:
                 {
-                    if (config.dzz().Count > 0)
+                    if (config.TwoTone.Count > 0)
                     {
-                        dataBytes = Serializer.ObjToBytes((object)config.dzz()[index]);
-                        if (index == config.dzz().Count - 1)
+                        dataBytes = Serializer.ObjToBytes((object)config.TwoTone[index]);
+                        if (index == config.TwoTone.Count - 1)
                         {
                             isContinue = false;
                         }
@@ -449,10 +449,10 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.cca:
                 {
-                    if (config.eab().Count > 0)
+                    if (config.TwoProperty.Count > 0)
                     {
-                        dataBytes = Serializer.ObjToBytes((object)config.eab()[index]);
-                        if (index == config.eab().Count - 1)
+                        dataBytes = Serializer.ObjToBytes((object)config.TwoProperty[index]);
+                        if (index == config.TwoProperty.Count - 1)
                         {
                             isContinue = false;
                         }
@@ -466,7 +466,7 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.ccb:
                 {
-                    dataBytes = Serializer.ObjToBytes((object)config.eac());
+                    dataBytes = Serializer.ObjToBytes((object)config.GetFiveToneSignalConfig());
                     isContinue = false;
                     break;
                 }
@@ -540,10 +540,10 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.ccg:
                 {
-                    if (config.eah().Count > 0)
+                    if (config.FiveTone.Count > 0)
                     {
-                        dataBytes = Serializer.ObjToBytes((object)config.eah()[index]);
-                        if (index == config.eah().Count - 1)
+                        dataBytes = Serializer.ObjToBytes((object)config.FiveTone[index]);
+                        if (index == config.FiveTone.Count - 1)
                         {
                             isContinue = false;
                         }
@@ -574,10 +574,10 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.cci:
                 {
-                    if (config.eaj().Count > 0)
+                    if (config.FiveProperty.Count > 0)
                     {
-                        dataBytes = Serializer.ObjToBytes((object)config.eaj()[index]);
-                        if (index == config.eaj().Count - 1)
+                        dataBytes = Serializer.ObjToBytes((object)config.FiveProperty[index]);
+                        if (index == config.FiveProperty.Count - 1)
                         {
                             isContinue = false;
                         }
@@ -648,10 +648,10 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.ccn:
                 {
-                    if (config.eao().Count > 0)
+                    if (config.DtmfTone.Count > 0)
                     {
-                        dataBytes = Serializer.ObjToBytes((object)config.eao()[index]);
-                        if (index == config.eao().Count - 1)
+                        dataBytes = Serializer.ObjToBytes((object)config.DtmfTone[index]);
+                        if (index == config.DtmfTone.Count - 1)
                         {
                             isContinue = false;
                         }
@@ -668,7 +668,7 @@ public sealed class PacketBuilder
                     if (config.eap().Count > 0)
                     {
                         dataBytes = Serializer.ObjToBytes((object)config.eap()[index]);
-                        if (appLayer.tv(config.dzl().ucDeviceInfo) == ChannelService.ExtendedModel.ModelCode)
+                        if (appLayer.GetModelCode(config.GetDeviceParameters().ucDeviceInfo) == ChannelService.ExtendedModel.ModelCode)
                         {
                             byte[] bytes = dataBytes;
                             dataBytes = new byte[48];
@@ -690,10 +690,10 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.ccp:
                 {
-                    if (config.cjy().Count > 0)
+                    if (config.DtmfProperty.Count > 0)
                     {
-                        dataBytes = Serializer.ObjToBytes((object)config.cjy()[index]);
-                        if (index == config.cjy().Count - 1)
+                        dataBytes = Serializer.ObjToBytes((object)config.DtmfProperty[index]);
+                        if (index == config.DtmfProperty.Count - 1)
                         {
                             isContinue = false;
                         }
@@ -713,17 +713,17 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.ccr:
                 {
-                    if (config.eat().Count > 0)
+                    if (config.RoamGroup.Count > 0)
                     {
                         if (model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            dataBytes = this.encoder.amd(config.eat()[index]);
+                            dataBytes = this.encoder.amd(config.RoamGroup[index]);
                         }
                         else
                         {
-                            dataBytes = this.encoder.amc(config.eat()[index]);
+                            dataBytes = this.encoder.amc(config.RoamGroup[index]);
                         }
-                        if (index == config.eat().Count - 1)
+                        if (index == config.RoamGroup.Count - 1)
                         {
                             isContinue = false;
                         }

@@ -50,7 +50,7 @@ public sealed class RoamChannelService
     {
         bool flag;
         BFDX_Common.ListItem listItem;
-        DM037.Model.Model model = this.channelService.duv(this.channelService.tv(sf.dzl().ucDeviceInfo));
+        DM037.Model.Model model = this.channelService.GetModel(this.channelService.GetModelCode(sf.GetDeviceParameters().ucDeviceInfo));
         IList<BFDX_Common.ListItem> nums = new List<BFDX_Common.ListItem>();
         listItem = null;
 
@@ -76,7 +76,7 @@ public sealed class RoamChannelService
                     if (!flag && IsChannelInArea(sf, model2))
                     {
                         ushort index = model2.ucChId;
-                        listItem = new BFDX_Common.ListItem(index.ToString(), this.channelService.tu(model2.ucnName));
+                        listItem = new BFDX_Common.ListItem(index.ToString(), this.channelService.ConvertNTStringToGB2312String(model2.ucnName));
                         nums.Add(listItem);
                     }
                 }
@@ -96,7 +96,7 @@ public sealed class RoamChannelService
                 if (!flag && IsChannelInArea(sf, model2))
                 {
                     ushort index = model2.ucChId;
-                    listItem = new BFDX_Common.ListItem(index.ToString(), this.channelService.tu(model2.ucnName));
+                    listItem = new BFDX_Common.ListItem(index.ToString(), this.channelService.ConvertNTStringToGB2312String(model2.ucnName));
                     nums.Add(listItem);
                 }
             }
@@ -127,11 +127,11 @@ public sealed class RoamChannelService
         #endregion 处理是否支持同播
 
         #region 处理该信道号是否已绑定到了当前的AREA上了
-        for (int i = 0; i < sf.eaq().Count; i++)
+        for (int i = 0; i < sf.ZoneGroup.Count; i++)
         {
-            for (int j = 0; j < sf.eaq()[i].ucnChId.Length; j++)
+            for (int j = 0; j < sf.ZoneGroup[i].ucnChId.Length; j++)
             {
-                if (sf.eaq()[i].ucnChId[j] == channel.ucChId)
+                if (sf.ZoneGroup[i].ucnChId[j] == channel.ucChId)
                 {
                     result = true;
                     return result;
@@ -156,7 +156,7 @@ public sealed class RoamChannelService
         int i;
         BFDX_Common.ListItem listItem;
         string sChIdName;
-        DM037.Model.Model model = this.channelService.duv(this.channelService.tv(sf.dzl().ucDeviceInfo));
+        DM037.Model.Model model = this.channelService.GetModel(this.channelService.GetModelCode(sf.GetDeviceParameters().ucDeviceInfo));
 
         #region 将信道列表添加到返回数组中
         IList<BFDX_Common.ListItem> nums = new List<BFDX_Common.ListItem>();
@@ -243,7 +243,7 @@ public sealed class RoamChannelService
             #region 如果得到了正确的信道号，则返回该信道名称
             if (item.ucChId == ucChId)
             {
-                str = this.channelService.tu(item.ucnName);
+                str = this.channelService.ConvertNTStringToGB2312String(item.ucnName);
                 break;
             }
             #endregion 如果得到了正确的信道号，则返回该信道名称
@@ -265,7 +265,7 @@ public sealed class RoamChannelService
         for (i = 0; i < 16; i++)
         {
             flag = false;
-            foreach (ROAM_T mt in sf.eat())
+            foreach (ROAM_T mt in sf.RoamGroup)
             {
                 if (mt.ucId == i)
                 {
@@ -289,19 +289,19 @@ public sealed class RoamChannelService
     /// <param name="sf"></param>
     public void RemoveRoamId(byte id, RadioConfig sf)
     {
-        for (int i = 0; i < sf.eat().Count; i++)
+        for (int i = 0; i < sf.RoamGroup.Count; i++)
         {
-            if (id == sf.eat()[i].ucId)
+            if (id == sf.RoamGroup[i].ucId)
             {
-                sf.eat().RemoveAt(i);
+                sf.RoamGroup.RemoveAt(i);
                 break;
             }
         }
 
         DM037.Model.CHANNEL_PARA_T item = new DM037.Model.CHANNEL_PARA_T();
-        for (int i = 0; i < sf.ear().Count; i++)
+        for (int i = 0; i < sf.GetChannelList().Count; i++)
         {
-            item = sf.ear()[i];
+            item = sf.GetChannelList()[i];
             RoamParam rp = new RoamParam();
             if (item.ucChannelType == 0)
             {
@@ -313,7 +313,7 @@ public sealed class RoamChannelService
                     item.ucScanId = 255;
                 }
             }
-            sf.ear()[i] = item;
+            sf.GetChannelList()[i] = item;
         }
     }
 
@@ -327,11 +327,11 @@ public sealed class RoamChannelService
     {
         DM037.Model.ROAM_T item = new DM037.Model.ROAM_T();
 
-        for (int i = 0; i < sf.eat().Count; i++)
+        for (int i = 0; i < sf.RoamGroup.Count; i++)
         {
-            if (sf.eat()[i].ucId == id)
+            if (sf.RoamGroup[i].ucId == id)
             {
-                item = sf.eat()[i];
+                item = sf.RoamGroup[i];
                 break;
             }
         }
@@ -349,10 +349,10 @@ public sealed class RoamChannelService
     {
         DM037.Model.ROAM_T item = new DM037.Model.ROAM_T();
         bool flag = false;
-        foreach (DM037.Model.ROAM_T mt in sf.eat())
+        foreach (DM037.Model.ROAM_T mt in sf.RoamGroup)
         {
             item = mt;
-            if ((this.channelService.tu(item.ucnName) == sName) && item.ucId != id)
+            if ((this.channelService.ConvertNTStringToGB2312String(item.ucnName) == sName) && item.ucId != id)
             {
                 flag = true;
                 break;
@@ -388,15 +388,15 @@ public sealed class RoamChannelService
     /// <param name="sf"></param>
     public void RemoveChannelFromRoams(ushort ucChId, RadioConfig sf)
     {
-        DM037.Model.Model model = this.channelService.duv(this.channelService.tv(sf.dzl().ucDeviceInfo));
+        DM037.Model.Model model = this.channelService.GetModel(this.channelService.GetModelCode(sf.GetDeviceParameters().ucDeviceInfo));
 
-        for (int i = 0; i < sf.eat().Count; i++)
+        for (int i = 0; i < sf.RoamGroup.Count; i++)
         {
-            for (int j = 0; j < sf.eat()[i].ucnChId.Length; j++)
+            for (int j = 0; j < sf.RoamGroup[i].ucnChId.Length; j++)
             {
-                if (sf.eat()[i].ucnChId[j] == ucChId)
+                if (sf.RoamGroup[i].ucnChId[j] == ucChId)
                 {
-                    DM037.Model.ROAM_T item = sf.eat()[i];
+                    DM037.Model.ROAM_T item = sf.RoamGroup[i];
                     if (model.ModelCode == ChannelService.StandardModel.ModelCode)
                     {
                         item.ucnChId[j] = 65535;
@@ -406,8 +406,8 @@ public sealed class RoamChannelService
                         item.ucnChId[j] = 255;
                     }
                     item.ucIdNum--;
-                    item.ucnChId = this.channelService.dvb(item.ucnChId, model.ModelCode);
-                    sf.eat()[i] = item;
+                    item.ucnChId = this.channelService.CompactChannelIds(item.ucnChId, model.ModelCode);
+                    sf.RoamGroup[i] = item;
                     break;
                 }
             }

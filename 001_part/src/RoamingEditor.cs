@@ -42,7 +42,7 @@ public sealed class RoamingEditor : UserControl
     /// </summary>
     private void RoamingEditor_Load(object sender, EventArgs e)
     {
-        _model = _bll.GetModelInfo(_bll.ExHex(((MainForm)ParentForm).Session.Config.ucDeviceInfo));
+        _model = _bll.GetModel(_bll.GetModelCode(((MainForm)ParentForm).DeviceConfig.GetDeviceParameters().ucDeviceInfo));
 
         SetText();
         SetRoam(_roam);
@@ -77,8 +77,8 @@ public sealed class RoamingEditor : UserControl
     {
         this.lbx_newCh.DisplayMember = ResourceStrings.ResolveString(281338634);
         this.lbx_newCh.ValueMember = ResourceStrings.ResolveString(281338678);
-        _channelParas = _bll.GetChannelParas(((MainForm)ParentForm).Session);
-        this.lbx_newCh.DataSource = _dbll.GetAvailableChannels(((MainForm)ParentForm).Session, _roam, _channelParas);
+        _channelParas = _bll.GetChannelList(((MainForm)ParentForm).DeviceConfig);
+        this.lbx_newCh.DataSource = _dbll.GetAvailableChannels(((MainForm)ParentForm).DeviceConfig, _roam, _channelParas);
 
         if (!toRight && item != null)
         {
@@ -100,11 +100,11 @@ public sealed class RoamingEditor : UserControl
         this.lbx_OldCh.ValueMember = ResourceStrings.ResolveString(281338678);
         if (this._model.ModelCode == ChannelService.StandardModel.ModelCode)
         {
-            this.lbx_OldCh.DataSource = _dbll.BuildChannelItems(_roam, _channelParas, (ushort)65535, ((MainForm)ParentForm).Session);
+            this.lbx_OldCh.DataSource = _dbll.BuildChannelItems(_roam, _channelParas, (ushort)65535, ((MainForm)ParentForm).DeviceConfig);
         }
         else
         {
-            this.lbx_OldCh.DataSource = _dbll.BuildChannelItems(_roam, _channelParas, (ushort)255, ((MainForm)ParentForm).Session);
+            this.lbx_OldCh.DataSource = _dbll.BuildChannelItems(_roam, _channelParas, (ushort)255, ((MainForm)ParentForm).DeviceConfig);
         }
 
         if (toRight && item != null)
@@ -123,34 +123,34 @@ public sealed class RoamingEditor : UserControl
             }
         }
 
-        this._roam.ucnChId = _bll.ExSortNum(this._roam.ucnChId, this._model.ModelCode);
+        this._roam.ucnChId = _bll.CompactChannelIds(this._roam.ucnChId, this._model.ModelCode);
     }
 
     public void ShowRoam(ROAM_T roam)
     {
         this._roam = roam;
         this.numericUpDown1.Value = -this._roam.ucRSSINum;
-        this.tbx_WCName.Text = _bll.EncodeGB2312(this._roam.ucnName);
+        this.tbx_WCName.Text = _bll.ConvertNTStringToGB2312String(this._roam.ucnName);
     }
 
     private void ReValidated()
     {
-        string oldName = _bll.EncodeGB2312(this._roam.ucnName);
+        string oldName = _bll.ConvertNTStringToGB2312String(this._roam.ucnName);
 
         if (this.tbx_WCName.Text.Trim() == string.Empty)
         {
             this.tbx_WCName.Text = oldName;
         }
 
-        if (_dbll.IsRoamNameTaken(this.tbx_WCName.Text.Trim(), this._roam.ucId, ((MainForm)this.ParentForm).Session) == true)
+        if (_dbll.IsRoamNameTaken(this.tbx_WCName.Text.Trim(), this._roam.ucId, ((MainForm)this.ParentForm).DeviceConfig) == true)
         {
             this.tbx_WCName.Text = oldName;
         }
 
-        this._roam.ucnName = _bll.ExEncodeGB2312(this.tbx_WCName.Text.Trim(), 33);
+        this._roam.ucnName = _bll.ConvertGB2312StringToNTString(this.tbx_WCName.Text.Trim(), 33);
         this._roam.ucRSSINum = (byte)Math.Abs(this.numericUpDown1.Value);
 
-        this._roam.ucIdNum = (byte)_bll.ExNum(this._roam.ucnChId, _model.ModelCode);
+        this._roam.ucIdNum = (byte)_bll.CountChannels(this._roam.ucnChId, _model.ModelCode);
 
         AddToList();
 
@@ -161,16 +161,16 @@ public sealed class RoamingEditor : UserControl
     {
         if (this._roam.ucId == 255)
         {
-            this._roam.ucId = _dbll.FindFreeRoamId(((MainForm)ParentForm).Session);
-            ((MainForm)ParentForm).Session.LoadData.Roams.Add(this._roam);
+            this._roam.ucId = _dbll.FindFreeRoamId(((MainForm)ParentForm).DeviceConfig);
+            ((MainForm)ParentForm).DeviceConfig.RoamGroup.Add(this._roam);
         }
         else
         {
-            for (int i = 0; i < ((MainForm)ParentForm).Session.LoadData.Roams.Count; i++)
+            for (int i = 0; i < ((MainForm)ParentForm).DeviceConfig.RoamGroup.Count; i++)
             {
-                if (this._roam.ucId == ((MainForm)ParentForm).Session.LoadData.Roams[i].ucId)
+                if (this._roam.ucId == ((MainForm)ParentForm).DeviceConfig.RoamGroup[i].ucId)
                 {
-                    ((MainForm)ParentForm).Session.LoadData.Roams[i] = this._roam;
+                    ((MainForm)ParentForm).DeviceConfig.RoamGroup[i] = this._roam;
                     break;
                 }
             }
@@ -255,7 +255,7 @@ public sealed class RoamingEditor : UserControl
                 {
                     this._roam.ucnChId[i] = 255;
                 }
-                this._roam.ucnChId = _bll.ExSortNum(this._roam.ucnChId, this._model.ModelCode);
+                this._roam.ucnChId = _bll.CompactChannelIds(this._roam.ucnChId, this._model.ModelCode);
                 break;
             }
         }
@@ -327,14 +327,14 @@ public sealed class RoamingEditor : UserControl
     {
         this.tableLayoutPanel1.Select();
 
-        string oldName = _bll.EncodeGB2312(_roam.ucnName);
+        string oldName = _bll.ConvertNTStringToGB2312String(_roam.ucnName);
 
         if (this.tbx_WCName.Text.Trim() == string.Empty)
         {
             this.tbx_WCName.Text = oldName;
         }
 
-        if (_dbll.IsRoamNameTaken(this.tbx_WCName.Text.Trim(), this._roam.ucId, ((MainForm)this.ParentForm).Session) == true)
+        if (_dbll.IsRoamNameTaken(this.tbx_WCName.Text.Trim(), this._roam.ucId, ((MainForm)this.ParentForm).DeviceConfig) == true)
         {
             this.tbx_WCName.Text = oldName;
         }

@@ -39,7 +39,7 @@ public sealed class ScanChannelListBuilder
         int index = default(int);
         System.Collections.Generic.IList<BFDX_Common.ListItem> items = default(System.Collections.Generic.IList<BFDX_Common.ListItem>);
         string channelName = default(string);
-        DM037.Model.Model model = channelService.GetModel(channelService.GetInfoText(devConfig.GetBaseInfo().ucDeviceInfo));
+        DM037.Model.Model model = channelService.GetModel(channelService.GetModelCode(devConfig.GetDeviceParameters().ucDeviceInfo));
         items = new System.Collections.Generic.List<BFDX_Common.ListItem>();
         listItem = null;
         if (scanState == CallKinds.ChannelKind.PriorityChannel1 || scanState == CallKinds.ChannelKind.PriorityChannel2)
@@ -133,7 +133,7 @@ public sealed class ScanChannelListBuilder
                 if (channel.ucChId != 255)
                 {
                     ushort id = channel.ucChId;
-                    listItem = new BFDX_Common.ListItem(id.ToString(), channelService.GetNameText(channel.ucnName));
+                    listItem = new BFDX_Common.ListItem(id.ToString(), channelService.ConvertNTStringToGB2312String(channel.ucnName));
                     items.Add(listItem);
                 }
             }
@@ -153,7 +153,7 @@ public sealed class ScanChannelListBuilder
         System.Collections.Generic.IList<BFDX_Common.ListItem> items = default(System.Collections.Generic.IList<BFDX_Common.ListItem>);
         BFDX_Common.ListItem listItem = default(BFDX_Common.ListItem);
         bool found = default(bool);
-        model = channelService.GetModel(channelService.GetInfoText(devConfig.GetBaseInfo().ucDeviceInfo));
+        model = channelService.GetModel(channelService.GetModelCode(devConfig.GetDeviceParameters().ucDeviceInfo));
         items = new System.Collections.Generic.List<BFDX_Common.ListItem>();
         listItem = null;
         found = false;
@@ -179,7 +179,7 @@ public sealed class ScanChannelListBuilder
                 if (!found)
                 {
                     ushort id = channel.ucChId;
-                    listItem = new BFDX_Common.ListItem(id.ToString(), channelService.GetNameText(channel.ucnName));
+                    listItem = new BFDX_Common.ListItem(id.ToString(), channelService.ConvertNTStringToGB2312String(channel.ucnName));
                     items.Add(listItem);
                 }
             }
@@ -203,7 +203,7 @@ public sealed class ScanChannelListBuilder
             current = channelPara;
             if (current.ucChId == channel)
             {
-                name = channelService.GetNameText(current.ucnName);
+                name = channelService.ConvertNTStringToGB2312String(current.ucnName);
                 break;
             }
         }
@@ -318,7 +318,7 @@ public sealed class ScanChannelListBuilder
         foreach (DM037.Model.SCAN_T scan in devConfig.GetScanList())
         {
             current = scan;
-            if (!(channelService.GetNameText(current.ucnName) == name) || current.ucId == id)
+            if (!(channelService.ConvertNTStringToGB2312String(current.ucnName) == name) || current.ucId == id)
             {
                 continue;
             }

@@ -35,13 +35,13 @@ public sealed class ScanHangTimeControl : System.Windows.Forms.UserControl
             scanInfo.ucScanHangTime = 20;
         }
 
-        _scanHoldTime.Value = this._channelService.tu(scanInfo.ucScanHangTime, 500);
+        _scanHoldTime.Value = this._channelService.ToDisplayValue(scanInfo.ucScanHangTime, 500);
     }
 
     public void SaveScanInfo()
     {
-        _scanInfo.ucScanHangTime = (byte)this._channelService.tv((int)_scanHoldTime.Value, 500);
-        ((MainForm)ParentForm).ame.cjx(_scanInfo);
+        _scanInfo.ucScanHangTime = (byte)this._channelService.ToStoredValue((int)_scanHoldTime.Value, 500);
+        ((MainForm)ParentForm).DeviceConfig.Set_DevData(_scanInfo);
     }
 
 

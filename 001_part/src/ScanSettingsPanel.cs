@@ -20,7 +20,7 @@ this.InitializeComponent();
 }
 private void ScanSettingsPanel_Load(object sender, EventArgs e)
 {
-this.model = this.channelService.GetModel(this.channelService.GetModelName(((MainForm)this.ParentForm).Codeplug.GetDeviceParameters().ucDeviceInfo));
+this.model = this.channelService.GetModel(this.channelService.GetModelCode(((MainForm)this.ParentForm).DeviceConfig.GetDeviceParameters().ucDeviceInfo));
 this.LoadTexts();
 this.LoadScanItem(this.scan);
 this.FillControls(this.scan);
@@ -49,8 +49,8 @@ public void RefreshLists(ListItem info, int index, bool focus)
 {
 this.lstAvailableChannels.DisplayMember = ResourceStrings.ResolveString(281338634);
 this.lstAvailableChannels.ValueMember = ResourceStrings.ResolveString(281338678);
-this.channels = this.channelService.GetChannelList(((MainForm)this.ParentForm).Codeplug);
-this.lstAvailableChannels.DataSource = this.listBuilder.BuildUnscannedChannelItems(this.scan, this.channels, ((MainForm)this.ParentForm).Codeplug);
+this.channels = this.channelService.GetChannelList(((MainForm)this.ParentForm).DeviceConfig);
+this.lstAvailableChannels.DataSource = this.listBuilder.BuildUnscannedChannelItems(this.scan, this.channels, ((MainForm)this.ParentForm).DeviceConfig);
 if (!focus)
 {
 if (info != null)
@@ -73,11 +73,11 @@ this.lstMemberChannels.DisplayMember = ResourceStrings.ResolveString(281338634);
 this.lstMemberChannels.ValueMember = ResourceStrings.ResolveString(281338678);
 if (this.model.ModelCode == ChannelService.StandardModel.ModelCode)
 {
-this.lstMemberChannels.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Send, this.channels, 65535, ((MainForm)this.ParentForm).Codeplug);
+this.lstMemberChannels.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Send, this.channels, 65535, ((MainForm)this.ParentForm).DeviceConfig);
 }
 else
 {
-this.lstMemberChannels.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Send, this.channels, 255, ((MainForm)this.ParentForm).Codeplug);
+this.lstMemberChannels.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Send, this.channels, 255, ((MainForm)this.ParentForm).DeviceConfig);
 }
 if (focus && info != null)
 {
@@ -99,7 +99,7 @@ this.cmbFirstPriority.DisplayMember = ResourceStrings.ResolveString(281338634);
 this.cmbFirstPriority.ValueMember = ResourceStrings.ResolveString(281338678);
 var receiveCh1st = this.firstPriorityKey;
 var receiveCh2nd = this.secondPriorityKey;
-this.cmbFirstPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive1, this.channels, ushort.Parse(this.secondPriorityKey), ((MainForm)this.ParentForm).Codeplug);
+this.cmbFirstPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive1, this.channels, ushort.Parse(this.secondPriorityKey), ((MainForm)this.ParentForm).DeviceConfig);
 if (receiveCh1st != string.Empty)
 {
 this.cmbFirstPriority.SelectedValue = receiveCh1st;
@@ -121,7 +121,7 @@ this.cmbSecondPriority.Enabled = true;
 }
 this.cmbSecondPriority.DisplayMember = ResourceStrings.ResolveString(281338634);
 this.cmbSecondPriority.ValueMember = ResourceStrings.ResolveString(281338678);
-this.cmbSecondPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive2, this.channels, ushort.Parse(this.firstPriorityKey), ((MainForm)this.ParentForm).Codeplug);
+this.cmbSecondPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive2, this.channels, ushort.Parse(this.firstPriorityKey), ((MainForm)this.ParentForm).DeviceConfig);
 if (receiveCh2nd != string.Empty)
 {
 this.cmbSecondPriority.SelectedValue = receiveCh2nd;
@@ -135,11 +135,11 @@ this.cmbTxChannel.DisplayMember = ResourceStrings.ResolveString(281338634);
 this.cmbTxChannel.ValueMember = ResourceStrings.ResolveString(281338678);
 if (this.model.ModelCode == ChannelService.StandardModel.ModelCode)
 {
-this.cmbTxChannel.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Send_Confirm, this.channels, 65535, ((MainForm)this.ParentForm).Codeplug);
+this.cmbTxChannel.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Send_Confirm, this.channels, 65535, ((MainForm)this.ParentForm).DeviceConfig);
 }
 else
 {
-this.cmbTxChannel.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Send_Confirm, this.channels, 255, ((MainForm)this.ParentForm).Codeplug);
+this.cmbTxChannel.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Send_Confirm, this.channels, 255, ((MainForm)this.ParentForm).DeviceConfig);
 }
 if (this.txChannelKey != string.Empty)
 {
@@ -153,10 +153,10 @@ this.cmbTxChannel.SelectedIndex = 0;
 public void FillControls(SCAN_T memberId)
 {
 this.scan = memberId;
-this.udSearchPeriod.Value = this.channelService.FromStepCount(this.scan.ucPriSampTime, 250);
+this.udSearchPeriod.Value = this.channelService.ToDisplayValue(this.scan.ucPriSampTime, 250);
 if (this.model.ModelCode != ChannelService.StandardModel.ModelCode)
 {
-this.udWaitTime.Value = this.channelService.FromStepCount(this.scan.ucPriWaitTime, 500);
+this.udWaitTime.Value = this.channelService.ToDisplayValue(this.scan.ucPriWaitTime, 500);
 }
 this.chkConfirmation.Checked = (this.scan.ucAck == 1);
 this.cmbFirstPriority.SelectedValue = this.scan.ucFirstPriChId.ToString();
@@ -176,42 +176,42 @@ if (this.cmbTxChannel.SelectedValue == null)
 {
 this.cmbTxChannel.SelectedIndex = 0;
 }
-this.txtGroupName.Text = this.channelService.DecodeName(this.scan.ucnName);
+this.txtGroupName.Text = this.channelService.ConvertNTStringToGB2312String(this.scan.ucnName);
 }
 private void SaveScan()
 {
-string defaultGroupName = this.channelService.DecodeName(this.scan.ucnName);
+string defaultGroupName = this.channelService.ConvertNTStringToGB2312String(this.scan.ucnName);
 if (this.txtGroupName.Text.Trim() == string.Empty)
 {
 this.txtGroupName.Text = defaultGroupName;
 }
-if (this.listBuilder.IsScanNameTaken(this.txtGroupName.Text.Trim(), this.scan.ucId, ((MainForm)this.ParentForm).Codeplug))
+if (this.listBuilder.IsScanNameTaken(this.txtGroupName.Text.Trim(), this.scan.ucId, ((MainForm)this.ParentForm).DeviceConfig))
 {
 this.txtGroupName.Text = defaultGroupName;
 }
-this.scan.ucPriSampTime = (byte)(this.channelService.ToStepCount((int)this.udSearchPeriod.Value, 250));
+this.scan.ucPriSampTime = (byte)(this.channelService.ToStoredValue((int)this.udSearchPeriod.Value, 250));
 if (this.model.ModelCode != ChannelService.StandardModel.ModelCode)
 {
-this.scan.ucPriWaitTime = (byte)(this.channelService.ToStepCount((int)this.udWaitTime.Value, 500));
+this.scan.ucPriWaitTime = (byte)(this.channelService.ToStoredValue((int)this.udWaitTime.Value, 500));
 }
 this.scan.ucAck = (byte)(this.chkConfirmation.Checked ? 1 : 0);
 this.scan.ucFirstPriChId = ushort.Parse(this.cmbFirstPriority.SelectedValue.ToString());
 this.scan.ucSecondPriChId = ushort.Parse(this.cmbSecondPriority.SelectedValue.ToString());
 this.scan.ucTxChId = ushort.Parse(this.cmbTxChannel.SelectedValue.ToString());
-this.scan.ucnName = this.channelService.EncodeName(this.txtGroupName.Text.Trim(), 33);
+this.scan.ucnName = this.channelService.ConvertGB2312StringToNTString(this.txtGroupName.Text.Trim(), 33);
 this.scan.ucMemberNum = (byte)this.channelService.CountChannels(this.scan.ucnChId, this.model.ModelCode);
 if (this.scan.ucId == 255)
 {
-this.scan.ucId = this.listBuilder.FindFreeScanId(((MainForm)this.ParentForm).Codeplug);
-((MainForm)this.ParentForm).Codeplug.GetScanList().Add(this.scan);
+this.scan.ucId = this.listBuilder.FindFreeScanId(((MainForm)this.ParentForm).DeviceConfig);
+((MainForm)this.ParentForm).DeviceConfig.GetScanList().Add(this.scan);
 }
 else
 {
-for (int x = 0; x < ((MainForm)this.ParentForm).Codeplug.GetScanList().Count; x++)
+for (int x = 0; x < ((MainForm)this.ParentForm).DeviceConfig.GetScanList().Count; x++)
 {
-if (this.scan.ucId == ((MainForm)this.ParentForm).Codeplug.GetScanList()[x].ucId)
+if (this.scan.ucId == ((MainForm)this.ParentForm).DeviceConfig.GetScanList()[x].ucId)
 {
-((MainForm)this.ParentForm).Codeplug.GetScanList()[x] = this.scan;
+((MainForm)this.ParentForm).DeviceConfig.GetScanList()[x] = this.scan;
 break;
 }
 }
@@ -340,12 +340,12 @@ this.SaveScan();
 private void tableLayoutPanel_Click(object sender, EventArgs e)
 {
 this.tableLayoutPanel.Select();
-string failSafeGroupName = this.channelService.DecodeName(this.scan.ucnName);
+string failSafeGroupName = this.channelService.ConvertNTStringToGB2312String(this.scan.ucnName);
 if (this.txtGroupName.Text.Trim() == string.Empty)
 {
 this.txtGroupName.Text = failSafeGroupName;
 }
-if (this.listBuilder.IsScanNameTaken(this.txtGroupName.Text.Trim(), this.scan.ucId, ((MainForm)this.ParentForm).Codeplug))
+if (this.listBuilder.IsScanNameTaken(this.txtGroupName.Text.Trim(), this.scan.ucId, ((MainForm)this.ParentForm).DeviceConfig))
 {
 this.txtGroupName.Text = failSafeGroupName;
 }
@@ -367,7 +367,7 @@ if (this.model.ModelCode == ChannelService.StandardModel.ModelCode)
 if (listItem.Key != 65535.ToString())
 {
 this.cmbSecondPriority.Enabled = true;
-this.cmbSecondPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive2, this.channels, ushort.Parse(listItem.Key), ((MainForm)this.ParentForm).Codeplug);
+this.cmbSecondPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive2, this.channels, ushort.Parse(listItem.Key), ((MainForm)this.ParentForm).DeviceConfig);
 if (this.secondPriorityKey != string.Empty)
 {
 this.cmbSecondPriority.SelectedValue = this.secondPriorityKey;
@@ -377,7 +377,7 @@ else
 {
 this.cmbSecondPriority.DisplayMember = ResourceStrings.ResolveString(281338634);
 this.cmbSecondPriority.ValueMember = ResourceStrings.ResolveString(281338678);
-this.cmbSecondPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive2, this.channels, 65535, ((MainForm)this.ParentForm).Codeplug);
+this.cmbSecondPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive2, this.channels, 65535, ((MainForm)this.ParentForm).DeviceConfig);
 this.cmbSecondPriority.SelectedValue = 65535.ToString();
 this.cmbSecondPriority.Enabled = false;
 }
@@ -387,7 +387,7 @@ else
 if (listItem.Key != 255.ToString())
 {
 this.cmbSecondPriority.Enabled = true;
-this.cmbSecondPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive2, this.channels, ushort.Parse(listItem.Key), ((MainForm)this.ParentForm).Codeplug);
+this.cmbSecondPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive2, this.channels, ushort.Parse(listItem.Key), ((MainForm)this.ParentForm).DeviceConfig);
 if (this.secondPriorityKey != string.Empty)
 {
 this.cmbSecondPriority.SelectedValue = this.secondPriorityKey;
@@ -397,7 +397,7 @@ else
 {
 this.cmbSecondPriority.DisplayMember = ResourceStrings.ResolveString(281338634);
 this.cmbSecondPriority.ValueMember = ResourceStrings.ResolveString(281338678);
-this.cmbSecondPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive2, this.channels, 255, ((MainForm)this.ParentForm).Codeplug);
+this.cmbSecondPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive2, this.channels, 255, ((MainForm)this.ParentForm).DeviceConfig);
 this.cmbSecondPriority.SelectedValue = 255.ToString();
 this.cmbSecondPriority.Enabled = false;
 }
@@ -421,7 +421,7 @@ if (this.model.ModelCode == ChannelService.StandardModel.ModelCode)
 {
 if (listItem.Key != 65535.ToString())
 {
-this.cmbFirstPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive2, this.channels, ushort.Parse(listItem.Key), ((MainForm)this.ParentForm).Codeplug);
+this.cmbFirstPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive2, this.channels, ushort.Parse(listItem.Key), ((MainForm)this.ParentForm).DeviceConfig);
 if (this.firstPriorityKey != string.Empty)
 {
 this.cmbFirstPriority.SelectedValue = this.firstPriorityKey;
@@ -432,7 +432,7 @@ else
 {
 if (listItem.Key != 255.ToString())
 {
-this.cmbFirstPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive2, this.channels, ushort.Parse(listItem.Key), ((MainForm)this.ParentForm).Codeplug);
+this.cmbFirstPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive2, this.channels, ushort.Parse(listItem.Key), ((MainForm)this.ParentForm).DeviceConfig);
 if (this.firstPriorityKey != string.Empty)
 {
 this.cmbFirstPriority.SelectedValue = this.firstPriorityKey;

@@ -12,8 +12,8 @@ public sealed class ConfigCodec
     {
         RadioConfigSerializer serializer = new RadioConfigSerializer();
         RadioProgrammer encoder = new RadioProgrammer();
-        encoder.ejy();
-        encoder.lv(string.Empty);
+        encoder.InitAes();
+        encoder.SetAesKey(string.Empty);
         TXTManager manager = new TXTManager();
         int index = 0;
         ConfigCommandBuilder data = new ConfigCommandBuilder();
@@ -64,8 +64,8 @@ public sealed class ConfigCodec
                 list.Add(dataSeparator);
                 foreach (DBT_RF_DATA_DT rfItem in rfData)
                 {
-                    byte[] rfBuffer = encoder.lw(rfItem);
-                    rfBuffer = encoder.lw(rfBuffer);
+                    byte[] rfBuffer = encoder.SerializeRfData(rfItem);
+                    rfBuffer = encoder.Encrypt(rfBuffer);
                     list.Add(BFDX_EncodingConvert.ByteArrayToHexString(rfBuffer));
                 }
             }
@@ -107,8 +107,8 @@ public sealed class ConfigCodec
             string line = string.Empty;
             byte[] buffer = null;
             RadioProgrammer encoder = new RadioProgrammer();
-            encoder.ejy();
-            encoder.lv(string.Empty);
+            encoder.InitAes();
+            encoder.SetAesKey(string.Empty);
             bool flag = false;
             ListOptions.ConfigItemId itemId = ListOptions.ConfigItemId.CPS_DB_ID_NONE;
             byte[] payload = null;
@@ -129,11 +129,11 @@ public sealed class ConfigCodec
                 RadioDataHelper helper = new RadioDataHelper();
                 DBT_PRODUCT_INFO productInfo = parser.ParseProductInfo(payload);
                 Model model = helper.FindModelByDeviceBytes(productInfo.ucnDeviceInfo);
-                OptionalFunction function = OptionalFunctionFactory.cre;
+                OptionalFunction function = OptionalFunctionFactory.None;
                 if (model.HasOptionFunction)
                 {
                     OptionalFunctionFactory factory = new OptionalFunctionFactory();
-                    function = factory.crl(productInfo.ucnDeviceInfo[7]);
+                    function = factory.ParseOptionalFunction(productInfo.ucnDeviceInfo[7]);
                 }
                 codeplug = new RadioCodeplug(model);
                 codeplug.SetProductInfo(productInfo);
@@ -157,7 +157,7 @@ public sealed class ConfigCodec
                     itemId = (ListOptions.ConfigItemId)buffer[0];
                     payload = new byte[buffer.Length - 8];
                     Array.Copy(buffer, 8, payload, 0, payload.Length);
-                    encoder.lv(itemId, codeplug, (ushort)0, (ushort)1, (ushort)payload.Length, payload);
+                    encoder.StoreTableData(itemId, codeplug, (ushort)0, (ushort)1, (ushort)payload.Length, payload);
                     index++;
                 }
             }
@@ -170,7 +170,7 @@ public sealed class ConfigCodec
                     buffer = BFDX_EncodingConvert.HexStringToByteArray(line);
                     buffer = encoder.AesCipher.Decrypt(buffer);
                     DBT_RF_DATA_DT item = new DBT_RF_DATA_DT();
-                    encoder.lv((byte)itemId, buffer, ref item, true);
+                    encoder.ParseRfData((byte)itemId, buffer, ref item, true);
                     rfData.Add(item);
                 }
             }
@@ -197,7 +197,7 @@ public sealed class ConfigCodec
                     ChannelBuilder builder = new ChannelBuilder();
                     DBT_ZONE zone = codeplug.GetZones()[z];
                     zone.LstChannel = new List<DBT_CHANNEL>();
-                    zone.LstChannel = builder.brp(codeplug, zone.usnChArray);
+                    zone.LstChannel = builder.GetZoneChannels(codeplug, zone.usnChArray);
                     codeplug.GetZones()[z] = zone;
                 }
             }

@@ -29,7 +29,7 @@ public sealed class ConfigCommandBuilder {
         DBT_COMMData data = default(DBT_COMMData);
         data.ucTableId = tableId;
         RadioProgrammer programmer = new RadioProgrammer();
-        if (programmer.IsAppendTable((int)tableId, flag)) {
+        if (programmer.IsListTable((int)tableId, flag)) {
             data.ucOptType = 1;
         } else {
             data.ucOptType = 3;

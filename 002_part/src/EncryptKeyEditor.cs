@@ -177,7 +177,7 @@ public sealed class EncryptKeyEditor : UserControl
     private void buttonAdd_Click(object sender, EventArgs e)
     {
         this.ZENDETIA_ENCRPT.EndEdit();
-        DBT_DMR_ENCRYPT_KEY_T encryptKey = _encryptKey.dpf(((MainForm)this.ParentForm).sm, _encryptType); 
+        DBT_DMR_ENCRYPT_KEY_T encryptKey = _encryptKey.CreateEncryptKey(((MainForm)this.ParentForm).Codeplug, _encryptType); 
         _dmrEncryptKeyBindingList.Add(encryptKey);
 
         this.ZENDETIA_ENCRPT.DataSource = null;
@@ -210,7 +210,7 @@ public sealed class EncryptKeyEditor : UserControl
         {
             index = this.ZENDETIA_ENCRPT.CurrentRow.Index;
         }
-        DBT_DMR_ENCRYPT_KEY_T keyt=_encryptKey.dpf(((MainForm)this.ParentForm).sm,_encryptType);
+        DBT_DMR_ENCRYPT_KEY_T keyt=_encryptKey.CreateEncryptKey(((MainForm)this.ParentForm).Codeplug,_encryptType);
         _dmrEncryptKeyBindingList.Insert(index,keyt);
         this.ZENDETIA_ENCRPT.DataSource=null;
         this.ZENDETIA_ENCRPT.DataSource=_dmrEncryptKeyBindingList;
@@ -256,7 +256,7 @@ public sealed class EncryptKeyEditor : UserControl
                 }
             }
 
-            _encryptKey.dpf(((MainForm)this.ParentForm).sm, _dmrEncryptKeyBindingList, encryptKey.ucKeyId);
+            _encryptKey.dpf(((MainForm)this.ParentForm).Codeplug, _dmrEncryptKeyBindingList, encryptKey.ucKeyId);
 
             this.ZENDETIA_ENCRPT.DataSource = null;
             this.ZENDETIA_ENCRPT.DataSource = _dmrEncryptKeyBindingList;
@@ -429,14 +429,14 @@ public sealed class EncryptKeyEditor : UserControl
     {
         if (_encryptType == 0x00)
         {
-          ((MainForm)this.ParentForm).sm.SetAnalogAlarms(_dmrEncryptKeyBindingList);
+          ((MainForm)this.ParentForm).Codeplug.SetDmrEncryptKeyListA(_dmrEncryptKeyBindingList);
         }
         else if(_encryptType==0x05)
         {
-            ((MainForm)this.ParentForm).sm.SetDmrEncryptKeyListB(_dmrEncryptKeyBindingList);
+            ((MainForm)this.ParentForm).Codeplug.SetDmrEncryptKeyListB(_dmrEncryptKeyBindingList);
         }
         else {
-            ((MainForm)this.ParentForm).sm.SetDmrEncryptKeyListC(_dmrEncryptKeyBindingList);
+            ((MainForm)this.ParentForm).Codeplug.SetDmrEncryptKeyListC(_dmrEncryptKeyBindingList);
         }
     }
 
@@ -502,7 +502,7 @@ public sealed class EncryptKeyEditor : UserControl
             return;
         }
         DBT_DMR_ENCRYPT_KEY_T keyOld = (DBT_DMR_ENCRYPT_KEY_T)this.ZENDETIA_ENCRPT.CurrentRow.DataBoundItem;
-        DBT_DMR_ENCRYPT_KEY_T key = _encryptKey.dpf(((MainForm)this.ParentForm).sm, _encryptType);
+        DBT_DMR_ENCRYPT_KEY_T key = _encryptKey.CreateEncryptKey(((MainForm)this.ParentForm).Codeplug, _encryptType);
 
         key.ifHide = false;
         key.ucKeyId = keyOld.ucKeyId;

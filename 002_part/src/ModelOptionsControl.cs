@@ -205,7 +205,7 @@ public sealed class ModelOptionsControl : UserControl
                 optFuncValue = GetCopyType();
             }
 
-            return optFuncColl.GetValue(optFuncValue);
+            return optFuncColl.ParseOptionalFunction(optFuncValue);
         }
 
         return null;

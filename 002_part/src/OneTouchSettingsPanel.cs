@@ -461,7 +461,7 @@ public sealed class OneTouchSettingsPanel : UserControl
         DBT_DCONTACT contentInfo = sendData.GetDContactInfoModel(dstDContackId, ((MainForm)ParentForm).Codeplug);
 
         int speed = 0;
-        sendData.GetDContactInfoModel(contentInfo.ulCallerId, ref mode, ref speed, ((MainForm)ParentForm).Codeplug.GetModel().HightVer);
+        sendData.SplitCallerId(contentInfo.ulCallerId, ref mode, ref speed, ((MainForm)ParentForm).Codeplug.GetModel().HightVer);
         if (mode == 1) {
             callMode.Add(new ListItem("0", RadioDataHelper.LabelTexts[DicKey.R_CALL_GPSCALL]));
             if (listBuilder.GetPresetSmsItems(((MainForm)ParentForm).Codeplug).Count > 0) {

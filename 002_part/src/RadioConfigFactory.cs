@@ -829,7 +829,7 @@ public sealed class RadioConfigFactory
     {
         RoamHelper pbtRoam = new RoamHelper();
         Model.DBT_ROAM oDBT_ROAM = new Model.DBT_ROAM();
-        oDBT_ROAM.ucRoamId = pbtRoam.ddh(mcpsParams);
+        oDBT_ROAM.ucRoamId = pbtRoam.GetListMaxId(mcpsParams);
         oDBT_ROAM.ucRssiThreshold = 0;
         oDBT_ROAM.ucChNum = 1;
         oDBT_ROAM.ucReserve = 0;

@@ -236,7 +236,7 @@ public sealed class RadioDataHelper
         tCodeplug.SetDmrEncryptKey(tFactory.BuildDmrEncryptKey(tCodeplug));
 
         //密钥列表
-        tCodeplug.SetAnalogAlarms(new List<DBT_DMR_ENCRYPT_KEY_T>());
+        tCodeplug.SetDmrEncryptKeyListA(new List<DBT_DMR_ENCRYPT_KEY_T>());
         tCodeplug.GetDmrEncryptKeyListA().Add(tKeyHelper.CreateEncryptKey(tCodeplug, 0));
         tCodeplug.SetDmrEncryptKeyListB(new List<DBT_DMR_ENCRYPT_KEY_T>());
         tCodeplug.GetDmrEncryptKeyListB().Add(tKeyHelper.CreateEncryptKey(tCodeplug, 5));
@@ -244,17 +244,17 @@ public sealed class RadioDataHelper
         tCodeplug.GetDmrEncryptKeyListC().Add(tKeyHelper.CreateEncryptKey(tCodeplug, 6));
 
         //通讯录
-        tCodeplug.SetAnalogAlarms(new List<DBT_DCG>());
+        tCodeplug.SetDcgs(new List<DBT_DCG>());
         tCodeplug.GetDcgs().Add(tFactory.BuildDcg(tCodeplug));
         tCodeplug.GetDcgs().Add(tFactory.BuildDcg(tCodeplug));
-        tCodeplug.SetAnalogAlarms(new List<DBT_DCONTACT>());
+        tCodeplug.SetDcontacts(new List<DBT_DCONTACT>());
         tCodeplug.GetDcontacts().Add(tFactory.BuildDigitalContact(ListOptions.ContactKind.Group, tCodeplug));
-        tCodeplug.SetAnalogAlarms(new List<DBT_RX_GROUP_LIST>());
+        tCodeplug.SetRxGroupLists(new List<DBT_RX_GROUP_LIST>());
         tCodeplug.GetRxGroupLists().Add(tFactory.BuildRxGroupList(tCodeplug));
-        tCodeplug.SetAnalogAlarms(tFactory.BuildPresetSmsList());
+        tCodeplug.SetPresetSms(tFactory.BuildPresetSmsList());
 
         //信道与区域
-        tCodeplug.SetAnalogAlarms(new List<DBT_CHANNEL>());
+        tCodeplug.SetChannels(new List<DBT_CHANNEL>());
         DBT_CHANNEL tChannel1 = tFactory.BuildChannel(tCodeplug, 0);
         tCodeplug.GetChannels().Add(tChannel1);
         DBT_CHANNEL tChannel2 = tFactory.BuildChannel(tCodeplug, 1);
@@ -263,48 +263,48 @@ public sealed class RadioDataHelper
         tCodeplug.GetChannels().Add(tChannel3);
 
         DBT_ZONE tZone = tFactory.BuildZone(tCodeplug);
-        tCodeplug.SetAnalogAlarms(new List<DBT_ZONE>());
+        tCodeplug.SetZones(new List<DBT_ZONE>());
         tZone.LstChannel.Add(tChannel1);
         tZone.LstChannel.Add(tChannel2);
         tZone.LstChannel.Add(tChannel3);
         tCodeplug.GetZones().Add(tZone);
 
         //告警、扫描、漫游
-        tCodeplug.SetAnalogAlarms(new List<DBT_DALARM>());
+        tCodeplug.SetDigitalAlarms(new List<DBT_DALARM>());
         tCodeplug.GetDigitalAlarms().Add(tFactory.BuildDigitalAlarm(tCodeplug));
         tCodeplug.SetAnalogAlarms(new List<DBT_AALARM>());
         tCodeplug.GetAnalogAlarms().Add(tFactory.BuildAnalogAlarm(tCodeplug));
         tCodeplug.SetScanBasic(tFactory.BuildScanBasic());
-        tCodeplug.SetAnalogAlarms(new List<DBT_SCAN>());
+        tCodeplug.SetScans(new List<DBT_SCAN>());
         tCodeplug.GetScans().Add(tFactory.BuildScan(tCodeplug));
         tCodeplug.SetRoamBasic(tFactory.BuildRoamBasic());
-        tCodeplug.SetAnalogAlarms(new List<DBT_ROAM>());
+        tCodeplug.SetRoams(new List<DBT_ROAM>());
         tCodeplug.GetRoams().Add(tFactory.BuildRoam(tCodeplug));
-        tCodeplug.SetAnalogAlarms(new List<DM037_V2_Model.DBT_PCONTACT>());
+        tCodeplug.SetPContacts(new List<DM037_V2_Model.DBT_PCONTACT>());
 
         //两音
-        tCodeplug.SetAnalogAlarms(new List<DBT_2TONE_SYS>());
+        tCodeplug.SetTwoToneSystems(new List<DBT_2TONE_SYS>());
         tCodeplug.GetTwoToneSystems().Add(tFactory.Build2ToneSys(tCodeplug));
-        tCodeplug.SetAnalogAlarms(new List<DBT_2TONE_CONTACT>());
+        tCodeplug.SetTwoToneContacts(new List<DBT_2TONE_CONTACT>());
         tCodeplug.GetTwoToneContacts().Add(tFactory.Build2ToneContact(tCodeplug));
-        tCodeplug.SetAnalogAlarms(new List<DBT_2TONE_PROPERTY>());
+        tCodeplug.SetTwoToneProperties(new List<DBT_2TONE_PROPERTY>());
         tCodeplug.GetTwoToneProperties().Add(tFactory.Build2ToneProperty(tCodeplug));
 
         //五音
-        tCodeplug.SetAnalogAlarms(new List<DBT_5TONE_CODE_SEQ>());
+        tCodeplug.SetFiveToneCodeSeqs(new List<DBT_5TONE_CODE_SEQ>());
         tCodeplug.GetFiveToneCodeSeqs().Add(tFactory.Build5ToneCodeSeq(tCodeplug));
         tCodeplug.SetFiveToneSignalConfig(tFactory.Build5ToneSignalConfig());
-        tCodeplug.SetAnalogAlarms(new List<DBT_5TONE_CODE_TELEGRAM>());
+        tCodeplug.SetFiveToneCodeTelegrams(new List<DBT_5TONE_CODE_TELEGRAM>());
         tCodeplug.GetFiveToneCodeTelegrams().Add(tFactory.Build5ToneCodeTelegram(tCodeplug));
-        tCodeplug.SetAnalogAlarms(new List<DBT_5TONE_DECODE_DEF>());
+        tCodeplug.SetFiveToneDecodeDefs(new List<DBT_5TONE_DECODE_DEF>());
         tCodeplug.GetFiveToneDecodeDefs().Add(tFactory.Build5ToneDecodeDef(tCodeplug));
-        tCodeplug.SetAnalogAlarms(new List<DBT_5TONE_AUTO_ACK>());
+        tCodeplug.SetFiveToneAutoAcks(new List<DBT_5TONE_AUTO_ACK>());
         tCodeplug.GetFiveToneAutoAcks().Add(tFactory.Build5ToneAutoAck(tCodeplug));
-        tCodeplug.SetAnalogAlarms(new List<DBT_5TONE_SYS>());
+        tCodeplug.SetFiveToneSystems(new List<DBT_5TONE_SYS>());
         tCodeplug.GetFiveToneSystems().Add(tFactory.Build5ToneSys(tCodeplug));
-        tCodeplug.SetAnalogAlarms(new List<DBT_5TONE_CONTACT>());
+        tCodeplug.SetFiveToneContacts(new List<DBT_5TONE_CONTACT>());
         tCodeplug.GetFiveToneContacts().Add(tFactory.Build5ToneContact(tCodeplug));
-        tCodeplug.SetAnalogAlarms(new List<DBT_5TONE_PROPERTY>());
+        tCodeplug.SetFiveToneProperties(new List<DBT_5TONE_PROPERTY>());
         tCodeplug.GetFiveToneProperties().Add(tFactory.Build5ToneProperty(tCodeplug));
 
         return tCodeplug;
@@ -871,8 +871,8 @@ public sealed class RadioDataHelper
         int iPackNum = 0;
 
         RadioProgrammer tProgrammer = new RadioProgrammer();
-        tProgrammer.InitParamer();
-        tProgrammer.Write(string.Empty);
+        tProgrammer.InitAes();
+        tProgrammer.SetAesKey(string.Empty);
 
         List<byte> lstWriteData = new List<byte>();
         cTempByte = null;
@@ -1147,45 +1147,45 @@ public sealed class RadioDataHelper
     {
         RadioCodeplug cModelConfiguration = tModel;
 
-        cModelConfiguration.SetAnalogAlarms(cModelConfiguration.GetChannels().Cast<DBT_CHANNEL>().OrderBy(p=>p.usChId).ToList());
+        cModelConfiguration.SetChannels(cModelConfiguration.GetChannels().Cast<DBT_CHANNEL>().OrderBy(p=>p.usChId).ToList());
 
-        cModelConfiguration.SetAnalogAlarms(cModelConfiguration.GetTwoToneContacts().Cast<DBT_2TONE_CONTACT>().OrderBy(p => p.ucParaId).ToList());
+        cModelConfiguration.SetTwoToneContacts(cModelConfiguration.GetTwoToneContacts().Cast<DBT_2TONE_CONTACT>().OrderBy(p => p.ucParaId).ToList());
 
-        cModelConfiguration.SetAnalogAlarms(cModelConfiguration.GetTwoToneProperties().Cast<DBT_2TONE_PROPERTY>().OrderBy(p => p.ucParaId).ToList());
+        cModelConfiguration.SetTwoToneProperties(cModelConfiguration.GetTwoToneProperties().Cast<DBT_2TONE_PROPERTY>().OrderBy(p => p.ucParaId).ToList());
 
-        cModelConfiguration.SetAnalogAlarms(cModelConfiguration.GetTwoToneSystems().Cast<DBT_2TONE_SYS>().OrderBy(p => p.ucParaId).ToList());
+        cModelConfiguration.SetTwoToneSystems(cModelConfiguration.GetTwoToneSystems().Cast<DBT_2TONE_SYS>().OrderBy(p => p.ucParaId).ToList());
 
-        cModelConfiguration.SetAnalogAlarms(cModelConfiguration.GetFiveToneAutoAcks().Cast<DBT_5TONE_AUTO_ACK>().OrderBy(p => p.ucParaId).ToList());
+        cModelConfiguration.SetFiveToneAutoAcks(cModelConfiguration.GetFiveToneAutoAcks().Cast<DBT_5TONE_AUTO_ACK>().OrderBy(p => p.ucParaId).ToList());
 
-        cModelConfiguration.SetAnalogAlarms(cModelConfiguration.GetFiveToneCodeSeqs().Cast<DBT_5TONE_CODE_SEQ>().OrderBy(p => p.ucParaId).ToList());
+        cModelConfiguration.SetFiveToneCodeSeqs(cModelConfiguration.GetFiveToneCodeSeqs().Cast<DBT_5TONE_CODE_SEQ>().OrderBy(p => p.ucParaId).ToList());
 
-        cModelConfiguration.SetAnalogAlarms(cModelConfiguration.GetFiveToneCodeTelegrams().Cast<DBT_5TONE_CODE_TELEGRAM>().OrderBy(p => p.ucParaId).ToList());
+        cModelConfiguration.SetFiveToneCodeTelegrams(cModelConfiguration.GetFiveToneCodeTelegrams().Cast<DBT_5TONE_CODE_TELEGRAM>().OrderBy(p => p.ucParaId).ToList());
 
-        cModelConfiguration.SetAnalogAlarms(cModelConfiguration.GetFiveToneContacts().Cast<DBT_5TONE_CONTACT>().OrderBy(p => p.ucParaId).ToList());
+        cModelConfiguration.SetFiveToneContacts(cModelConfiguration.GetFiveToneContacts().Cast<DBT_5TONE_CONTACT>().OrderBy(p => p.ucParaId).ToList());
 
-        cModelConfiguration.SetAnalogAlarms(cModelConfiguration.GetFiveToneDecodeDefs().Cast<DBT_5TONE_DECODE_DEF>().OrderBy(p => p.ucParaId).ToList());
+        cModelConfiguration.SetFiveToneDecodeDefs(cModelConfiguration.GetFiveToneDecodeDefs().Cast<DBT_5TONE_DECODE_DEF>().OrderBy(p => p.ucParaId).ToList());
 
-        cModelConfiguration.SetAnalogAlarms(cModelConfiguration.GetFiveToneProperties().Cast<DBT_5TONE_PROPERTY>().OrderBy(p => p.ucParaId).ToList());
+        cModelConfiguration.SetFiveToneProperties(cModelConfiguration.GetFiveToneProperties().Cast<DBT_5TONE_PROPERTY>().OrderBy(p => p.ucParaId).ToList());
 
-        cModelConfiguration.SetAnalogAlarms(cModelConfiguration.GetFiveToneSystems().Cast<DBT_5TONE_SYS>().OrderBy(p => p.ucParaId).ToList());
+        cModelConfiguration.SetFiveToneSystems(cModelConfiguration.GetFiveToneSystems().Cast<DBT_5TONE_SYS>().OrderBy(p => p.ucParaId).ToList());
 
         cModelConfiguration.SetAnalogAlarms(cModelConfiguration.GetAnalogAlarms().Cast<DBT_AALARM>().OrderBy(p => p.ucAAlarmId).ToList());
 
-        cModelConfiguration.SetAnalogAlarms(cModelConfiguration.GetDcgs().Cast<DBT_DCG>().OrderBy(p => p.ucDcgId).ToList());
+        cModelConfiguration.SetDcgs(cModelConfiguration.GetDcgs().Cast<DBT_DCG>().OrderBy(p => p.ucDcgId).ToList());
 
-        cModelConfiguration.SetAnalogAlarms(cModelConfiguration.GetDcontacts().Cast<DBT_DCONTACT>().OrderBy(p => p.usContactId).ToList());
+        cModelConfiguration.SetDcontacts(cModelConfiguration.GetDcontacts().Cast<DBT_DCONTACT>().OrderBy(p => p.usContactId).ToList());
 
-        cModelConfiguration.SetAnalogAlarms(cModelConfiguration.GetDigitalAlarms().Cast<DBT_DALARM>().OrderBy(p => p.ucDAlarmId).ToList());
+        cModelConfiguration.SetDigitalAlarms(cModelConfiguration.GetDigitalAlarms().Cast<DBT_DALARM>().OrderBy(p => p.ucDAlarmId).ToList());
 
-        cModelConfiguration.SetAnalogAlarms(cModelConfiguration.GetPresetSms().Cast<DBT_PRESET_SMS>().OrderBy(p => p.ucSmsId).ToList());
+        cModelConfiguration.SetPresetSms(cModelConfiguration.GetPresetSms().Cast<DBT_PRESET_SMS>().OrderBy(p => p.ucSmsId).ToList());
 
-        cModelConfiguration.SetAnalogAlarms(cModelConfiguration.GetRoams().Cast<DBT_ROAM>().OrderBy(p => p.ucRoamId).ToList());
+        cModelConfiguration.SetRoams(cModelConfiguration.GetRoams().Cast<DBT_ROAM>().OrderBy(p => p.ucRoamId).ToList());
 
-        cModelConfiguration.SetAnalogAlarms(cModelConfiguration.GetRxGroupLists().Cast<DBT_RX_GROUP_LIST>().OrderBy(p => (ushort)p.ucRglId).ToList());
+        cModelConfiguration.SetRxGroupLists(cModelConfiguration.GetRxGroupLists().Cast<DBT_RX_GROUP_LIST>().OrderBy(p => (ushort)p.ucRglId).ToList());
 
-        cModelConfiguration.SetAnalogAlarms(cModelConfiguration.GetScans().Cast<DBT_SCAN>().OrderBy(p => p.ucScanId).ToList());
+        cModelConfiguration.SetScans(cModelConfiguration.GetScans().Cast<DBT_SCAN>().OrderBy(p => p.ucScanId).ToList());
 
-        cModelConfiguration.SetAnalogAlarms(cModelConfiguration.GetZones().Cast<DBT_ZONE>().OrderBy(p => p.ucZoneId).ToList());
+        cModelConfiguration.SetZones(cModelConfiguration.GetZones().Cast<DBT_ZONE>().OrderBy(p => p.ucZoneId).ToList());
 
         return cModelConfiguration;
     }

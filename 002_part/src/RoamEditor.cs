@@ -50,9 +50,9 @@ public sealed partial class RoamEditor : UserControl
         listBox_All.DisplayMember = "Key";
         listBox_All.ValueMember = "Value";
 
-        channels = _strings.GetIpSiteChannels(((MainForm)this.ParentForm).CurJob, true);
+        channels = _strings.GetIpSiteChannels(((MainForm)this.ParentForm).Codeplug, true);
 
-        listBox_All.DataSource = _dbTools.ConvertListItem(((MainForm)this.ParentForm).CurJob, _comboChannels, channels);
+        listBox_All.DataSource = _dbTools.ConvertListItem(((MainForm)this.ParentForm).Codeplug, _comboChannels, channels);
         if (!bDelete)
         {
             if (null != listitem)
@@ -228,7 +228,7 @@ public sealed partial class RoamEditor : UserControl
         {
             textBox_ComboName.Text = fixedName;
         }
-        if (_dbTools.FindNameIsRepeat(textBox_ComboName.Text.Trim(), _comboChannels.ucRoamId, ((MainForm)this.ParentForm).CurJob))
+        if (_dbTools.FindNameIsRepeat(textBox_ComboName.Text.Trim(), _comboChannels.ucRoamId, ((MainForm)this.ParentForm).Codeplug))
         {
             textBox_ComboName.Text = fixedName;
         }
@@ -237,16 +237,16 @@ public sealed partial class RoamEditor : UserControl
         _comboChannels.ucChNum = (byte)_strings.CountUsedUShorts(_comboChannels.usnChArray);
         if (_comboChannels.ucRoamId == 0xFF)
         {
-            _comboChannels.ucRoamId = _dbTools.GetListMaxId(((MainForm)this.ParentForm).CurJob);
-            ((MainForm)this.ParentForm).CurJob.GetRoamList().Add(_comboChannels);
+            _comboChannels.ucRoamId = _dbTools.GetListMaxId(((MainForm)this.ParentForm).Codeplug);
+            ((MainForm)this.ParentForm).Codeplug.GetRoams().Add(_comboChannels);
         }
         else
         {
-            for (int i = 0; i < ((MainForm)this.ParentForm).CurJob.GetRoamList().Count; i++)
+            for (int i = 0; i < ((MainForm)this.ParentForm).Codeplug.GetRoams().Count; i++)
             {
-                if (_comboChannels.ucRoamId == ((MainForm)this.ParentForm).CurJob.GetRoamList()[i].ucRoamId)
+                if (_comboChannels.ucRoamId == ((MainForm)this.ParentForm).Codeplug.GetRoams()[i].ucRoamId)
                 {
-                    ((MainForm)this.ParentForm).CurJob.GetRoamList()[i] = _comboChannels;
+                    ((MainForm)this.ParentForm).Codeplug.GetRoams()[i] = _comboChannels;
                     break;
                 }
             }
@@ -267,7 +267,7 @@ public sealed partial class RoamEditor : UserControl
         {
             textBox_ComboName.Text = fixedName;
         }
-        if (_dbTools.FindNameIsRepeat(textBox_ComboName.Text.Trim(), _comboChannels.ucRoamId, ((MainForm)this.ParentForm).CurJob))
+        if (_dbTools.FindNameIsRepeat(textBox_ComboName.Text.Trim(), _comboChannels.ucRoamId, ((MainForm)this.ParentForm).Codeplug))
         {
             textBox_ComboName.Text = fixedName;
         }

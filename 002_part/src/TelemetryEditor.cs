@@ -58,7 +58,7 @@ public sealed class TelemetryEditor : UserControl
         DataGridViewComboBoxCell cboxFeature = dataGridViewTelemetry.Rows[RowID].Cells["cboxFeature"] as DataGridViewComboBoxCell;
         cboxFeature.Value = item.ucAction.ToString();
         FeatureChanged_Action(item.ucAction.ToString(), RowID);
-        dataGridViewTelemetry.Rows[RowID].Cells["txtName"].Value = PublicFunction.RemoveSpecialChars(item.strDescription);
+        dataGridViewTelemetry.Rows[RowID].Cells["txtName"].Value = PublicFunction.RemoveSpecialChars(PublicFunction.DecodeUnicodeString(item.strDescription));
 
         DataGridViewComboBoxCell cboxPluseTime = dataGridViewTelemetry.Rows[RowID].Cells["cboxPluseTime"] as DataGridViewComboBoxCell;
         cboxPluseTime.Value = item.usPulseTime.ToString();
@@ -110,7 +110,7 @@ public sealed class TelemetryEditor : UserControl
             item.ucReserve = new byte[2] { 0, 0 };
             Telemetry.Telemetrys[i] = item;
         }
-        (ParentForm as MainForm).IPFileSet.WriteConfigurationTelemetry(Telemetry);
+        (ParentForm as MainForm).Codeplug.SetTelemetry(Telemetry);
     }
     #endregion
     #region 動態表格
@@ -194,7 +194,7 @@ public sealed class TelemetryEditor : UserControl
         DataGridViewComboBoxCell FeatureCombCell = dataGridViewTelemetry.Rows[RowID].Cells["cboxDigitalTime"] as DataGridViewComboBoxCell;
         FeatureCombCell.DisplayMember = "Text";
         FeatureCombCell.ValueMember = "Value";
-        FeatureCombCell.DataSource = c.ListControlDigital((ParentForm as MainForm).IPFileSet);
+        FeatureCombCell.DataSource = c.ListControlDigital((ParentForm as MainForm).Codeplug);
     }
     /// <summary>
     /// Target (Input Point)
@@ -216,7 +216,7 @@ public sealed class TelemetryEditor : UserControl
         DataGridViewComboBoxCell FeatureCombCell = dataGridViewTelemetry.Rows[RowID].Cells["cboxQuickMessage"] as DataGridViewComboBoxCell;
         FeatureCombCell.DisplayMember = "Text";
         FeatureCombCell.ValueMember = "Value";
-        FeatureCombCell.DataSource = c.ListControlTelemetryQuick((ParentForm as MainForm).IPFileSet);
+        FeatureCombCell.DataSource = c.ListControlTelemetryQuick((ParentForm as MainForm).Codeplug);
     }
     #endregion
     #region 連動顯示

@@ -51,7 +51,7 @@ public sealed partial class UpdateForm : Form
     {
         codeplug = obj;
         InitializeComponent();//初始化控件
-        programmer.lv(Settings.Default.IfUSB);
+        programmer.SetIsUsb(Settings.Default.IfUSB);
     }
 
     #endregion
@@ -73,12 +73,12 @@ public sealed partial class UpdateForm : Form
         backgroundWorker.ProgressChanged += Worker_ProgressChanged;
         backgroundWorker.RunWorkerCompleted += Worker_RunWorkerCompleted;
 
-        if (programmer.ejx())
+        if (programmer.GetIsUsb())
         {//USB通讯方式
             InitializeUsb();
             return;
         }
-        programmer.lw();
+        programmer.OpenUdp();
         SetValidateState(true);
     }
 
@@ -107,7 +107,7 @@ public sealed partial class UpdateForm : Form
         {
             proUsb.DeviceChange -= ProUsb_DeviceChange;
             proUsb.DeviceChange += ProUsb_DeviceChange;
-            programmer.lv(proUsb);
+            programmer.SetUsb(proUsb);
         }
     }
 
@@ -178,7 +178,7 @@ public sealed partial class UpdateForm : Form
             startButton.Enabled = true;
             return;
         }
-        if (programmer.ejx() && !ProUSB.Validation(proUsb))
+        if (programmer.GetIsUsb() && !ProUSB.Validation(proUsb))
         {
             BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.LabelTexts[StringTable.Get(-450158289)]);
             cancelButton.Enabled = true;
@@ -196,7 +196,7 @@ public sealed partial class UpdateForm : Form
         commPasswordTextBox.Enabled = false;//设置不可用
         cancelButton.Enabled = false;//设置不可用
         startButton.Enabled = false;//设置不可用
-        if (programmer.ejx())
+        if (programmer.GetIsUsb())
         {//USB通讯方式
             proUsb.ResetPipe();//重置缓冲区
         }
@@ -218,21 +218,21 @@ public sealed partial class UpdateForm : Form
             return;
         }
         backgroudWorker.ReportProgress(0);
-        programmer.ejy();
-        programmer.lv(string.Empty);
-        if (!programmer.ekd(this))//连接
+        programmer.InitAes();
+        programmer.SetAesKey(string.Empty);
+        if (!programmer.VerifySignature(this))//连接
         {
             return;
         }
         backgroudWorker.ReportProgress(50);
-        programmer.lv(commPasswordTextBox.Text.Trim());//设置通讯密码
-        if (!programmer.lv(this, ListOptions.TransferCommand.SETWORKMODE_PROGRAM_W_MODE, 1, false))//连接测试
+        programmer.SetAesKey(commPasswordTextBox.Text.Trim());//设置通讯密码
+        if (!programmer.SetWorkMode(this, ListOptions.TransferCommand.SETWORKMODE_PROGRAM_W_MODE, 1, false))//连接测试
         {
-            programmer.eki(this, null);//断开连接
+            programmer.ShowError(this, null);//断开连接
             return;
         }
         DBT_PRODUCT_INFO productInfo = default(DBT_PRODUCT_INFO);
-        if (programmer.lv(this, ref productInfo, 1))
+        if (programmer.ReadProductInfo(this, ref productInfo, 1))
         {
             var model = dataHelper.FindModelByDeviceBytes(productInfo.ucnDeviceInfo);
             if (null == model || (null != model && model.ModelCode != codeplug.GetModel().ModelCode))
@@ -258,23 +258,23 @@ public sealed partial class UpdateForm : Form
 
         //设置用户密码
         dataType = 3;
-        dataValue = programmer.ekm(firstImageBox.Text.Trim());
-        if (!programmer.lv(this, dataType, 1, 0, dataValue.Length, dataValue, 1, caseB))
+        dataValue = programmer.ComputeKeyHash(firstImageBox.Text.Trim());
+        if (!programmer.WriteTable(this, dataType, 1, 0, dataValue.Length, dataValue, 1, caseB))
         {
             BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.LabelTexts[StringTable.Get(-450154402)]);
             return;
         }
         dataType = 4;
-        dataValue = programmer.ekm(secondImageBox.Text.Trim());
-        if (!programmer.lv(this, dataType, 1, 0, dataValue.Length, dataValue, 1, caseB))
+        dataValue = programmer.ComputeKeyHash(secondImageBox.Text.Trim());
+        if (!programmer.WriteTable(this, dataType, 1, 0, dataValue.Length, dataValue, 1, caseB))
         {
             BFDX_MessageBox.ErrorMessage(this, RadioDataHelper.LabelTexts[StringTable.Get(-450154402)]);
             return;
         }
         //正在操作,通讯等待对象
-        if (!programmer.lx(this))
+        if (!programmer.RebootDevice(this))
         {
-            programmer.eki(this, null);//断开连接
+            programmer.ShowError(this, null);//断开连接
             backgroudWorker.ReportProgress(100);
             return;
         }
@@ -317,7 +317,7 @@ public sealed partial class UpdateForm : Form
     {
         try
         {
-            if (programmer.ejx() && null != proUsb)
+            if (programmer.GetIsUsb() && null != proUsb)
             {
                 proUsb.DeviceChange -= ProUsb_DeviceChange;
                 proUsb.Dispose();

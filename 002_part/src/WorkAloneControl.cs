@@ -76,7 +76,7 @@ public sealed class WorkAloneControl : UserControl
         this.workAlone.ucWorkAloneResponseTime = (byte) this.exnudResponseTime.Value;
         this.workAlone.ucWorkAloneReminderTime = (byte) this.exnudReminderTime.Value;
         this.workAlone.ucWorkAloneResponseOper = (byte) this.cmbWorkOper.SelectedIndex;
-        ((MainForm) base.ParentForm).sm.SetWorkAlone(this.workAlone);
+        ((MainForm) base.ParentForm).Codeplug.SetWorkAlone(this.workAlone);
     }
 
     private void Layout_Click(object sender, EventArgs e)

@@ -21,6 +21,15 @@ namespace DM037.Properties
             set { this["IfUSB"] = value; }
         }
 
+        // The radio's address on the UDP link (NetworkHelper.ResolveAddress).
+        [UserScopedSetting]
+        [DefaultSettingValue("127.0.0.1")]
+        public string RadioAddress
+        {
+            get { return (string)this["RadioAddress"]; }
+            set { this["RadioAddress"] = value; }
+        }
+
         [UserScopedSetting]
         [DefaultSettingValue("False")]
         public bool IDIncrement

@@ -1,0 +1,110 @@
+// Stands in for the radio at the far end of the USB and UDP links (no radio is attached here): a plain simulated
+// radio, in process, that answers the DM037_V2 frames (5A A5 ..., Radio.V2.cs) and the DM037 frames (02 ... 03,
+// Radio.Dm037.cs) from what it holds. Its identity and password are settings a test may set; Reset() brings it
+// back to its factory contents with them.
+using System;
+using System.Net;
+using System.Security.Cryptography;
+using System.Text;
+using BFDX.TcpUdpCommunication.Udp;
+
+namespace RadioStandIn
+{
+    public static partial class Radio
+    {
+        private static readonly object sync = new object();
+        private static UdpSocket udpEnd;
+
+        // The V2 model code (7 ASCII bytes of table 1, RadioDataHelper: "FPV1003/" = DM-037) and its option byte.
+        public static string ModelCode { get; set; } = "FPV1003";
+
+        public static byte OptionCode { get; set; } = 0;
+
+        // The band in MHz (FrequencyRange of the models).
+        public static ushort BandLow { get; set; } = 400;
+
+        public static ushort BandHigh { get; set; } = 480;
+
+        public static string Dm037ModelCode { get; set; } = "DM037";
+
+        // The connection (programming) password the radio starts with, for both protocols.
+        public static string Password { get; set; } = string.Empty;
+
+        // Whether the radio is attached (USB device present, answering on UDP).
+        public static bool Connected { get; set; } = true;
+
+        public static int UdpPort { get; set; } = 10086;
+
+        static Radio()
+        {
+            Reset();
+        }
+
+        public static void Reset()
+        {
+            lock (sync)
+            {
+                ResetV2();
+                ResetDm037();
+            }
+        }
+
+        internal static byte[] Answer(byte[] frame)
+        {
+            lock (sync)
+            {
+                if (!Connected || frame == null || frame.Length == 0)
+                {
+                    return null;
+                }
+                if (frame[0] == 0x5A)
+                {
+                    return AnswerV2(frame);
+                }
+                return frame[0] == 0x02 ? AnswerDm037(frame) : null;
+            }
+        }
+
+        // The radio's UDP end: 127.0.0.1 and UdpPort (the port RadioDataHelper.DefaultPort names); a taken port leaves it silent.
+        internal static void StartUdp()
+        {
+            lock (sync)
+            {
+                if (udpEnd != null)
+                {
+                    return;
+                }
+                try
+                {
+                    udpEnd = new UdpSocket(new IPEndPoint(IPAddress.Loopback, UdpPort), (data, sender) =>
+                    {
+                        byte[] answer = Answer(data);
+                        if (answer != null)
+                        {
+                            udpEnd.Send(answer, sender);
+                        }
+                    });
+                }
+                catch (System.Net.Sockets.SocketException)
+                {
+                    udpEnd = null;
+                }
+            }
+        }
+
+        private static byte[] KeyOf(string password)
+        {
+            using (MD5 md5 = MD5.Create())
+            {
+                return md5.ComputeHash(Encoding.ASCII.GetBytes(password ?? string.Empty));
+            }
+        }
+
+        private static byte[] Slice(byte[] data, int offset, int length)
+        {
+            byte[] part = new byte[length];
+            Array.Copy(data, offset, part, 0, length);
+            return part;
+        }
+    }
+}

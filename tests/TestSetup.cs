@@ -1,0 +1,4 @@
+using Xunit;
+
+// The tests share the static text dictionaries and WinForms state: run them one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]

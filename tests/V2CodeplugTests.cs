@@ -1,0 +1,192 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DM037_V2.Model;
+using Xunit;
+
+// LanguageFile.Load fills shared static dictionaries: tests that load it run one at a time.
+[Collection("LanguageFile")]
+public class V2CodeplugTests
+{
+    public static IEnumerable<object[]> Models()
+    {
+        yield return new object[] { "base" };
+        yield return new object[] { "extended" };
+        yield return new object[] { "legacy" };
+    }
+
+    // The models offered for new files (Disp); the hidden extended model shares its model code with the legacy one.
+    public static IEnumerable<object[]> DisplayedModels()
+    {
+        yield return new object[] { "base" };
+        yield return new object[] { "legacy" };
+    }
+
+    private static RadioCodeplug NewCodeplug(string kind)
+    {
+        LanguageFile.Load();
+        Model model = kind == "base" ? RadioDataHelper.BaseModel : kind == "extended" ? RadioDataHelper.ExtendedModel : RadioDataHelper.LegacyModel;
+        OptionalFunction options = model.HasOptionFunction ? new OptionalFunctionFactory().ParseOptionalFunction(3) : OptionalFunctionFactory.None;
+        return new RadioDataHelper().CreateCodeplug(model, options);
+    }
+
+    // Every table item as the radio and the codeplug file get it.
+    private static List<byte[]> Tables(RadioCodeplug codeplug)
+    {
+        ConfigCommandBuilder builder = new ConfigCommandBuilder();
+        List<byte[]> items = new List<byte[]>();
+        for (int id = 1; id <= codeplug.GetModel().MaxCPSID; id++)
+        {
+            int count = 1;
+            for (int index = 0; index < count; index++)
+            {
+                byte[] item = builder.ReadConfigItem((byte)id, codeplug, index, ref count);
+                if (item != null)
+                {
+                    items.Add(new[] { (byte)id }.Concat(item).ToArray());
+                }
+            }
+        }
+        return items;
+    }
+
+    [Theory]
+    [MemberData(nameof(Models))]
+    public void NewCodeplugHasTheDefaultTablesOfItsModel(string kind)
+    {
+        RadioCodeplug codeplug = NewCodeplug(kind);
+        RadioDataHelper helper = new RadioDataHelper();
+        bool high = codeplug.GetModel().HightVer;
+
+        Assert.Equal(new ushort[] { 0, 1, 2 }, codeplug.GetChannels().Select(c => c.usChId));
+        Assert.Equal(3, codeplug.GetChannels().Select(c => c.strChName).Distinct().Count());
+        DBT_ZONE zone = Assert.Single(codeplug.GetZones());
+        Assert.Equal(high ? 64 : 16, zone.usnChArray.Length);
+        Assert.Equal(new ushort[] { 0, 1, 2 }, zone.LstChannel.Select(c => c.usChId));
+        DBT_DCONTACT contact = Assert.Single(codeplug.GetDcontacts());
+        Assert.Contains(new ComboListBuilder().GetContactItems(codeplug), item => item.Key == contact.usContactId.ToString());
+        Assert.Equal(contact.usContactId, Assert.Single(codeplug.GetRxGroupLists()).usnGroupArray[0]);
+        Assert.Equal(new byte[] { 0, 1 }, codeplug.GetDcgs().Select(d => d.ucDcgId));
+        Assert.Equal(2, codeplug.GetDcgs().Select(d => helper.DecodeUnicodeString(d.strName)).Distinct().Count());
+        Assert.Equal(ChannelLimits.abk, codeplug.GetPresetSms().Count);
+        Assert.Empty(new PresetSmsReader().GetPresetSmsList(codeplug));
+        Assert.Equal(new byte[] { 0, 5, 6 }, new[] { codeplug.GetDmrEncryptKeyListA(), codeplug.GetDmrEncryptKeyListB(), codeplug.GetDmrEncryptKeyListC() }
+            .Select(keys => Assert.Single(keys).ucEncryptType));
+        Assert.Single(codeplug.GetRoams());
+        Assert.Single(codeplug.GetFiveToneContacts());
+        Assert.Equal(codeplug.GetModel().HasOptionFunction ? (byte)3 : (byte)'/', codeplug.GetProductInfo().ucnDeviceInfo[7]);
+    }
+
+    [Theory]
+    [MemberData(nameof(DisplayedModels))]
+    public void SavedCodeplugLoadsBackWithTheSameTablesAndModel(string kind)
+    {
+        RadioCodeplug codeplug = NewCodeplug(kind);
+        RadioConfigFactory factory = new RadioConfigFactory();
+        DBT_CHANNEL channel = factory.BuildChannel(codeplug, 1);
+        codeplug.GetChannels().Add(channel);
+        DBT_ZONE zone = codeplug.GetZones()[0];
+        zone.LstChannel.Add(channel);
+        codeplug.GetDcontacts().Add(factory.BuildDigitalContact(ListOptions.ContactKind.Group, codeplug));
+        codeplug.GetDmrEncryptKeyListB().Add(new DmrKeyHelper().CreateEncryptKey(codeplug, 5));
+        DBT_DMR_BASIC dmr = codeplug.GetDmrBasic();
+        dmr.ulRadioId = 1234567;
+        codeplug.SetDmrBasic(dmr);
+        DBT_PRESET_SMS sms = codeplug.GetPresetSms()[0];
+        sms.ucSmsId = 0;
+        sms.strContent = new RadioDataHelper().EncodeUnicodeString("On my way", 512);
+        sms.usContentLen = 18;
+        codeplug.GetPresetSms()[0] = sms;
+        string path = Path.GetTempFileName();
+        try
+        {
+            ConfigCodec.SaveConfig(path, codeplug, null, null);
+            IList<DBT_COMMData> commData;
+            IList<DBT_RF_DATA_DT> rfData;
+            RadioCodeplug loaded = ConfigCodec.LoadConfig(path, out commData, out rfData, false);
+
+            Assert.Equal(codeplug.GetModel().ModelCode, loaded.GetModel().ModelCode);
+            Assert.Equal(codeplug.GetOptionalFunction().Code, loaded.GetOptionalFunction().Code);
+            Assert.Equal(Tables(codeplug), Tables(loaded));
+            Assert.Equal(new ushort[] { 0, 1, 2, 3 }, loaded.GetZones()[0].LstChannel.Select(c => c.usChId));
+            Assert.Equal(ChannelLimits.abk, loaded.GetPresetSms().Count);
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+
+    [Fact]
+    public void FileNotStartingWithTheProductTableIsRefused()
+    {
+        RadioCodeplug codeplug = NewCodeplug("base");
+        string path = Path.GetTempFileName();
+        int dialogs = 0;
+        try
+        {
+            ConfigCodec.SaveConfig(path, codeplug, null, null);
+            File.WriteAllLines(path, File.ReadAllLines(path).Skip(1));
+            IList<DBT_COMMData> commData;
+            IList<DBT_RF_DATA_DT> rfData;
+            RadioCodeplug loaded;
+            using (Timer closer = new Timer { Interval = 200 })
+            {
+                closer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        dialogs++;
+                        form.Close();
+                    }
+                };
+                closer.Start();
+                loaded = ConfigCodec.LoadConfig(path, out commData, out rfData, false);
+            }
+
+            Assert.Null(loaded);
+            Assert.True(dialogs > 0);
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+
+    // Issue 4: a table record written by RadioConfigSerializer is read back equal by RadioDataParser.
+    [Fact]
+    public void SerializedRecordsParseBackEqual()
+    {
+        RadioCodeplug codeplug = NewCodeplug("base");
+        RadioConfigSerializer serializer = new RadioConfigSerializer();
+        RadioDataParser parser = new RadioDataParser();
+
+        DBT_DCONTACT contact = codeplug.GetDcontacts()[0];
+        contact.usSortId = 7;
+        contact.ulCallerId = 0x01012345;
+        byte[] contactBytes = serializer.SerializeDigitalContact(contact);
+        DBT_DCONTACT contactBack = parser.ParseDigitalContact(contactBytes);
+        Assert.Equal(new object[] { contact.usContactId, contact.usSortId, contact.ulCallerId }, new object[] { contactBack.usContactId, contactBack.usSortId, contactBack.ulCallerId });
+        Assert.Equal(contactBytes, serializer.SerializeDigitalContact(contactBack));
+
+        DBT_SCAN scan = codeplug.GetScans()[0];
+        scan.usnChArray = new ushort[] { 0xFFFE, 2, 1, 0, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF };
+        scan.ucChNum = 4;
+        byte[] scanBytes = serializer.SerializeScan(scan);
+        DBT_SCAN scanBack = parser.ParseScan(scanBytes);
+        Assert.Equal(scan.usnChArray, scanBack.usnChArray);
+        Assert.Equal(scanBytes, serializer.SerializeScan(scanBack));
+
+        DBT_DMR_BASIC dmr = codeplug.GetDmrBasic();
+        dmr.DMR_BASICPart1.ubTalkAroundMode = true;
+        dmr.DMR_BASICPart1.ubAllCallPrior = true;
+        dmr.DMR_BASICPart2.ubEmgRemoteMonitorDecode = false;
+        dmr.DMR_BASICPart2.ubRemoteCtlDecode = true;
+        byte[] dmrBytes = serializer.SerializeDmrBasic(dmr);
+        DBT_DMR_BASIC dmrBack = parser.ParseDmrBasic(dmrBytes);
+        Assert.True(dmrBack.DMR_BASICPart1.ubTalkAroundMode && dmrBack.DMR_BASICPart1.ubAllCallPrior && dmrBack.DMR_BASICPart2.ubRemoteCtlDecode);
+        Assert.False(dmrBack.DMR_BASICPart1.ubRefuseStraneCall || dmrBack.DMR_BASICPart2.ubEmgRemoteMonitorDecode);
+        Assert.Equal(dmrBytes, serializer.SerializeDmrBasic(dmrBack));
+    }
+}
