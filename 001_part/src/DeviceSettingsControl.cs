@@ -396,8 +396,8 @@ public sealed partial class DeviceSettingsControl : UserControl
     private void LoadVRDataTable()
     {
         this.cbVrCompressionRatio.Items.Clear();
-        this.cbVrCompressionRatio.ValueMember = "Value";
-        this.cbVrCompressionRatio.DisplayMember = "Key";
+        this.cbVrCompressionRatio.ValueMember = "Key";
+        this.cbVrCompressionRatio.DisplayMember = "Text";
         this.cbVrCompressionRatio.DataSource = this.GetVR();
     }
 

@@ -154,7 +154,7 @@ public sealed class RoamingEditor : UserControl
 
         AddToList();
 
-        ((MainForm)this.ParentForm).SaveData(tbx_WCName.Text.Trim(), (ushort)this._roam.ucId, ResourceStrings.ResolveString(281318762));
+        ((MainForm)this.ParentForm).UpdateTreeNode(tbx_WCName.Text.Trim(), (ushort)this._roam.ucId, ResourceStrings.ResolveString(281318762));
     }
 
     private void AddToList()

@@ -99,7 +99,7 @@ this.cmbFirstPriority.DisplayMember = ResourceStrings.ResolveString(281338634);
 this.cmbFirstPriority.ValueMember = ResourceStrings.ResolveString(281338678);
 var receiveCh1st = this.firstPriorityKey;
 var receiveCh2nd = this.secondPriorityKey;
-this.cmbFirstPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive1, this.channels, ushort.Parse(this.secondPriorityKey), ((MainForm)this.ParentForm).DeviceConfig);
+this.cmbFirstPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.PriorityChannel1, this.channels, ushort.Parse(this.secondPriorityKey), ((MainForm)this.ParentForm).DeviceConfig);
 if (receiveCh1st != string.Empty)
 {
 this.cmbFirstPriority.SelectedValue = receiveCh1st;
@@ -121,7 +121,7 @@ this.cmbSecondPriority.Enabled = true;
 }
 this.cmbSecondPriority.DisplayMember = ResourceStrings.ResolveString(281338634);
 this.cmbSecondPriority.ValueMember = ResourceStrings.ResolveString(281338678);
-this.cmbSecondPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive2, this.channels, ushort.Parse(this.firstPriorityKey), ((MainForm)this.ParentForm).DeviceConfig);
+this.cmbSecondPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.PriorityChannel2, this.channels, ushort.Parse(this.firstPriorityKey), ((MainForm)this.ParentForm).DeviceConfig);
 if (receiveCh2nd != string.Empty)
 {
 this.cmbSecondPriority.SelectedValue = receiveCh2nd;
@@ -135,11 +135,11 @@ this.cmbTxChannel.DisplayMember = ResourceStrings.ResolveString(281338634);
 this.cmbTxChannel.ValueMember = ResourceStrings.ResolveString(281338678);
 if (this.model.ModelCode == ChannelService.StandardModel.ModelCode)
 {
-this.cmbTxChannel.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Send_Confirm, this.channels, 65535, ((MainForm)this.ParentForm).DeviceConfig);
+this.cmbTxChannel.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.DesignatedChannel, this.channels, 65535, ((MainForm)this.ParentForm).DeviceConfig);
 }
 else
 {
-this.cmbTxChannel.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Send_Confirm, this.channels, 255, ((MainForm)this.ParentForm).DeviceConfig);
+this.cmbTxChannel.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.DesignatedChannel, this.channels, 255, ((MainForm)this.ParentForm).DeviceConfig);
 }
 if (this.txChannelKey != string.Empty)
 {
@@ -367,7 +367,7 @@ if (this.model.ModelCode == ChannelService.StandardModel.ModelCode)
 if (listItem.Key != 65535.ToString())
 {
 this.cmbSecondPriority.Enabled = true;
-this.cmbSecondPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive2, this.channels, ushort.Parse(listItem.Key), ((MainForm)this.ParentForm).DeviceConfig);
+this.cmbSecondPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.PriorityChannel2, this.channels, ushort.Parse(listItem.Key), ((MainForm)this.ParentForm).DeviceConfig);
 if (this.secondPriorityKey != string.Empty)
 {
 this.cmbSecondPriority.SelectedValue = this.secondPriorityKey;
@@ -377,7 +377,7 @@ else
 {
 this.cmbSecondPriority.DisplayMember = ResourceStrings.ResolveString(281338634);
 this.cmbSecondPriority.ValueMember = ResourceStrings.ResolveString(281338678);
-this.cmbSecondPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive2, this.channels, 65535, ((MainForm)this.ParentForm).DeviceConfig);
+this.cmbSecondPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.PriorityChannel2, this.channels, 65535, ((MainForm)this.ParentForm).DeviceConfig);
 this.cmbSecondPriority.SelectedValue = 65535.ToString();
 this.cmbSecondPriority.Enabled = false;
 }
@@ -387,7 +387,7 @@ else
 if (listItem.Key != 255.ToString())
 {
 this.cmbSecondPriority.Enabled = true;
-this.cmbSecondPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive2, this.channels, ushort.Parse(listItem.Key), ((MainForm)this.ParentForm).DeviceConfig);
+this.cmbSecondPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.PriorityChannel2, this.channels, ushort.Parse(listItem.Key), ((MainForm)this.ParentForm).DeviceConfig);
 if (this.secondPriorityKey != string.Empty)
 {
 this.cmbSecondPriority.SelectedValue = this.secondPriorityKey;
@@ -397,7 +397,7 @@ else
 {
 this.cmbSecondPriority.DisplayMember = ResourceStrings.ResolveString(281338634);
 this.cmbSecondPriority.ValueMember = ResourceStrings.ResolveString(281338678);
-this.cmbSecondPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive2, this.channels, 255, ((MainForm)this.ParentForm).DeviceConfig);
+this.cmbSecondPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.PriorityChannel2, this.channels, 255, ((MainForm)this.ParentForm).DeviceConfig);
 this.cmbSecondPriority.SelectedValue = 255.ToString();
 this.cmbSecondPriority.Enabled = false;
 }
@@ -421,7 +421,7 @@ if (this.model.ModelCode == ChannelService.StandardModel.ModelCode)
 {
 if (listItem.Key != 65535.ToString())
 {
-this.cmbFirstPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive2, this.channels, ushort.Parse(listItem.Key), ((MainForm)this.ParentForm).DeviceConfig);
+this.cmbFirstPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.PriorityChannel2, this.channels, ushort.Parse(listItem.Key), ((MainForm)this.ParentForm).DeviceConfig);
 if (this.firstPriorityKey != string.Empty)
 {
 this.cmbFirstPriority.SelectedValue = this.firstPriorityKey;
@@ -432,7 +432,7 @@ else
 {
 if (listItem.Key != 255.ToString())
 {
-this.cmbFirstPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.Receive2, this.channels, ushort.Parse(listItem.Key), ((MainForm)this.ParentForm).DeviceConfig);
+this.cmbFirstPriority.DataSource = this.listBuilder.BuildScanChannelItems(this.scan, CallKinds.ChannelKind.PriorityChannel2, this.channels, ushort.Parse(listItem.Key), ((MainForm)this.ParentForm).DeviceConfig);
 if (this.firstPriorityKey != string.Empty)
 {
 this.cmbFirstPriority.SelectedValue = this.firstPriorityKey;

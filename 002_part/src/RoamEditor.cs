@@ -47,8 +47,8 @@ public sealed partial class RoamEditor : UserControl
 
     private void LoadData(ListItem listitem, int selectIndex, bool bDelete)
     {
-        listBox_All.DisplayMember = "Key";
-        listBox_All.ValueMember = "Value";
+        listBox_All.DisplayMember = "Text";
+        listBox_All.ValueMember = "Key";
 
         channels = _strings.GetIpSiteChannels(((MainForm)this.ParentForm).Codeplug, true);
 
@@ -82,8 +82,8 @@ public sealed partial class RoamEditor : UserControl
             btnAddToGroup.Enabled = true;
         }
 
-        listBoxCurrent.DisplayMember = "Key";
-        listBoxCurrent.ValueMember = "Value";
+        listBoxCurrent.DisplayMember = "Text";
+        listBoxCurrent.ValueMember = "Key";
 
         listBoxCurrent.DataSource = _dbTools.ConvertListItem(_comboChannels, channels, 0xFFFF);
         if (bDelete && null != listitem)

@@ -55,7 +55,7 @@ public sealed class WorkAloneControl : UserControl
         this.lblReminderTime.Text = RadioDataHelper.LabelTexts["ReminderTime"];
         this.lblWorkOper.Text = RadioDataHelper.LabelTexts["Workoper"];
         this.cmbWorkOper.DisplayMember = "Text";
-        this.cmbWorkOper.ValueMember = "Value";
+        this.cmbWorkOper.ValueMember = "Key";
         this.cmbWorkOper.DataSource = BuildOperationItems();
     }
 

@@ -57,9 +57,6 @@ public static class CallKinds
     public enum ChannelKind
     {
         Send,
-        Send_Confirm,
-        Receive1,
-        Receive2,
         PriorityChannel1,
         PriorityChannel2,
         DesignatedChannel

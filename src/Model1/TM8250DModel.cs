@@ -24,6 +24,21 @@ namespace DM037_TM8250D.Model
     {
         public byte ucId;
     }
+
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct DMR_BASE_SET_T
+    {
+        public uint ulDeviceId;
+        public uint ulRepeatorId;
+        public byte ucAwakeTime;
+        public byte ucGroupHang;
+        public byte ucIndivisualHang;
+        public byte ucVoiceType;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 10)]
+        public byte[] ucnVoicePwd;
+        public byte ucRefuseStrangeCall;
+        public byte ucStraightMode;
+    }
 }
 
 namespace DM037_TM8250D.Data
@@ -35,6 +50,8 @@ namespace DM037_TM8250D.Data
         public DEVICE_INFO_T Device_Info;
         public IDENTITY_INFO_T Identity_Info;
         public string commPwd;
+        // the radio ID of a batch write (IncrementBox) is this record's ulDeviceId
+        public DMR_BASE_SET_T DMR_BaseSet;
         public IList<PRESET_SMS_T> LstPresetSMS = new List<PRESET_SMS_T>();
         // TM8250D channel records, raw (their layout is not in the sources)
         public IList<byte[]> LstChannel_Para = new List<byte[]>();

@@ -7,8 +7,8 @@ public static class ResourceStrings
 {
     private static readonly Dictionary<int, string> Values = new Dictionary<int, string>
     {
-        { 281308035, "ChannelNameMixedA" }, { 281308040, "ChannelNameMixedD" }, { 281308420, "ChannelNameAnalog" },
-        { 281308434, "ZoneName" }, { 281308452, "ChannelNameDigital" }, { 281310155, "SelectedChannel" },
+        { 281308035, "ChannelNameMixedA" }, { 281308040, "ChannelNameMixedD" }, { 281308420, "ChannelNameDigital" },
+        { 281308434, "ZoneName" }, { 281308452, "ChannelNameAnalog" }, { 281310155, "SelectedChannel" },
         { 281310192, "ChannelNone" }, { 281310205, "LastActiveChannel" }, { 281311238, "D156" }, { 281311244, "D162" },
         { 281311250, "D152" }, { 281311256, "D155" }, { 281311264, "D172" }, { 281311278, "D174" }, { 281311290, "D165" },
         { 281311306, "D131" }, { 281311318, "D116" }, { 281311324, "D125" }, { 281311332, "D143" }, { 281311344, "D132" },

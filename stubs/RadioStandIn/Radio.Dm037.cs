@@ -11,6 +11,7 @@
 //   Clear     P [kind,0,0,0] (BuildFrame cdp)               -> P [kind][0][0000]; empties the kind before it is written
 //   Write     W [kind][0][0100][record] (BuildDataFrame)    -> W [kind][0][0000]; adds the record to the kind
 // Kinds are CallKinds.CommandKind (1 device info, 2 identity, 3 program key, ...); 1-3 are the radio's own (status 2).
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -30,8 +31,8 @@ namespace RadioStandIn
         private static void ResetDm037()
         {
             byte[] deviceInfo = new byte[10];
-            Encoding.ASCII.GetBytes(Dm037ModelCode, 0, System.Math.Min(8, Dm037ModelCode.Length), deviceInfo, 0);
-            System.BitConverter.GetBytes(BandLow).CopyTo(deviceInfo, 8);
+            Encoding.ASCII.GetBytes(Dm037ModelCode, 0, Math.Min(8, Dm037ModelCode.Length), deviceInfo, 0);
+            BitConverter.GetBytes(BandLow).CopyTo(deviceInfo, 8);
             records = new Dictionary<byte, List<byte[]>>();
             records[1] = new List<byte[]> { deviceInfo };
             records[2] = new List<byte[]> { new byte[16] };

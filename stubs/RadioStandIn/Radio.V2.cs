@@ -17,6 +17,7 @@ namespace RadioStandIn
         private const byte CommonAck = 0x81;
 
         private static Dictionary<byte, List<byte[]>> tables;
+        private static byte[] sessionKey;
         private static string writingFile;
         private static byte[] readingFile;
 
@@ -36,6 +37,7 @@ namespace RadioStandIn
             tables[3] = new List<byte[]> { KeyOf(Password) };
             tables[4] = new List<byte[]> { KeyOf(Password) };
             Files = new Dictionary<string, byte[]>();
+            sessionKey = null;
             writingFile = null;
             readingFile = null;
         }
@@ -52,10 +54,13 @@ namespace RadioStandIn
             byte encryption = frame[5];
             byte[] request = Slice(frame, 8, frame.Length - 8);
             AESsvr aes = null;
+            byte[] key = null;
             if (encryption != 0)
             {
-                // Mode 2 (read, backup) is keyed with the read program key (table 3), the other modes with the write key (table 4).
-                aes = new AESsvr { Key = tables[(byte)(encryption == 2 ? 3 : 4)][0], IV = Convert.FromBase64String(AesIv) };
+                // A session is keyed when it opens: mode 2 (read, backup) with the read program key (table 3), the other
+                // modes with the write key (table 4); keys written during a session count from the next one.
+                key = sessionKey ?? tables[(byte)(encryption == 2 ? 3 : 4)].FirstOrDefault() ?? new byte[0];
+                aes = new AESsvr { Key = key, IV = Convert.FromBase64String(AesIv) };
                 request = aes.Decrypt(request);
                 if (request == null)
                 {
@@ -67,7 +72,12 @@ namespace RadioStandIn
             switch (command)
             {
                 case 1:
-                    reply = Ack(command, (byte)(request.Length == 4 && request[0] <= 6 ? 0 : 2));
+                    bool valid = request.Length == 4 && request[0] <= 6;
+                    if (valid)
+                    {
+                        sessionKey = request[0] == 0 ? null : key;
+                    }
+                    reply = Ack(command, (byte)(valid ? 0 : 2));
                     replyCommand = CommonAck;
                     break;
                 case 2:
@@ -77,7 +87,8 @@ namespace RadioStandIn
                     reply = Sign(request);
                     break;
                 case 7:
-                    readingFile = request.Length >= 2 && BitConverter.ToUInt16(request, 0) < Files.Count ? Files.Values.ElementAt(BitConverter.ToUInt16(request, 0)) : null;
+                    int fileId = request.Length >= 2 ? BitConverter.ToUInt16(request, 0) : int.MaxValue;
+                    readingFile = fileId < Files.Count ? Files.Values.ElementAt(fileId) : null;
                     reply = BitConverter.GetBytes((uint)(readingFile == null ? 0 : readingFile.Length));
                     break;
                 case 8:
@@ -92,6 +103,7 @@ namespace RadioStandIn
                     replyCommand = CommonAck;
                     break;
                 case 5:
+                    sessionKey = null;
                     reply = Ack(command, 0);
                     replyCommand = CommonAck;
                     break;

@@ -25,6 +25,7 @@ namespace RadioStandIn
 
         public static ushort BandHigh { get; set; } = 480;
 
+        // The DM037 model code (ASCII device bytes of DEVICE_INFO_T, ChannelService: "DM037").
         public static string Dm037ModelCode { get; set; } = "DM037";
 
         // The connection (programming) password the radio starts with, for both protocols.

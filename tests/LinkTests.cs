@@ -1,0 +1,415 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using BFDX.IO.USB;
+using DM037.Model;
+using DM037_TM8250D.Data;
+using DM037_TM8250D.Function;
+using DM037_V2.Model;
+using RadioStandIn;
+using Xunit;
+using Settings = DM037.Properties.Settings;
+using Timer = System.Windows.Forms.Timer;
+
+// The radio jobs against the radio stand-in, started from the frame's commands as a user starts them, or driven as
+// their dialogs drive them. Dialogs are answered by a timer; message texts are read from Mono's message box form.
+[Collection("LanguageFile")]
+public class LinkTests : IDisposable
+{
+    private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+    private static readonly Random random = new Random(8250);
+    private readonly Form owner = new Form();
+
+    public LinkTests()
+    {
+        LanguageFile.Load();
+        Settings.Default.IfUSB = true;
+        Settings.Default.IDIncrement = true;
+        Radio.Reset();
+    }
+
+    public void Dispose()
+    {
+        Settings.Default.IDIncrement = false;
+        Radio.Password = string.Empty;
+        Radio.Dm037ModelCode = "DM037";
+        Radio.Reset();
+        owner.Dispose();
+    }
+
+    private static T Field<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, Private).GetValue(owner);
+    }
+
+    // Runs action; message boxes are closed and their texts returned, other dialogs go to answer (default: OK).
+    private static List<string> Messages(Action action, Action<Form> answer = null)
+    {
+        List<string> texts = new List<string>();
+        using (Timer timer = new Timer { Interval = 50 })
+        {
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
+                {
+                    FieldInfo text = dialog.GetType().GetField("msgbox_text", Private);
+                    if (text != null)
+                    {
+                        texts.Add((string)text.GetValue(dialog));
+                        dialog.Close();
+                    }
+                    else if (answer != null)
+                    {
+                        answer(dialog);
+                    }
+                    else
+                    {
+                        dialog.DialogResult = DialogResult.OK;
+                    }
+                }
+            };
+            timer.Start();
+            action();
+        }
+        return texts;
+    }
+
+    // A frame command; a job it leaves on a BackgroundWorker is waited for (the frame is busy until it ends).
+    private static List<string> Command(MainForm2 frame, string menuItem, Action<Form> answer = null)
+    {
+        return Messages(() =>
+        {
+            Field<ToolStripMenuItem>(frame, menuItem).PerformClick();
+            for (int wait = 0; wait < 600 && !frame.MainMenuStrip.Enabled; wait++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }, answer);
+    }
+
+    // A DeviceSetupForm command: Connect is clicked the given times, each when the last job has ended; then Cancel
+    // (a successful read closes the dialog itself).
+    private static List<string> SetupCommand(MainForm2 frame, string menuItem, int connects)
+    {
+        int clicks = 0;
+        return Command(frame, menuItem, setup =>
+        {
+            if (Field<Button>(setup, "btnConnect").Enabled)
+            {
+                Field<Button>(setup, clicks++ < connects ? "btnConnect" : "btnCancel").PerformClick();
+            }
+        });
+    }
+
+    private static MainForm2 StartFrame()
+    {
+        MainForm2 frame = new MainForm2();
+        frame.Show();
+        return frame;
+    }
+
+    private static BackgroundWorker Worker()
+    {
+        return new BackgroundWorker { WorkerReportsProgress = true };
+    }
+
+    private static ProUSB Usb()
+    {
+        return new ProUSB(IntPtr.Zero, RadioDataHelper.CreateUsbDeviceInfo(), 3000, 0, false);
+    }
+
+    private static object Filled(Type type)
+    {
+        byte[] bytes = new byte[Marshal.SizeOf(type)];
+        random.NextBytes(bytes);
+        return Serializer.BytesToObj(bytes, type);
+    }
+
+    // A DM037 codeplug of the stand-in's model, as a read leaves it: every record filled (the general settings with
+    // values its editor shows), lists of each record layout, ten preset messages.
+    private static RadioConfig Dm037Codeplug()
+    {
+        RadioConfig config = new RadioConfig();
+        foreach (MethodInfo set in typeof(RadioConfig).GetMethods().Where(method => method.Name == "Set_DevData"))
+        {
+            set.Invoke(config, new[] { Filled(set.GetParameters()[0].ParameterType) });
+        }
+        config.Set_DevData(new DM037.Model.DEVICE_INFO_T { ucDeviceInfo = Encoding.ASCII.GetBytes(Radio.Dm037ModelCode.PadRight(8, '\0')), usStartSupportFreq = Radio.BandLow });
+        ChannelService service = new ChannelService();
+        config.Set_DevData(new GENERAL_PARA_T
+        {
+            ucnDeviceName = service.ConvertGB2312StringToNTString("Unit 7", 33),
+            ucnPassword = service.ConvertPasswordToNTString("123456", 6),
+            ucVoiceDelay = 1,
+            ucLowPowerTip = 1,
+            ucVrCompressionRatio = 8,
+        });
+        DM037.Model.DMR_BASE_SET_T dmr = config.Get_DevData();
+        dmr.ulDeviceId = 1000;
+        config.Set_DevData(dmr);
+        ChannelConfigBuilder builder = new ChannelConfigBuilder();
+        for (byte id = 0; id < 3; id++)
+        {
+            config.GetChannelList().Add(builder.BuildChannel(id, config));
+            config.ZoneGroup.Add(builder.BuildArea(id, config));
+            config.DmrContact.Add((DMR_CONTACT_T)Filled(typeof(DMR_CONTACT_T)));
+        }
+        for (byte id = 0; id < 10; id++)
+        {
+            config.Get_PresetData().Add(new DM037.Model.PRESET_SMS_T { ucId = id < 3 ? id : (byte)0xFF });
+        }
+        return config;
+    }
+
+    private static IEnumerable<byte[]> Records(RadioConfig c)
+    {
+        object[] records = { c.GetDeviceParameters(), c.Get_GeneralParaInfo(), c.Get_MenuParaData(), c.dzp(), c.dzr(), c.Get_DevData(), c.GetFiveToneSignalConfig(), c.eak(), c.eas(), c.eau(), c.eav() };
+        IEnumerable<object> lists = c.GetChannelList().Cast<object>().Concat(c.ZoneGroup.Cast<object>()).Concat(c.Get_PresetData().Cast<object>()).Concat(c.DmrContact.Cast<object>());
+        return records.Concat(lists).Select(Serializer.ObjToBytes);
+    }
+
+    private static RadioCodeplug V2Codeplug()
+    {
+        RadioCodeplug codeplug = new RadioDataHelper().CreateCodeplug(RadioDataHelper.BaseModel, OptionalFunctionFactory.None);
+        DBT_DMR_BASIC dmr = codeplug.GetDmrBasic();
+        dmr.ulRadioId = 7654321;
+        codeplug.SetDmrBasic(dmr);
+        codeplug.GetChannels().Add(new RadioConfigFactory().BuildChannel(codeplug, 3));
+        return codeplug;
+    }
+
+    // Every item of the tables the model's radio takes, from table 5 on (1-4 are the radio's own), as the radio gets them.
+    private static List<byte[]> Tables(RadioCodeplug codeplug)
+    {
+        ConfigCommandBuilder builder = new ConfigCommandBuilder();
+        DM037_V2.Model.Model model = codeplug.GetModel();
+        List<byte[]> items = new List<byte[]>();
+        for (int id = 5; id <= model.MaxCPSID; id++)
+        {
+            if (!new RadioProgrammer().IsTableSupported(id, model.HightVer, model.IsR7F))
+            {
+                continue;
+            }
+            int count = 1;
+            for (int index = 0; index < count; index++)
+            {
+                byte[] item = builder.ReadConfigItem((byte)id, codeplug, index, ref count);
+                if (item != null)
+                {
+                    items.Add(new[] { (byte)id }.Concat(item).ToArray());
+                }
+            }
+        }
+        return items;
+    }
+
+    private static RadioProgrammer Programmer()
+    {
+        RadioProgrammer programmer = new RadioProgrammer();
+        programmer.InitAes();
+        programmer.SetUsb(Usb());
+        return programmer;
+    }
+
+    // Write the document twice in one Write dialog (auto increment on), then Read into a new document.
+    [Fact]
+    public void Dm037DocumentIsBatchWrittenWithTheNextIdAndReadBackEqual()
+    {
+        Radio.Dm037ModelCode = "DM037E";
+        Radio.Reset();
+        RadioConfig source = Dm037Codeplug();
+        using (MainForm2 frame = StartFrame())
+        {
+            typeof(MainForm2).GetMethod("ApplyRadioConfig", Private).Invoke(frame, new object[] { source });
+            List<string> messages = SetupCommand(frame, "toolStripMenuItem9", 2);
+            messages.AddRange(SetupCommand(frame, "toolStripMenuItem8", 1));
+
+            RadioConfig read = ((MainForm)frame.ActiveMdiChild).DeviceConfig;
+            Assert.Empty(messages);
+            Assert.NotSame(source, read);
+            Assert.Equal(1001u, read.Get_DevData().ulDeviceId);
+            DM037.Model.DMR_BASE_SET_T dmr = read.Get_DevData();
+            dmr.ulDeviceId = 1000;
+            read.Set_DevData(dmr);
+            Assert.Equal(Records(source), Records(read));
+        }
+    }
+
+    [Fact]
+    public void Dm037RadioRefusesAWrongConnectionPassword()
+    {
+        Radio.Password = "1234";
+        Radio.Reset();
+        ConnectionManager link = new ConnectionManager();
+        link.SetSelectedUsb(true);
+        link.SetUsbObj(Usb());
+        bool read = true;
+        DM037.Model.DEVICE_INFO_T devInfo;
+        IDENTITY_INFO_T identInfo;
+
+        List<string> messages = Messages(() => read = link.Connect(owner) && link.Read(owner, Worker(), "4321", out devInfo, out identInfo));
+
+        Assert.False(read);
+        Assert.Equal(new[] { ChannelService.Texts["errCommPassword"] }, messages);
+    }
+
+    // A TM8250D codeplug in the radio is read by the frame; written back twice (auto increment on) the radio keeps the next ID.
+    [Fact]
+    public void Tm8250dCodeplugIsReadBackEqualAndBatchWrittenWithTheNextId()
+    {
+        Radio.Dm037ModelCode = "DM037F";
+        Radio.Reset();
+        DeviceData source = new DeviceData { DMR_BaseSet = (DM037_TM8250D.Model.DMR_BASE_SET_T)Filled(typeof(DM037_TM8250D.Model.DMR_BASE_SET_T)) };
+        source.DMR_BaseSet.ulDeviceId = 5000;
+        for (byte id = 0; id < 10; id++)
+        {
+            source.LstPresetSMS.Add(new DM037_TM8250D.Model.PRESET_SMS_T { ucId = id });
+        }
+        for (int i = 0; i < 3; i++)
+        {
+            byte[] channel = new byte[48];
+            random.NextBytes(channel);
+            source.LstChannel_Para.Add(channel);
+        }
+        Func_Comm writer = new Func_Comm(true) { proUSB = Usb() };
+        writer.InitAesSvr();
+        List<string> messages = Messages(() => Assert.True(writer.WriteMode(owner, Worker(), source, string.Empty)));
+        using (MainForm2 frame = StartFrame())
+        {
+            messages.AddRange(SetupCommand(frame, "toolStripMenuItem8", 1));
+            DeviceData read = Field<DeviceData>(frame, "deviceData");
+            byte[] readBaseSet = Serializer.ObjToBytes(read.DMR_BaseSet);
+            // Closing the read dialog saved its Auto box, unchecked in read mode (DeviceSetupForm_FormClosing): check it again.
+            Settings.Default.IDIncrement = true;
+            messages.AddRange(SetupCommand(frame, "toolStripMenuItem9", 2));
+            messages.AddRange(SetupCommand(frame, "toolStripMenuItem8", 1));
+
+            Assert.Empty(messages);
+            Assert.Equal(Serializer.ObjToBytes(source.DMR_BaseSet), readBaseSet);
+            Assert.Equal(source.LstPresetSMS, read.LstPresetSMS);
+            Assert.Equal(source.LstChannel_Para, read.LstChannel_Para);
+            Assert.Equal(5001u, Field<DeviceData>(frame, "deviceData").DMR_BaseSet.ulDeviceId);
+        }
+    }
+
+    // A document written by the frame's Write V2 command is read back by its Read V2 command into a new document.
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void V2DocumentWrittenToTheRadioIsReadBackEqual(bool usb)
+    {
+        int port = RadioDataHelper.DefaultPort;
+        if (!usb)
+        {
+            using (UdpClient free = new UdpClient(0))
+            {
+                Radio.UdpPort = RadioDataHelper.DefaultPort = ((IPEndPoint)free.Client.LocalEndPoint).Port;
+            }
+        }
+        Settings.Default.IfUSB = usb;
+        RadioCodeplug source = V2Codeplug();
+        try
+        {
+            using (MainForm2 frame = StartFrame())
+            {
+                typeof(MainForm2).GetMethod("OpenDocument", Private, null, new[] { typeof(RadioCodeplug), typeof(string) }, null).Invoke(frame, new object[] { source, null });
+                List<string> messages = Command(frame, "toolStripMenuItem12");
+                messages.AddRange(Command(frame, "toolStripMenuItem11"));
+
+                Assert.Equal(new[] { "msgWriteDone", "msgReadDone" }.Select(key => RadioDataHelper.LabelTexts[key]), messages);
+                Assert.Equal(Tables(source), Tables(((MainForm)frame.ActiveMdiChild).Codeplug));
+                Assert.NotSame(source, ((MainForm)frame.ActiveMdiChild).Codeplug);
+            }
+        }
+        finally
+        {
+            RadioDataHelper.DefaultPort = port;
+        }
+    }
+
+    [Fact]
+    public void V2RadioRefusesAWrongConnectionPassword()
+    {
+        Radio.Password = "1234";
+        Radio.Reset();
+        RadioCodeplug read = null;
+        bool done = true;
+
+        List<string> messages = Messages(() => done = Programmer().ReadCodeplug(owner, Worker(), ref read, "4321"));
+
+        Assert.False(done);
+        Assert.EndsWith(RadioDataHelper.LabelTexts["errPassword"], Assert.Single(messages));
+    }
+
+    // The licence check stays in force: the stand-in's signature is refused, so the backup stops before any table.
+    [Fact]
+    public void BackupStopsAtTheRadioSignatureCheck()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dat");
+        bool done = true;
+
+        List<string> messages = Messages(() => done = Programmer().BackupToFile(owner, Worker(), string.Empty, path, true));
+
+        Assert.False(done);
+        Assert.Equal(new[] { RadioDataHelper.LabelTexts["errSignatureInvalid"] }, messages);
+        Assert.False(File.Exists(path));
+    }
+
+    // Restored by RadioProgrammer.RestoreFromFile from a codeplug file, read back by the frame's Read V2 command.
+    [Fact]
+    public void RestoredFileIsReadBackFromTheRadioEqual()
+    {
+        RadioCodeplug source = V2Codeplug();
+        string path = Path.GetTempFileName();
+        bool restored = false;
+        try
+        {
+            ConfigCodec.SaveConfig(path, source, null, null);
+            List<string> messages = Messages(() => restored = Programmer().RestoreFromFile(owner, Worker(), string.Empty, path, 1, false));
+            using (MainForm2 frame = StartFrame())
+            {
+                messages.AddRange(Command(frame, "toolStripMenuItem11"));
+
+                Assert.True(restored);
+                Assert.Equal(new[] { "msgRestoreDone", "msgReadDone" }.Select(key => RadioDataHelper.LabelTexts[key]), messages);
+                Assert.Equal(Tables(source), Tables(((MainForm)Assert.Single(frame.MdiChildren)).Codeplug));
+            }
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+
+    [Fact]
+    public void FilesSentToTheRadioArriveWhole()
+    {
+        string path = Path.GetTempFileName();
+        byte[] content = new byte[600];
+        random.NextBytes(content);
+        bool sent = false;
+        try
+        {
+            File.WriteAllBytes(path, content);
+            List<string> messages = Messages(() => sent = Programmer().WriteFilesToDevice(owner, Worker(), new[] { new FileInfo(path) }, string.Empty, true));
+
+            Assert.True(sent);
+            Assert.Equal(new[] { RadioDataHelper.LabelTexts["msgWriteFileDone"] }, messages);
+            Assert.Equal(content, Radio.Files[Path.GetFileName(path)]);
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+}
