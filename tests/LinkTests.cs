@@ -412,4 +412,30 @@ public class LinkTests : IDisposable
             File.Delete(path);
         }
     }
+
+    // The frame's Radio passwords command: UpdateForm's Start stops at the licence check. Behind it, the tables its
+    // worker writes change the radio's passwords: the old read password is refused, the new one reads.
+    [Fact]
+    public void RadioPasswordsStopAtTheLicenceCheckAndBehindItTheNewPasswordsTakeEffect()
+    {
+        using (MainForm2 frame = StartFrame())
+        {
+            typeof(MainForm2).GetMethod("OpenDocument", Private, null, new[] { typeof(RadioCodeplug), typeof(string) }, null).Invoke(frame, new object[] { V2Codeplug(), null });
+            int clicks = 0;
+            List<string> refused = Command(frame, "toolStripMenuItem27", form => form.BeginInvoke((Action)(() => Field<Button>(form, clicks++ == 0 ? "startButton" : "cancelButton").PerformClick())));
+            Assert.Equal(new[] { RadioDataHelper.LabelTexts["errLicense"] }, refused);
+        }
+        RadioProgrammer programmer = Programmer();
+        programmer.SetAesKey(string.Empty);
+        DBT_PRODUCT_INFO product = default(DBT_PRODUCT_INFO);
+        Assert.True(programmer.SetWorkMode(owner, ListOptions.TransferCommand.SETWORKMODE_PROGRAM_W_MODE, 1, false));
+        Assert.True(programmer.ReadProductInfo(owner, ref product, 1));
+        byte[] read = programmer.ComputeKeyHash("1111"), write = programmer.ComputeKeyHash("2222");
+        Assert.True(programmer.WriteTable(owner, 3, 1, 0, read.Length, read, 1, true) && programmer.WriteTable(owner, 4, 1, 0, write.Length, write, 1, true));
+        Assert.True(programmer.RebootDevice(owner));
+
+        RadioCodeplug codeplug = null;
+        Assert.NotEmpty(Messages(() => Assert.False(Programmer().ReadCodeplug(owner, Worker(), ref codeplug, string.Empty))));
+        Messages(() => Assert.True(Programmer().ReadCodeplug(owner, Worker(), ref codeplug, "1111")));
+    }
 }
