@@ -3,8 +3,6 @@ using System.Text;
 using DM037.Model;
 using Xunit;
 
-// LanguageFile.Load fills shared static dictionaries: tests that load it run one at a time.
-[Collection("LanguageFile")]
 public class Dm037CodeplugTests
 {
     private static RadioConfig NewConfig(DM037.Model.Model model)

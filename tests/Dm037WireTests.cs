@@ -6,7 +6,6 @@ using System.Text;
 using DM037.Model;
 using Xunit;
 
-[Collection("LanguageFile")]
 public class Dm037WireTests
 {
     private static readonly Random random = new Random(37);

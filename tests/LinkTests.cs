@@ -18,14 +18,11 @@ using DM037_V2.Model;
 using RadioStandIn;
 using Xunit;
 using Settings = DM037.Properties.Settings;
-using Timer = System.Windows.Forms.Timer;
 
 // The radio jobs against the radio stand-in, started from the frame's commands as a user starts them, or driven as
-// their dialogs drive them. Dialogs are answered by a timer; message texts are read from Mono's message box form.
-[Collection("LanguageFile")]
+// their dialogs drive them.
 public class LinkTests : IDisposable
 {
-    private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
     private static readonly Random random = new Random(8250);
     private readonly Form owner = new Form();
 
@@ -46,49 +43,12 @@ public class LinkTests : IDisposable
         owner.Dispose();
     }
 
-    private static T Field<T>(object owner, string name)
-    {
-        return (T)owner.GetType().GetField(name, Private).GetValue(owner);
-    }
-
-    // Runs action; message boxes are closed and their texts returned, other dialogs go to answer (default: OK).
-    private static List<string> Messages(Action action, Action<Form> answer = null)
-    {
-        List<string> texts = new List<string>();
-        using (Timer timer = new Timer { Interval = 50 })
-        {
-            timer.Tick += (sender, e) =>
-            {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList())
-                {
-                    FieldInfo text = dialog.GetType().GetField("msgbox_text", Private);
-                    if (text != null)
-                    {
-                        texts.Add((string)text.GetValue(dialog));
-                        dialog.Close();
-                    }
-                    else if (answer != null)
-                    {
-                        answer(dialog);
-                    }
-                    else
-                    {
-                        dialog.DialogResult = DialogResult.OK;
-                    }
-                }
-            };
-            timer.Start();
-            action();
-        }
-        return texts;
-    }
-
     // A frame command; a job it leaves on a BackgroundWorker is waited for (the frame is busy until it ends).
     private static List<string> Command(MainForm2 frame, string menuItem, Action<Form> answer = null)
     {
-        return Messages(() =>
+        return Ui.Messages(() =>
         {
-            Field<ToolStripMenuItem>(frame, menuItem).PerformClick();
+            Ui.Field<ToolStripMenuItem>(frame, menuItem).PerformClick();
             for (int wait = 0; wait < 600 && !frame.MainMenuStrip.Enabled; wait++)
             {
                 Application.DoEvents();
@@ -104,18 +64,11 @@ public class LinkTests : IDisposable
         int clicks = 0;
         return Command(frame, menuItem, setup =>
         {
-            if (Field<Button>(setup, "btnConnect").Enabled)
+            if (Ui.Field<Button>(setup, "btnConnect").Enabled)
             {
-                Field<Button>(setup, clicks++ < connects ? "btnConnect" : "btnCancel").PerformClick();
+                Ui.Field<Button>(setup, clicks++ < connects ? "btnConnect" : "btnCancel").PerformClick();
             }
         });
-    }
-
-    private static MainForm2 StartFrame()
-    {
-        MainForm2 frame = new MainForm2();
-        frame.Show();
-        return frame;
     }
 
     private static BackgroundWorker Worker()
@@ -188,31 +141,6 @@ public class LinkTests : IDisposable
         return codeplug;
     }
 
-    // Every item of the tables the model's radio takes, from table 5 on (1-4 are the radio's own), as the radio gets them.
-    private static List<byte[]> Tables(RadioCodeplug codeplug)
-    {
-        ConfigCommandBuilder builder = new ConfigCommandBuilder();
-        DM037_V2.Model.Model model = codeplug.GetModel();
-        List<byte[]> items = new List<byte[]>();
-        for (int id = 5; id <= model.MaxCPSID; id++)
-        {
-            if (!new RadioProgrammer().IsTableSupported(id, model.HightVer, model.IsR7F))
-            {
-                continue;
-            }
-            int count = 1;
-            for (int index = 0; index < count; index++)
-            {
-                byte[] item = builder.ReadConfigItem((byte)id, codeplug, index, ref count);
-                if (item != null)
-                {
-                    items.Add(new[] { (byte)id }.Concat(item).ToArray());
-                }
-            }
-        }
-        return items;
-    }
-
     private static RadioProgrammer Programmer()
     {
         RadioProgrammer programmer = new RadioProgrammer();
@@ -228,9 +156,9 @@ public class LinkTests : IDisposable
         Radio.Dm037ModelCode = "DM037E";
         Radio.Reset();
         RadioConfig source = Dm037Codeplug();
-        using (MainForm2 frame = StartFrame())
+        using (MainForm2 frame = Ui.StartFrame())
         {
-            typeof(MainForm2).GetMethod("ApplyRadioConfig", Private).Invoke(frame, new object[] { source });
+            Ui.Call(frame, "ApplyRadioConfig", source);
             List<string> messages = SetupCommand(frame, "toolStripMenuItem9", 2);
             messages.AddRange(SetupCommand(frame, "toolStripMenuItem8", 1));
 
@@ -257,7 +185,7 @@ public class LinkTests : IDisposable
         DM037.Model.DEVICE_INFO_T devInfo;
         IDENTITY_INFO_T identInfo;
 
-        List<string> messages = Messages(() => read = link.Connect(owner) && link.Read(owner, Worker(), "4321", out devInfo, out identInfo));
+        List<string> messages = Ui.Messages(() => read = link.Connect(owner) && link.Read(owner, Worker(), "4321", out devInfo, out identInfo));
 
         Assert.False(read);
         Assert.Equal(new[] { ChannelService.Texts["errCommPassword"] }, messages);
@@ -283,11 +211,11 @@ public class LinkTests : IDisposable
         }
         Func_Comm writer = new Func_Comm(true) { proUSB = Usb() };
         writer.InitAesSvr();
-        List<string> messages = Messages(() => Assert.True(writer.WriteMode(owner, Worker(), source, string.Empty)));
-        using (MainForm2 frame = StartFrame())
+        List<string> messages = Ui.Messages(() => Assert.True(writer.WriteMode(owner, Worker(), source, string.Empty)));
+        using (MainForm2 frame = Ui.StartFrame())
         {
             messages.AddRange(SetupCommand(frame, "toolStripMenuItem8", 1));
-            DeviceData read = Field<DeviceData>(frame, "deviceData");
+            DeviceData read = Ui.Field<DeviceData>(frame, "deviceData");
             byte[] readBaseSet = Serializer.ObjToBytes(read.DMR_BaseSet);
             // Closing the read dialog saved its Auto box, unchecked in read mode (DeviceSetupForm_FormClosing): check it again.
             Settings.Default.IDIncrement = true;
@@ -298,7 +226,7 @@ public class LinkTests : IDisposable
             Assert.Equal(Serializer.ObjToBytes(source.DMR_BaseSet), readBaseSet);
             Assert.Equal(source.LstPresetSMS, read.LstPresetSMS);
             Assert.Equal(source.LstChannel_Para, read.LstChannel_Para);
-            Assert.Equal(5001u, Field<DeviceData>(frame, "deviceData").DMR_BaseSet.ulDeviceId);
+            Assert.Equal(5001u, Ui.Field<DeviceData>(frame, "deviceData").DMR_BaseSet.ulDeviceId);
         }
     }
 
@@ -320,14 +248,14 @@ public class LinkTests : IDisposable
         RadioCodeplug source = V2Codeplug();
         try
         {
-            using (MainForm2 frame = StartFrame())
+            using (MainForm2 frame = Ui.StartFrame())
             {
-                typeof(MainForm2).GetMethod("OpenDocument", Private, null, new[] { typeof(RadioCodeplug), typeof(string) }, null).Invoke(frame, new object[] { source, null });
+                Ui.Call(frame, "OpenDocument", source, null);
                 List<string> messages = Command(frame, "toolStripMenuItem12");
                 messages.AddRange(Command(frame, "toolStripMenuItem11"));
 
                 Assert.Equal(new[] { "msgWriteDone", "msgReadDone" }.Select(key => RadioDataHelper.LabelTexts[key]), messages);
-                Assert.Equal(Tables(source), Tables(((MainForm)frame.ActiveMdiChild).Codeplug));
+                Assert.Equal(V2CodeplugTests.Tables(source, true), V2CodeplugTests.Tables(((MainForm)frame.ActiveMdiChild).Codeplug, true));
                 Assert.NotSame(source, ((MainForm)frame.ActiveMdiChild).Codeplug);
             }
         }
@@ -337,20 +265,6 @@ public class LinkTests : IDisposable
         }
     }
 
-    [Fact]
-    public void V2RadioRefusesAWrongConnectionPassword()
-    {
-        Radio.Password = "1234";
-        Radio.Reset();
-        RadioCodeplug read = null;
-        bool done = true;
-
-        List<string> messages = Messages(() => done = Programmer().ReadCodeplug(owner, Worker(), ref read, "4321"));
-
-        Assert.False(done);
-        Assert.EndsWith(RadioDataHelper.LabelTexts["errPassword"], Assert.Single(messages));
-    }
-
     // The licence check stays in force: the stand-in's signature is refused, so the backup stops before any table.
     [Fact]
     public void BackupStopsAtTheRadioSignatureCheck()
@@ -358,7 +272,7 @@ public class LinkTests : IDisposable
         string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dat");
         bool done = true;
 
-        List<string> messages = Messages(() => done = Programmer().BackupToFile(owner, Worker(), string.Empty, path, true));
+        List<string> messages = Ui.Messages(() => done = Programmer().BackupToFile(owner, Worker(), string.Empty, path, true));
 
         Assert.False(done);
         Assert.Equal(new[] { RadioDataHelper.LabelTexts["errSignatureInvalid"] }, messages);
@@ -375,14 +289,14 @@ public class LinkTests : IDisposable
         try
         {
             ConfigCodec.SaveConfig(path, source, null, null);
-            List<string> messages = Messages(() => restored = Programmer().RestoreFromFile(owner, Worker(), string.Empty, path, 1, false));
-            using (MainForm2 frame = StartFrame())
+            List<string> messages = Ui.Messages(() => restored = Programmer().RestoreFromFile(owner, Worker(), string.Empty, path, 1, false));
+            using (MainForm2 frame = Ui.StartFrame())
             {
                 messages.AddRange(Command(frame, "toolStripMenuItem11"));
 
                 Assert.True(restored);
                 Assert.Equal(new[] { "msgRestoreDone", "msgReadDone" }.Select(key => RadioDataHelper.LabelTexts[key]), messages);
-                Assert.Equal(Tables(source), Tables(((MainForm)Assert.Single(frame.MdiChildren)).Codeplug));
+                Assert.Equal(V2CodeplugTests.Tables(source, true), V2CodeplugTests.Tables(((MainForm)Assert.Single(frame.MdiChildren)).Codeplug, true));
             }
         }
         finally
@@ -401,7 +315,7 @@ public class LinkTests : IDisposable
         try
         {
             File.WriteAllBytes(path, content);
-            List<string> messages = Messages(() => sent = Programmer().WriteFilesToDevice(owner, Worker(), new[] { new FileInfo(path) }, string.Empty, true));
+            List<string> messages = Ui.Messages(() => sent = Programmer().WriteFilesToDevice(owner, Worker(), new[] { new FileInfo(path) }, string.Empty, true));
 
             Assert.True(sent);
             Assert.Equal(new[] { RadioDataHelper.LabelTexts["msgWriteFileDone"] }, messages);
@@ -418,11 +332,11 @@ public class LinkTests : IDisposable
     [Fact]
     public void RadioPasswordsStopAtTheLicenceCheckAndBehindItTheNewPasswordsTakeEffect()
     {
-        using (MainForm2 frame = StartFrame())
+        using (MainForm2 frame = Ui.StartFrame())
         {
-            typeof(MainForm2).GetMethod("OpenDocument", Private, null, new[] { typeof(RadioCodeplug), typeof(string) }, null).Invoke(frame, new object[] { V2Codeplug(), null });
+            Ui.Call(frame, "OpenDocument", V2Codeplug(), null);
             int clicks = 0;
-            List<string> refused = Command(frame, "toolStripMenuItem27", form => form.BeginInvoke((Action)(() => Field<Button>(form, clicks++ == 0 ? "startButton" : "cancelButton").PerformClick())));
+            List<string> refused = Command(frame, "toolStripMenuItem27", form => form.BeginInvoke((Action)(() => Ui.Field<Button>(form, clicks++ == 0 ? "startButton" : "cancelButton").PerformClick())));
             Assert.Equal(new[] { RadioDataHelper.LabelTexts["errLicense"] }, refused);
         }
         RadioProgrammer programmer = Programmer();
@@ -435,7 +349,7 @@ public class LinkTests : IDisposable
         Assert.True(programmer.RebootDevice(owner));
 
         RadioCodeplug codeplug = null;
-        Assert.NotEmpty(Messages(() => Assert.False(Programmer().ReadCodeplug(owner, Worker(), ref codeplug, string.Empty))));
-        Messages(() => Assert.True(Programmer().ReadCodeplug(owner, Worker(), ref codeplug, "1111")));
+        Assert.EndsWith(RadioDataHelper.LabelTexts["errPassword"], Assert.Single(Ui.Messages(() => Assert.False(Programmer().ReadCodeplug(owner, Worker(), ref codeplug, string.Empty)))));
+        Ui.Messages(() => Assert.True(Programmer().ReadCodeplug(owner, Worker(), ref codeplug, "1111")));
     }
 }

@@ -1,28 +1,11 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using DM037_V2.Model;
 using Xunit;
 
-// LanguageFile.Load fills shared static dictionaries: tests that load it run one at a time.
-[Collection("LanguageFile")]
 public class V2CodeplugTests
 {
-    public static IEnumerable<object[]> Models()
-    {
-        yield return new object[] { "base" };
-        yield return new object[] { "extended" };
-        yield return new object[] { "legacy" };
-    }
-
-    // The models offered for new files (Disp); the hidden extended model shares its model code with the legacy one.
-    public static IEnumerable<object[]> DisplayedModels()
-    {
-        yield return new object[] { "base" };
-        yield return new object[] { "legacy" };
-    }
-
     private static RadioCodeplug NewCodeplug(string kind)
     {
         LanguageFile.Load();
@@ -31,13 +14,18 @@ public class V2CodeplugTests
         return new RadioDataHelper().CreateCodeplug(model, options);
     }
 
-    // Every table item as the radio and the codeplug file get it.
-    private static List<byte[]> Tables(RadioCodeplug codeplug)
+    // Every table item as the codeplug file gets it, or (radio) as the radio gets it: tables it takes from 5 on (1-4 are its own).
+    internal static List<byte[]> Tables(RadioCodeplug codeplug, bool radio = false)
     {
         ConfigCommandBuilder builder = new ConfigCommandBuilder();
+        Model model = codeplug.GetModel();
         List<byte[]> items = new List<byte[]>();
-        for (int id = 1; id <= codeplug.GetModel().MaxCPSID; id++)
+        for (int id = radio ? 5 : 1; id <= model.MaxCPSID; id++)
         {
+            if (radio && !new RadioProgrammer().IsTableSupported(id, model.HightVer, model.IsR7F))
+            {
+                continue;
+            }
             int count = 1;
             for (int index = 0; index < count; index++)
             {
@@ -52,7 +40,9 @@ public class V2CodeplugTests
     }
 
     [Theory]
-    [MemberData(nameof(Models))]
+    [InlineData("base")]
+    [InlineData("extended")]
+    [InlineData("legacy")]
     public void NewCodeplugHasTheDefaultTablesOfItsModel(string kind)
     {
         RadioCodeplug codeplug = NewCodeplug(kind);
@@ -78,8 +68,10 @@ public class V2CodeplugTests
         Assert.Equal(codeplug.GetModel().HasOptionFunction ? (byte)3 : (byte)'/', codeplug.GetProductInfo().ucnDeviceInfo[7]);
     }
 
+    // The models offered for new files (Disp); the hidden extended model shares its model code with the legacy one.
     [Theory]
-    [MemberData(nameof(DisplayedModels))]
+    [InlineData("base")]
+    [InlineData("legacy")]
     public void SavedCodeplugLoadsBackWithTheSameTablesAndModel(string kind)
     {
         RadioCodeplug codeplug = NewCodeplug(kind);
@@ -123,30 +115,16 @@ public class V2CodeplugTests
     {
         RadioCodeplug codeplug = NewCodeplug("base");
         string path = Path.GetTempFileName();
-        int dialogs = 0;
         try
         {
             ConfigCodec.SaveConfig(path, codeplug, null, null);
             File.WriteAllLines(path, File.ReadAllLines(path).Skip(1));
             IList<DBT_COMMData> commData;
             IList<DBT_RF_DATA_DT> rfData;
-            RadioCodeplug loaded;
-            using (Timer closer = new Timer { Interval = 200 })
-            {
-                closer.Tick += (sender, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        dialogs++;
-                        form.Close();
-                    }
-                };
-                closer.Start();
-                loaded = ConfigCodec.LoadConfig(path, out commData, out rfData, false);
-            }
+            RadioCodeplug loaded = null;
 
+            Assert.NotEmpty(Ui.Messages(() => loaded = ConfigCodec.LoadConfig(path, out commData, out rfData, false)));
             Assert.Null(loaded);
-            Assert.True(dialogs > 0);
         }
         finally
         {

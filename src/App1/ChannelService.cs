@@ -39,8 +39,7 @@ public partial class ChannelService
 
     public string GetModelCode(byte[] value)
     {
-        int end = Array.IndexOf(value, (byte)0);
-        return Encoding.ASCII.GetString(value, 0, end < 0 ? value.Length : end);
+        return new RadioDataHelper().DecodeAsciiString(value);
     }
 
     // The last byte of a name field stays 0 (NUL-terminated); a character is never split.
@@ -69,10 +68,7 @@ public partial class ChannelService
 
     public byte[] tv(string value, int length)
     {
-        byte[] field = new byte[length];
-        byte[] bytes = Encoding.ASCII.GetBytes(value);
-        Array.Copy(bytes, field, Math.Min(bytes.Length, length));
-        return field;
+        return new RadioDataHelper().EncodeAsciiString(value, length);
     }
 
     public byte[] ConvertPasswordToNTString(string value, int length)

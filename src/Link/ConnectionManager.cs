@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Security.Cryptography;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using BFDX.IO.USB;
@@ -11,9 +9,8 @@ using DM037.Model;
 using CommandKind = CallKinds.CommandKind;
 using CommandKind2 = CallKinds.CommandKind2;
 
-// The DM037 link (DeviceSetupForm's ifMan): PacketBuilder frames to the radio over USB or UDP; the radio answers each
-// with the same command and [kind][status][count LE16][records], which DeviceDataParser.ApplyResponse takes in.
-// Status 0 is done, 1 refused (locked or wrong key), other values not accepted (the radio stand-in's exchange).
+// The DM037 link (DeviceSetupForm's ifMan): PacketBuilder frames over USB or UDP. The radio answers each with the same
+// command and [kind][status: 0 done, 1 refused, else failed][count LE16][records] (DeviceDataParser.ApplyResponse).
 public class ConnectionManager
 {
     // As long as RadioProgrammer waits for a UDP reply.
@@ -45,10 +42,6 @@ public class ConnectionManager
 
     public void ResetUdp()
     {
-        if (UdpObj != null)
-        {
-            UdpObj.UdpClose();
-        }
         UdpObj = new UdpCommunication(NetworkHelper.ResolveAddress(RadioDataHelper.LocalAddress), RadioDataHelper.DefaultPort, RadioDataHelper.LocalAddress);
         UdpObj.ReceivedDatagram += (sender, e) =>
         {
@@ -63,13 +56,10 @@ public class ConnectionManager
         replied.Reset();
     }
 
-    // The program key that unlocks the radio: MD5 of the connection password.
+    // The program key that unlocks the radio: the connection password hashed as the V2 program keys are.
     public void SetPassword(string password)
     {
-        using (MD5 md5 = MD5.Create())
-        {
-            programKey = md5.ComputeHash(Encoding.ASCII.GetBytes(password ?? string.Empty));
-        }
+        programKey = new RadioProgrammer().ComputeKeyHash(password);
     }
 
     public bool Connect(Form form)

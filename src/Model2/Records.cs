@@ -4,8 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
-// DM037_V2 codeplug records. RadioDataParser/RadioConfigSerializer read and write them by hand;
-// fields are declared in wire order (record sizes in the report).
+// DM037_V2 codeplug records. RadioDataParser/RadioConfigSerializer read and write them by hand; fields are in wire order.
 namespace DM037_V2.Model
 {
     public struct DBT_PRODUCT_INFO

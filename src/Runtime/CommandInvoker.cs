@@ -1,8 +1,7 @@
 using System.IO;
 
-// The obfuscator's virtual-machine entry (Eazfuscator.NET): MainForm2's methods call Invoke(stream, key, args) with
-// the key of their virtualised body. The bytecode resource is lost; each key now runs the body written as plain C#
-// in MainForm2.Bodies.cs, so there is no stream to read.
+// The obfuscator's virtual-machine entry (Eazfuscator.NET): MainForm2's methods call Invoke(stream, key, args). The
+// bytecode is lost, so there is no stream; each key runs its body, rewritten in MainForm2.Bodies.cs.
 internal static class InvokerFactory
 {
     private static readonly CommandInvoker Invoker = new CommandInvoker();

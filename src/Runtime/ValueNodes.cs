@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
-// Base types of the obfuscator's virtual-machine runtime (Eazfuscator.NET): the first commit holds fragments of it
-// (ArrayBinding, IntegerValueState, LongItem, NativeUIntItem, ValueNodeFactory, CacheUtilities, MemberRegistry, ...)
-// but not the types they derive from or call. Written from those fragments.
+// Base types of the obfuscator's virtual-machine runtime (Eazfuscator.NET), written from its fragments in the first
+// commit (ArrayBinding, LongItem, ValueNodeFactory, CacheUtilities, MemberRegistry, ...).
 
 internal enum DataKind
 {
@@ -159,12 +159,6 @@ internal sealed partial class CacheUtilities
 
     private partial struct MethodKey
     {
-        public MethodKey(MethodBase method, bool flag)
-        {
-            this.method = method;
-            this.flag = flag;
-        }
-
         public MethodBase edf()
         {
             return this.method;
@@ -251,18 +245,7 @@ internal static class ArrayUtil
 {
     public static bool jt(int[] first, int[] second)
     {
-        if (first.Length != second.Length)
-        {
-            return false;
-        }
-        for (int i = 0; i < first.Length; i++)
-        {
-            if (first[i] != second[i])
-            {
-                return false;
-            }
-        }
-        return true;
+        return first.SequenceEqual(second);
     }
 }
 

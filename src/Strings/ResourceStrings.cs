@@ -1,6 +1,5 @@
-// The string literals the obfuscator replaced by ResourceStrings.ResolveString(id) in the 001 part.
-// Values are inferred from each use: a text-dictionary key is a symbolic name (its text is in Language.txt),
-// a parsed, compared or bound value is what that use needs.
+// The literals the obfuscator replaced by ResourceStrings.ResolveString(id) (001 part), inferred from each use: a text
+// key is a symbolic name (its text is in Language.txt), any other value is what its use needs.
 using System.Collections.Generic;
 
 public static class ResourceStrings

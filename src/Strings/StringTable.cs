@@ -1,6 +1,5 @@
-// The string literals the obfuscator replaced by StringTable.Get(id) in the 002 part.
-// Values are inferred from each use: a text-dictionary key is a symbolic name (its text is in Language.txt),
-// a parsed, compared or bound value is what that use needs.
+// The literals the obfuscator replaced by StringTable.Get(id) (002 part), inferred from each use: a text key is a
+// symbolic name (its text is in Language.txt), any other value is what its use needs.
 using System.Collections.Generic;
 
 public static class StringTable

@@ -8,18 +8,11 @@ namespace BFDX.Cryptography
     {
         private readonly RSACryptoServiceProvider rsa;
 
-        // The key is an RSA public key in .NET XML form; an unusable key leaves no verifier, so every signature is refused.
+        // The key is an RSA public key in .NET XML form.
         public RSAsvr(string publicKey)
         {
-            try
-            {
-                rsa = new RSACryptoServiceProvider();
-                rsa.FromXmlString(publicKey);
-            }
-            catch (Exception)
-            {
-                rsa = null;
-            }
+            rsa = new RSACryptoServiceProvider();
+            rsa.FromXmlString(publicKey);
         }
 
         // SHA-1 is inferred (a 128-byte, 1024-bit signature from the radio).
@@ -27,7 +20,7 @@ namespace BFDX.Cryptography
         {
             try
             {
-                return rsa != null && rsa.VerifyData(data, new SHA1CryptoServiceProvider(), signature);
+                return rsa.VerifyData(data, new SHA1CryptoServiceProvider(), signature);
             }
             catch (Exception)
             {

@@ -37,11 +37,7 @@ namespace BFDX.TcpUdpCommunication
 
         private void OnReceived(byte[] data, IPEndPoint sender)
         {
-            UdpEvent handler = ReceivedDatagram;
-            if (handler != null)
-            {
-                handler(this, new UdpEventArgs(new UdpMessage(data)));
-            }
+            ReceivedDatagram?.Invoke(this, new UdpEventArgs(new UdpMessage(data)));
         }
 
         public void UdpSend(byte[] data)

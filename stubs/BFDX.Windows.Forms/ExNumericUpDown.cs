@@ -14,7 +14,7 @@ namespace BFDX.Windows.Forms
 
         protected override void OnValueChanged(EventArgs e)
         {
-            if (Arithmetic && Increment > 0)
+            if (Arithmetic)
             {
                 decimal snapped = Minimum + Math.Round((Value - Minimum) / Increment) * Increment;
                 if (snapped > Maximum)

@@ -5,7 +5,6 @@ namespace BFDX.Windows.Forms
 {
     public enum PasswordTypes
     {
-        Any = 0,
         Digits = 1
     }
 

@@ -1,7 +1,5 @@
-// Stands in for the radio at the far end of the USB and UDP links (no radio is attached here): a plain simulated
-// radio, in process, that answers the DM037_V2 frames (5A A5 ..., Radio.V2.cs) and the DM037 frames (02 ... 03,
-// Radio.Dm037.cs) from what it holds. Its identity and password are settings a test may set; Reset() brings it
-// back to its factory contents with them.
+// Stands in for the radio at the far end of the USB and UDP links: an in-process simulated radio that answers the
+// DM037_V2 (Radio.V2.cs) and DM037 (Radio.Dm037.cs) frames from what it holds; Reset() restores its factory contents.
 using System;
 using System.Net;
 using System.Security.Cryptography;
@@ -54,7 +52,7 @@ namespace RadioStandIn
         {
             lock (sync)
             {
-                if (!Connected || frame == null || frame.Length == 0)
+                if (!Connected)
                 {
                     return null;
                 }
@@ -97,7 +95,7 @@ namespace RadioStandIn
         {
             using (MD5 md5 = MD5.Create())
             {
-                return md5.ComputeHash(Encoding.ASCII.GetBytes(password ?? string.Empty));
+                return md5.ComputeHash(Encoding.ASCII.GetBytes(password));
             }
         }
 
