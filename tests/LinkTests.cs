@@ -265,6 +265,71 @@ public class LinkTests : IDisposable
         }
     }
 
+    // A fresh radio holds a factory codeplug: the Read command opens a document in which every node shows its editor.
+    [Fact]
+    public void Dm037FreshRadioIsReadIntoADocumentWhoseEditorsAllOpen()
+    {
+        using (MainForm2 frame = Ui.StartFrame())
+        {
+            Assert.Empty(Errors(() =>
+            {
+                Assert.Empty(SetupCommand(frame, "toolStripMenuItem8", 1));
+                ShowEveryEditor((MainForm)frame.ActiveMdiChild);
+            }));
+        }
+    }
+
+    [Fact]
+    public void V2FreshRadioIsReadIntoADocumentWhoseEditorsAllOpen()
+    {
+        using (MainForm2 frame = Ui.StartFrame())
+        {
+            Assert.Empty(Errors(() =>
+            {
+                Assert.Equal(new[] { RadioDataHelper.LabelTexts["msgReadDone"] }, Command(frame, "toolStripMenuItem11"));
+                ShowEveryEditor((MainForm)frame.ActiveMdiChild);
+            }));
+        }
+    }
+
+    // An editor's Load runs from a window message: what it throws reaches Application.ThreadException.
+    private static List<Exception> Errors(Action action)
+    {
+        List<Exception> errors = new List<Exception>();
+        ThreadExceptionEventHandler collect = (sender, e) => errors.Add(e.Exception);
+        Application.ThreadException += collect;
+        try
+        {
+            action();
+        }
+        finally
+        {
+            Application.ThreadException -= collect;
+        }
+        return errors;
+    }
+
+    private static void ShowEveryEditor(MainForm document)
+    {
+        TreeView tree = Ui.Field<TreeView>(document, "tree");
+        Func<TreeNodeCollection, IEnumerable<TreeNode>> all = null;
+        all = nodes => nodes.Cast<TreeNode>().SelectMany(node => new[] { node }.Concat(all(node.Nodes)));
+        foreach (TreeNode node in all(tree.Nodes))
+        {
+            // A modal loop (closed by Messages) delivers the editor's Load; DoEvents would not return while the key
+            // editors' RowPostPaint, which sets cell values, keeps Mono's grid repainting.
+            Assert.Empty(Ui.Messages(() =>
+            {
+                tree.SelectedNode = node;
+                using (Form pump = new Form())
+                {
+                    pump.ShowDialog();
+                }
+            }));
+            Assert.Same(node, tree.SelectedNode);
+        }
+    }
+
     // The licence check stays in force: the stand-in's signature is refused, so the backup stops before any table.
     [Fact]
     public void BackupStopsAtTheRadioSignatureCheck()

@@ -1,6 +1,9 @@
 // Stands in for the radio at the far end of the USB and UDP links: an in-process simulated radio that answers the
 // DM037_V2 (Radio.V2.cs) and DM037 (Radio.Dm037.cs) frames from what it holds; Reset() restores its factory contents.
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;
@@ -45,6 +48,22 @@ namespace RadioStandIn
             {
                 ResetV2();
                 ResetDm037();
+                LoadFactoryCodeplug();
+            }
+        }
+
+        // FactoryCodeplug.txt ("V2|DM037 <table|kind> <record hex>"): what a fresh stand-in kept of the default V2 codeplug written by RadioProgrammer.WriteCodeplug and a plain valid DM037 one written by ConnectionManager.Write.
+        private static void LoadFactoryCodeplug()
+        {
+            foreach (string[] line in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FactoryCodeplug.txt")).Select(text => text.Split(' ')))
+            {
+                Dictionary<byte, List<byte[]>> store = line[0] == "V2" ? tables : records;
+                byte id = byte.Parse(line[1]);
+                if (!store.ContainsKey(id))
+                {
+                    store[id] = new List<byte[]>();
+                }
+                store[id].Add(Enumerable.Range(0, line[2].Length / 2).Select(i => Convert.ToByte(line[2].Substring(i * 2, 2), 16)).ToArray());
             }
         }
 
