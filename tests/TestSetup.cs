@@ -3,10 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Xunit;
-
-// The tests share the static text dictionaries and WinForms state: run them one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // The frame driven as a user drives it; dialogs are answered by a timer, message texts read from Mono's message box form.
 internal static class Ui

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 
-// Loads Language.txt (next to the exe): one "[Dictionary]" section per text dictionary, then "key=value" lines.
+// Loads Language.txt (next to the program): one "[Dictionary]" section per text dictionary, then "key=value" lines.
 public static class LanguageFile
 {
     public static void Load()
@@ -17,7 +17,7 @@ public static class LanguageFile
             { "LabelTexts", RadioDataHelper.LabelTexts },
         };
         Dictionary<string, string> section = null;
-        foreach (string line in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language.txt"), Encoding.UTF8))
+        foreach (string line in File.ReadAllLines(Path.Combine(Path.GetDirectoryName(typeof(LanguageFile).Assembly.Location), "Language.txt"), Encoding.UTF8))
         {
             int eq = line.IndexOf('=');
             if (line.StartsWith("["))

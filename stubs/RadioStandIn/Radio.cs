@@ -55,7 +55,7 @@ namespace RadioStandIn
         // FactoryCodeplug.txt ("V2|DM037 <table|kind> <record hex>"): what a fresh stand-in kept of the default V2 codeplug written by RadioProgrammer.WriteCodeplug and a plain valid DM037 one written by ConnectionManager.Write.
         private static void LoadFactoryCodeplug()
         {
-            foreach (string[] line in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FactoryCodeplug.txt")).Select(text => text.Split(' ')))
+            foreach (string[] line in File.ReadAllLines(Path.Combine(Path.GetDirectoryName(typeof(Radio).Assembly.Location), "FactoryCodeplug.txt")).Select(text => text.Split(' ')))
             {
                 Dictionary<byte, List<byte[]>> store = line[0] == "V2" ? tables : records;
                 byte id = byte.Parse(line[1]);
