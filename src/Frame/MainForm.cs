@@ -114,7 +114,11 @@ public partial class MainForm : Form
     private Section SelectedSection()
     {
         TreeNode node = tree.SelectedNode;
-        return node == null ? null : node.Tag as Section ?? (Section)node.Parent.Tag;
+        if (node == null)
+        {
+            return null;
+        }
+        return node.Tag is Section ? (Section)node.Tag : (Section)node.Parent.Tag;
     }
 
     private TreeNode AddSection(TreeNodeCollection nodes, string name, string textKey, Section section)
@@ -144,7 +148,7 @@ public partial class MainForm : Form
         ((Section)node.Tag).Add();
         FillSection(node);
         node.Expand();
-        tree.SelectedNode = node.LastNode ?? node;
+        tree.SelectedNode = node.LastNode != null ? node.LastNode : node;
     }
 
     private void OnEditItem(object sender, EventArgs e)

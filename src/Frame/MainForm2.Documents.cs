@@ -57,7 +57,8 @@ public sealed partial class MainForm2
             DM037_V2.Model.Model model = options.GetSelectedModel();
             string[] band = options.GetSelectedSetting().Replace("MHz", string.Empty).Split('-');
             model.Frequency = new FrequencyRange(int.Parse(band[0]), int.Parse(band[1]));
-            OpenDocument(new RadioDataHelper().CreateCodeplug(model, options.GetSelectedOptionFunction() ?? OptionalFunctionFactory.None), null);
+            OptionalFunction function = options.GetSelectedOptionFunction();
+            OpenDocument(new RadioDataHelper().CreateCodeplug(model, function != null ? function : OptionalFunctionFactory.None), null);
         }
     }
 

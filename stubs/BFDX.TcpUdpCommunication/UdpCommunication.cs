@@ -37,7 +37,10 @@ namespace BFDX.TcpUdpCommunication
 
         private void OnReceived(byte[] data, IPEndPoint sender)
         {
-            ReceivedDatagram?.Invoke(this, new UdpEventArgs(new UdpMessage(data)));
+            if (ReceivedDatagram != null)
+            {
+                ReceivedDatagram(this, new UdpEventArgs(new UdpMessage(data)));
+            }
         }
 
         public void UdpSend(byte[] data)

@@ -7,12 +7,12 @@ namespace BFDX_Common
     {
         public static DialogResult ErrorMessage(Form owner, string message)
         {
-            return MessageBox.Show(owner, message, owner?.Text ?? string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return MessageBox.Show(owner, message, owner != null ? owner.Text : string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         public static DialogResult DefaultMessage(Form owner, string message)
         {
-            return MessageBox.Show(owner, message, owner?.Text ?? string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            return MessageBox.Show(owner, message, owner != null ? owner.Text : string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 }

@@ -59,7 +59,8 @@ namespace RadioStandIn
             {
                 // A session is keyed when it opens: mode 2 (read, backup) with the read program key (table 3), the other
                 // modes with the write key (table 4); keys written during a session count from the next one.
-                key = sessionKey ?? tables[(byte)(encryption == 2 ? 3 : 4)].FirstOrDefault() ?? new byte[0];
+                byte[] stored = tables[(byte)(encryption == 2 ? 3 : 4)].FirstOrDefault();
+                key = sessionKey != null ? sessionKey : stored != null ? stored : new byte[0];
                 aes = new AESsvr { Key = key, IV = Convert.FromBase64String(AesIv) };
                 request = aes.Decrypt(request);
                 if (request == null)
@@ -160,6 +161,13 @@ namespace RadioStandIn
                 tables[table] = items;
             }
             int heldSize = items.Count > 0 ? items[0].Length : 0;
+            if (option == 3 && count == 0)
+            {
+                byte[] total = Ack(table, 3);
+                BitConverter.GetBytes((ushort)items.Count).CopyTo(total, 2);
+                BitConverter.GetBytes((ushort)heldSize).CopyTo(total, 4);
+                return total;
+            }
             switch (option)
             {
                 case 2:
@@ -178,11 +186,6 @@ namespace RadioStandIn
                         items[start + i].CopyTo(reply, 8 + i * heldSize);
                     }
                     return reply;
-                case 3 when count == 0:
-                    byte[] total = Ack(table, 3);
-                    BitConverter.GetBytes((ushort)items.Count).CopyTo(total, 2);
-                    BitConverter.GetBytes((ushort)heldSize).CopyTo(total, 4);
-                    return total;
                 case 1:
                 case 3:
                     if (table == 1)
