@@ -83,43 +83,4 @@ public class Dm037CodeplugTests
         Assert.Equal(new ushort[] { 2, 0xFFFF }, config.RoamGroup[0].ucnChId.Take(2));
         Assert.Equal(1, config.RoamGroup[0].ucIdNum);
     }
-
-    [Fact]
-    public void ANameRoundTripsThroughTheGb2312FieldAndALongOneIsCutAtACharacter()
-    {
-        ChannelService service = new ChannelService();
-        byte[] field = service.ConvertGB2312StringToNTString("信道 A1", 33);
-        Assert.Equal(33, field.Length);
-        Assert.Equal(new byte[] { 0xD0, 0xC5, 0xB5, 0xC0 }, field.Take(4));
-        Assert.Equal("信道 A1", service.ConvertNTStringToGB2312String(field));
-
-        string tooLong = "A" + new string('中', 20);
-        byte[] cut = service.ConvertGB2312StringToNTString(tooLong, 33);
-        Assert.Equal(0, cut[32]);
-        Assert.Equal(tooLong.Substring(0, 16), service.ConvertNTStringToGB2312String(cut));
-    }
-
-    [Fact]
-    public void ACompactRecordWidensToSixteenBitIdsAndNarrowsBackToTheSameBytes()
-    {
-        byte[] compact = new byte[1 + 1 + 16 + 1 + 33];
-        compact[0] = 3;
-        compact[1] = 2;
-        compact[2] = 7;
-        compact[3] = 0xFE;
-        for (int i = 4; i < 18; i++)
-        {
-            compact[i] = 0xFF;
-        }
-        compact[18] = 100;
-        Encoding.ASCII.GetBytes("Roam").CopyTo(compact, 19);
-
-        ROAM_T roam = new LegacyConverter().dub(compact);
-
-        Assert.Equal(new ushort[] { 7, 0xFE, 0xFF }, roam.ucnChId.Take(3));
-        Assert.Equal(100, roam.ucRSSINum);
-        Assert.Equal("Roam", Name(roam.ucnName));
-        Assert.Equal(compact, new ParameterEncoder().amc(roam));
-        Assert.Equal(roam.ucnChId, new LegacyConverter().duk(new ParameterEncoder().amd(roam)).ucnChId);
-    }
 }

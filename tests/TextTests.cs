@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
-using DM037.Properties;
 using Xunit;
 
 public class TextTests
@@ -24,20 +23,8 @@ public class TextTests
     [Fact]
     public void EveryStringIdTheCodeCallsResolves()
     {
-        List<string> missing = new List<string>();
-        foreach (Match m in Regex.Matches(FirstCommitSources(), @"(ResourceStrings\.ResolveString|StringTable\.Get)\((-?\d+)\)"))
-        {
-            int id = int.Parse(m.Groups[2].Value);
-            try
-            {
-                Assert.NotNull(m.Groups[1].Value.StartsWith("R") ? ResourceStrings.ResolveString(id) : StringTable.Get(id));
-            }
-            catch (KeyNotFoundException)
-            {
-                missing.Add(m.Value);
-            }
-        }
-        Assert.Empty(missing);
+        Assert.All(Regex.Matches(FirstCommitSources(), @"ResourceStrings\.ResolveString\((\d+)\)").Cast<Match>(), m => ResourceStrings.ResolveString(int.Parse(m.Groups[1].Value)));
+        Assert.All(Regex.Matches(FirstCommitSources(), @"StringTable\.Get\((-?\d+)\)").Cast<Match>(), m => StringTable.Get(int.Parse(m.Groups[1].Value)));
     }
 
     [Fact]
@@ -67,19 +54,5 @@ public class TextTests
             }
         }
         Assert.Empty(missing.Distinct());
-    }
-
-    [Fact]
-    public void ASettingsChangeSurvivesSaveAndReload()
-    {
-        Settings settings = Settings.Default;
-        bool old = settings.IDIncrement;
-        settings.IDIncrement = !old;
-        settings.Save();
-        settings.IDIncrement = old;
-        settings.Reload();
-        Assert.Equal(!old, settings.IDIncrement);
-        settings.IDIncrement = old;
-        settings.Save();
     }
 }

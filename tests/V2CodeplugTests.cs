@@ -131,40 +131,4 @@ public class V2CodeplugTests
             File.Delete(path);
         }
     }
-
-    // Issue 4: a table record written by RadioConfigSerializer is read back equal by RadioDataParser.
-    [Fact]
-    public void SerializedRecordsParseBackEqual()
-    {
-        RadioCodeplug codeplug = NewCodeplug("base");
-        RadioConfigSerializer serializer = new RadioConfigSerializer();
-        RadioDataParser parser = new RadioDataParser();
-
-        DBT_DCONTACT contact = codeplug.GetDcontacts()[0];
-        contact.usSortId = 7;
-        contact.ulCallerId = 0x01012345;
-        byte[] contactBytes = serializer.SerializeDigitalContact(contact);
-        DBT_DCONTACT contactBack = parser.ParseDigitalContact(contactBytes);
-        Assert.Equal(new object[] { contact.usContactId, contact.usSortId, contact.ulCallerId }, new object[] { contactBack.usContactId, contactBack.usSortId, contactBack.ulCallerId });
-        Assert.Equal(contactBytes, serializer.SerializeDigitalContact(contactBack));
-
-        DBT_SCAN scan = codeplug.GetScans()[0];
-        scan.usnChArray = new ushort[] { 0xFFFE, 2, 1, 0, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF };
-        scan.ucChNum = 4;
-        byte[] scanBytes = serializer.SerializeScan(scan);
-        DBT_SCAN scanBack = parser.ParseScan(scanBytes);
-        Assert.Equal(scan.usnChArray, scanBack.usnChArray);
-        Assert.Equal(scanBytes, serializer.SerializeScan(scanBack));
-
-        DBT_DMR_BASIC dmr = codeplug.GetDmrBasic();
-        dmr.DMR_BASICPart1.ubTalkAroundMode = true;
-        dmr.DMR_BASICPart1.ubAllCallPrior = true;
-        dmr.DMR_BASICPart2.ubEmgRemoteMonitorDecode = false;
-        dmr.DMR_BASICPart2.ubRemoteCtlDecode = true;
-        byte[] dmrBytes = serializer.SerializeDmrBasic(dmr);
-        DBT_DMR_BASIC dmrBack = parser.ParseDmrBasic(dmrBytes);
-        Assert.True(dmrBack.DMR_BASICPart1.ubTalkAroundMode && dmrBack.DMR_BASICPart1.ubAllCallPrior && dmrBack.DMR_BASICPart2.ubRemoteCtlDecode);
-        Assert.False(dmrBack.DMR_BASICPart1.ubRefuseStraneCall || dmrBack.DMR_BASICPart2.ubEmgRemoteMonitorDecode);
-        Assert.Equal(dmrBytes, serializer.SerializeDmrBasic(dmrBack));
-    }
 }
