@@ -114,4 +114,35 @@ public class FrameTests
             Assert.Equal("Unit 8", service.ConvertNTStringToGB2312String(config.Get_GeneralParaInfo().ucnDeviceName));
         }
     }
+
+    [Fact]
+    public void ImportedOrganisationsAndDevicesBecomeGroupAndPrivateCallsOnce()
+    {
+        string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json");
+        File.WriteAllText(path, @"{""orgs"": [{""orgShortName"": ""Dispatch"", ""dmrId"": ""0x00000A"", ""orgIsVirtual"": 0}],
+            ""devices"": [{""selfId"": ""Unit 1"", ""dmrId"": ""0x000101"", ""orgDmrId"": ""0x00000A""}]}");
+        try
+        {
+            using (MainForm2 frame = Ui.StartFrame())
+            {
+                Ui.Call(frame, "OpenDocument", new RadioDataHelper().CreateCodeplug(RadioDataHelper.BaseModel, DM037_V2.Model.OptionalFunctionFactory.None), null);
+                MainForm document = (MainForm)frame.ActiveMdiChild;
+                int count = document.Codeplug.GetDcontacts().Count;
+                for (int i = 0; i < 2; i++)
+                {
+                    Ui.Messages(() => Ui.Field<ToolStripMenuItem>(frame, "toolStripMenuItem26").PerformClick(), dialog =>
+                    {
+                        dialog.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                        ((Button)dialog.AcceptButton).PerformClick();
+                    });
+                }
+                Assert.Equal(new uint[] { 0x0200000A, 0x01000101 }, document.Codeplug.GetDcontacts().Skip(count).Select(c => c.ulCallerId));
+                Assert.Equal(new[] { "Dispatch", "Unit 1" }, Tree(document).Nodes["Contact"].Nodes.Cast<TreeNode>().Skip(count).Select(node => node.Text));
+            }
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
 }
