@@ -1521,7 +1521,7 @@ public sealed class RadioProgrammer
         return flag;
     }
 
-    private bool ParseResponse(Form frm, byte[] msg, ref byte[] payload, ref CommandCode command)
+    internal bool ParseResponse(Form frm, byte[] msg, ref byte[] payload, ref CommandCode command)
     {
         if (msg != null && msg.Length > 8)
         {

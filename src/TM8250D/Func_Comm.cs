@@ -103,7 +103,8 @@ namespace DM037_TM8250D.Function
             return true;
         }
 
-        // Reads from item 0 on until the radio answers with no items: [table][4][n LE16][size LE16][start LE16][n records].
+        // Reads from item 0 on until the radio answers with no items. RadioProgrammer's ReadTable stores into V2 tables and
+        // the TM8250D records stay raw, so its request is sent here and its ParseResponse checks and decrypts the answer.
         private List<byte[]> ReadRecords(ConfigItemId table)
         {
             List<byte[]> records = new List<byte[]>();
@@ -112,15 +113,9 @@ namespace DM037_TM8250D.Function
                 programmer.ResponseData = null;
                 programmer.Send(programmer.BuildMessage(CommandCode.CC_IND_DB_OPER, ReadKeyMode, commands.BuildWriteCommand((byte)table, 0, records.Count, 0, new byte[4])));
                 programmer.Receive();
-                byte[] reply = programmer.ResponseData;
-                if (reply == null || reply.Length <= 8 || reply[4] == (byte)CommandCode.CC_RSP_COMMON)
-                {
-                    return null;
-                }
-                byte[] payload = new byte[reply.Length - 8];
-                Array.Copy(reply, 8, payload, 0, payload.Length);
-                payload = reply[5] == 0 ? payload : programmer.Decrypt(payload);
-                if (payload == null)
+                byte[] payload = null;
+                CommandCode command = CommandCode.CC_IND_CMD_NUM;
+                if (!programmer.ParseResponse(null, programmer.ResponseData, ref payload, ref command) || command == CommandCode.CC_RSP_COMMON)
                 {
                     return null;
                 }
