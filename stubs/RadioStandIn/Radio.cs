@@ -17,23 +17,24 @@ namespace RadioStandIn
         private static UdpSocket udpEnd;
 
         // The V2 model code (7 ASCII bytes of table 1, RadioDataHelper: "FPV1003/" = DM-037) and its option byte.
-        public static string ModelCode { get; set; } = "FPV1003";
+        public const string ModelCode = "FPV1003";
 
-        public static byte OptionCode { get; set; } = 0;
+        public const byte OptionCode = 0;
 
         // The band in MHz (FrequencyRange of the models).
-        public static ushort BandLow { get; set; } = 400;
+        public const ushort BandLow = 400;
 
-        public static ushort BandHigh { get; set; } = 480;
+        public const ushort BandHigh = 480;
 
-        // The DM037 model code (ASCII device bytes of DEVICE_INFO_T, ChannelService: "DM037").
-        public static string Dm037ModelCode { get; set; } = "DM037";
+        // The DM037 model code (ASCII device bytes of DEVICE_INFO_T, ChannelService: "DM037"; "DM037F" is a TM8250D),
+        // from RADIO_DM037_MODEL when the program starts.
+        public static string Dm037ModelCode { get; set; } = Setting("RADIO_DM037_MODEL", "DM037");
 
-        // The connection (programming) password the radio starts with, for both protocols.
-        public static string Password { get; set; } = string.Empty;
+        // The connection (programming) password the radio starts with, for both protocols, from RADIO_PASSWORD.
+        public static string Password { get; set; } = Setting("RADIO_PASSWORD", string.Empty);
 
-        // Whether the radio is attached (USB device present, answering on UDP).
-        public static bool Connected { get; set; } = true;
+        // The radio is attached (USB device present, answering on UDP).
+        public const bool Connected = true;
 
         public static int UdpPort { get; set; } = 10086;
 
@@ -52,7 +53,9 @@ namespace RadioStandIn
             }
         }
 
-        // FactoryCodeplug.txt ("V2|DM037 <table|kind> <record hex>"): what a fresh stand-in kept of the default V2 codeplug written by RadioProgrammer.WriteCodeplug and a plain valid DM037 one written by ConnectionManager.Write.
+        // FactoryCodeplug.txt ("V2|DM037 <table|kind> <record hex>"): what a fresh stand-in kept of the default V2 codeplug written by RadioProgrammer.WriteCodeplug and a plain valid DM037 one written by ConnectionManager.Write;
+        // then encryption on (table 23), a channel in table 41 for a TM8250D (Func_Comm), and the DM037 channel set for IP
+        // site connect in a zone (kind 7), so that the key editors, the TM8250D write and the roam editor have work.
         private static void LoadFactoryCodeplug()
         {
             foreach (string[] line in File.ReadAllLines(Path.Combine(Path.GetDirectoryName(typeof(Radio).Assembly.Location), "FactoryCodeplug.txt")).Select(text => text.Split(' ')))
@@ -71,10 +74,6 @@ namespace RadioStandIn
         {
             lock (sync)
             {
-                if (!Connected)
-                {
-                    return null;
-                }
                 if (frame[0] == 0x5A)
                 {
                     return AnswerV2(frame);
@@ -108,6 +107,12 @@ namespace RadioStandIn
                     udpEnd = null;
                 }
             }
+        }
+
+        private static string Setting(string variable, string factory)
+        {
+            string value = Environment.GetEnvironmentVariable(variable);
+            return value != null ? value : factory;
         }
 
         private static byte[] KeyOf(string password)
