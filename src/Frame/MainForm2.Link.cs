@@ -35,6 +35,7 @@ public sealed partial class MainForm2
         else
         {
             deviceData = Func_Common.DevData;
+            this.toolStripStatusLabel2.Text = ChannelService.Texts["StatusTm8250dRead"];
         }
     }
 
