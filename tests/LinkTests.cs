@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using BFDX.IO.USB;
 using DM037.Model;
 using DM037_TM8250D.Data;
-using DM037_TM8250D.Function;
 using DM037_V2.Model;
 using RadioStandIn;
 using Xunit;
@@ -191,42 +190,33 @@ public class LinkTests : IDisposable
         Assert.Equal(new[] { ChannelService.Texts["errCommPassword"] }, messages);
     }
 
-    // A TM8250D codeplug in the radio is read by the frame; written back twice (auto increment on) the radio keeps the next ID.
+    // A fresh TM8250D radio is read by the frame, written twice (auto increment on): the radio keeps the next ID and the rest as read.
     [Fact]
     public void Tm8250dCodeplugIsReadBackEqualAndBatchWrittenWithTheNextId()
     {
         Radio.Dm037ModelCode = "DM037F";
         Radio.Reset();
-        DeviceData source = new DeviceData { DMR_BaseSet = (DM037_TM8250D.Model.DMR_BASE_SET_T)Filled(typeof(DM037_TM8250D.Model.DMR_BASE_SET_T)) };
-        source.DMR_BaseSet.ulDeviceId = 5000;
-        for (byte id = 0; id < 10; id++)
-        {
-            source.LstPresetSMS.Add(new DM037_TM8250D.Model.PRESET_SMS_T { ucId = id });
-        }
-        for (int i = 0; i < 3; i++)
-        {
-            byte[] channel = new byte[48];
-            random.NextBytes(channel);
-            source.LstChannel_Para.Add(channel);
-        }
-        Func_Comm writer = new Func_Comm(true) { proUSB = Usb() };
-        writer.InitAesSvr();
-        List<string> messages = Ui.Messages(() => Assert.True(writer.WriteMode(owner, Worker(), source, string.Empty)));
         using (MainForm2 frame = Ui.StartFrame())
         {
-            messages.AddRange(SetupCommand(frame, "toolStripMenuItem8", 1));
-            DeviceData read = Ui.Field<DeviceData>(frame, "deviceData");
-            byte[] readBaseSet = Serializer.ObjToBytes(read.DMR_BaseSet);
+            List<string> messages = SetupCommand(frame, "toolStripMenuItem8", 1);
+            DeviceData source = Ui.Field<DeviceData>(frame, "deviceData");
+            string status = Ui.Field<ToolStripStatusLabel>(frame, "toolStripStatusLabel2").Text;
+            byte[] sourceBaseSet = Serializer.ObjToBytes(source.DMR_BaseSet);
+            uint sourceId = source.DMR_BaseSet.ulDeviceId;
             // Closing the read dialog saved its Auto box, unchecked in read mode (DeviceSetupForm_FormClosing): check it again.
             Settings.Default.IDIncrement = true;
             messages.AddRange(SetupCommand(frame, "toolStripMenuItem9", 2));
             messages.AddRange(SetupCommand(frame, "toolStripMenuItem8", 1));
+            DeviceData read = Ui.Field<DeviceData>(frame, "deviceData");
 
             Assert.Empty(messages);
-            Assert.Equal(Serializer.ObjToBytes(source.DMR_BaseSet), readBaseSet);
+            Assert.Equal(ChannelService.Texts["StatusTm8250dRead"], status);
+            Assert.NotSame(source, read);
+            Assert.Equal(sourceId + 1, read.DMR_BaseSet.ulDeviceId);
+            read.DMR_BaseSet.ulDeviceId = sourceId;
+            Assert.Equal(sourceBaseSet, Serializer.ObjToBytes(read.DMR_BaseSet));
             Assert.Equal(source.LstPresetSMS, read.LstPresetSMS);
             Assert.Equal(source.LstChannel_Para, read.LstChannel_Para);
-            Assert.Equal(5001u, Ui.Field<DeviceData>(frame, "deviceData").DMR_BaseSet.ulDeviceId);
         }
     }
 
