@@ -107,6 +107,7 @@ public partial class MainForm : Form
         editor = control;
         if (editor != null)
         {
+            ValueMemberComboBoxCell.Use(editor);
             editorPanel.Controls.Add(editor);
         }
     }
