@@ -62,11 +62,13 @@ public partial class MainForm : Form
         tree.ContextMenuStrip = menu;
         tree.BeforeSelect += (sender, e) => e.Cancel = !CommitEdits();
         tree.AfterSelect += (sender, e) => ShowNode(e.Node);
-        tree.NodeMouseClick += (sender, e) =>
+        // Mono opens the menu on the button's release before the click reaches the node: select on the press.
+        tree.MouseDown += (sender, e) =>
         {
-            if (e.Button == MouseButtons.Right)
+            TreeNode node = tree.GetNodeAt(e.X, e.Y);
+            if (e.Button == MouseButtons.Right && node != null)
             {
-                tree.SelectedNode = e.Node;
+                tree.SelectedNode = node;
             }
         };
         tree.NodeMouseDoubleClick += OnEditItem;
