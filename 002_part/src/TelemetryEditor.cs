@@ -56,8 +56,8 @@ public sealed class TelemetryEditor : UserControl
     {
         int RowID = (item.ucFeature - 1);
         DataGridViewComboBoxCell cboxFeature = dataGridViewTelemetry.Rows[RowID].Cells["cboxFeature"] as DataGridViewComboBoxCell;
-        cboxFeature.Value = item.ucAction.ToString();
-        FeatureChanged_Action(item.ucAction.ToString(), RowID);
+        cboxFeature.Value = c.ActionKey(item.ucAction);
+        FeatureChanged_Action(c.ActionKey(item.ucAction), RowID);
         dataGridViewTelemetry.Rows[RowID].Cells["txtName"].Value = PublicFunction.RemoveSpecialChars(PublicFunction.DecodeUnicodeString(item.strDescription));
 
         DataGridViewComboBoxCell cboxPluseTime = dataGridViewTelemetry.Rows[RowID].Cells["cboxPluseTime"] as DataGridViewComboBoxCell;
@@ -96,11 +96,11 @@ public sealed class TelemetryEditor : UserControl
             item = new DBT_TELEMETRY_ELEMENT();
             item.ucFeature = (byte)(i + 1);
             combCell = dataGridViewTelemetry.Rows[i].Cells["cboxFeature"] as DataGridViewComboBoxCell;
-            item.ucAction = (byte)int.Parse(combCell.Value.ToString());
+            item.ucAction = c.ActionNumber(combCell.Value.ToString());
             item.strDescription = PublicFunction.EncodeUnicodeString(dataGridViewTelemetry.Rows[i].Cells["txtName"].Value.ToString(), 34);
 
             combCell = dataGridViewTelemetry.Rows[i].Cells["cboxPluseTime"] as DataGridViewComboBoxCell;
-            item.usPulseTime = ushort.Parse(combCell.Value.ToString());
+            item.usPulseTime = combCell.Value.ToString() == "---" ? Telemetry.Telemetrys[i].usPulseTime : ushort.Parse(combCell.Value.ToString());
             combCell = dataGridViewTelemetry.Rows[i].Cells["cboxDigitalTime"] as DataGridViewComboBoxCell;
             item.usDigitalCall = ushort.Parse(combCell.Value.ToString());
             combCell = dataGridViewTelemetry.Rows[i].Cells["cboxInputPoint"] as DataGridViewComboBoxCell;

@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using DM037_V2.Model;
 
@@ -15,9 +16,21 @@ public sealed class LookupSources
         DataTable table = CreateTable(0xFF);
         for (int i = 0; i < ActionKeys.Length; i++)
         {
-            table.Rows.Add(RadioDataHelper.LabelTexts[ActionKeys[i]], i.ToString());
+            table.Rows.Add(RadioDataHelper.LabelTexts[ActionKeys[i]], ActionKeys[i]);
         }
         return table;
+    }
+
+    // The record keeps an action as its number in ActionKeys (0xFF: none).
+    public string ActionKey(byte action)
+    {
+        return action < ActionKeys.Length ? ActionKeys[action] : action.ToString();
+    }
+
+    public byte ActionNumber(string key)
+    {
+        int action = Array.IndexOf(ActionKeys, key);
+        return action < 0 ? byte.MaxValue : (byte)action;
     }
 
     public object ListControlPulse()
