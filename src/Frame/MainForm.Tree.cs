@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DM037.Model;
@@ -72,10 +71,12 @@ public partial class MainForm
             Editor = () => new FiveToneSettingsPanel(),
             Items = () => config.ead().Select(s => new KeyValuePair<int, string>(s.ucId, ChannelService.LanguageList[PO037.Sequence] + PO037.Colon + (s.ucId + 1))),
             ItemEditor = id => new FiveToneSequenceEditor(this, config.ead().First(s => s.ucId == id)),
+            Add = () => config.ead().Add(builder.BuildFiveToneSequence(NameSource.FreeId(config.ead().Select(s => s.ucId)))),
         });
         AddSection(tree.Nodes, "TwoToneContact", "DocTwoToneContacts", new Section
         {
             Items = () => new ContactListSorter<TWO_TONE_CONTACT_T>(config.eaa().ToList(), "ucnName").SortItems().Select(c => Item(c.ucId, c.ucnName)),
+            Add = () => config.eaa().Add(builder.BuildTwoToneContact(NameSource.FreeId(config.eaa().Select(c => c.ucId)), config)),
         });
     }
 
@@ -83,7 +84,7 @@ public partial class MainForm
     private void EditContact(DMR_CONTACT_T contact, bool isNew)
     {
         ContactEditor contactEditor = new ContactEditor(this, contact, DeviceConfig, isNew);
-        using (Form dialog = new Form { Text = ChannelService.Texts["DocContacts"], FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent, ClientSize = new Size(383, 200) })
+        using (Form dialog = new Form { Text = ChannelService.Texts["DocContacts"], FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent, ClientSize = contactEditor.Size })
         {
             dialog.Controls.Add(contactEditor);
             dialog.ShowDialog(this);
