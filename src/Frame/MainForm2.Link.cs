@@ -140,12 +140,16 @@ public sealed partial class MainForm2
     // The connection password, asked as DeviceSetupForm and UpdateForm ask it: at most 8 characters, hidden.
     private string AskPassword()
     {
+        Label label = new Label { Text = ChannelService.Texts["PrbConnect"], Dock = DockStyle.Top, Height = 20 };
         TextBox box = new TextBox { MaxLength = 8, PasswordChar = '*', Dock = DockStyle.Top };
-        Button ok = new Button { Text = ChannelService.Texts["BtnOK"], DialogResult = DialogResult.OK, Dock = DockStyle.Bottom };
-        using (Form dialog = new Form { Text = ChannelService.Texts["PrbConnect"], ClientSize = new Size(220, 56), FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent, AcceptButton = ok, MaximizeBox = false, MinimizeBox = false })
+        Button ok = new Button { Text = ChannelService.Texts["BtnOK"], DialogResult = DialogResult.OK, Dock = DockStyle.Left };
+        Button cancel = new Button { Text = ChannelService.Texts["BtnCancel"], DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
+        using (Form dialog = new Form { Text = ChannelService.Texts["PrbConnect"], ClientSize = new Size(220, 70), FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent, AcceptButton = ok, CancelButton = cancel, MaximizeBox = false, MinimizeBox = false })
         {
-            dialog.Controls.Add(box);
             dialog.Controls.Add(ok);
+            dialog.Controls.Add(cancel);
+            dialog.Controls.Add(box);
+            dialog.Controls.Add(label);
             return dialog.ShowDialog(this) == DialogResult.OK ? box.Text.Trim() : null;
         }
     }
