@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -17,6 +18,30 @@ public class FrameTests
     private static Control Editor(MainForm document)
     {
         return document.Controls.OfType<Panel>().Single().Controls.Cast<Control>().Single();
+    }
+
+    // File > New, the base model.
+    private static MainForm NewCodeplug(MainForm2 frame)
+    {
+        Ui.Messages(() => Ui.Field<ToolStripMenuItem>(frame, "toolStripMenuItem2").PerformClick(), dialog =>
+        {
+            ModelOptionsControl options = dialog.Controls.OfType<ModelOptionsControl>().Single();
+            Ui.Field<ComboBox>(options, "cmbModel").SelectedItem = RadioDataHelper.BaseModel;
+            options.SelectSetting(RadioDataHelper.BaseModel.Frequency.ToString());
+            ((Button)dialog.AcceptButton).PerformClick();
+        });
+        return (MainForm)frame.ActiveMdiChild;
+    }
+
+    // A grid cell edited: its combo's item picked as a click picks it, then a click elsewhere ends the edit.
+    private static void Pick(DataGridView grid, DataGridViewCell cell, int item)
+    {
+        grid.CurrentCell = cell;
+        grid.BeginEdit(false);
+        ComboBox combo = (ComboBox)grid.EditingControl;
+        combo.SelectedIndex = item;
+        Ui.Call(combo, "OnSelectionChangeCommitted", EventArgs.Empty);
+        grid.EndEdit();
     }
 
     [Fact]
@@ -40,14 +65,7 @@ public class FrameTests
         {
             using (MainForm2 frame = Ui.StartFrame())
             {
-                Ui.Messages(() => Ui.Field<ToolStripMenuItem>(frame, "toolStripMenuItem2").PerformClick(), dialog =>
-                {
-                    ModelOptionsControl options = dialog.Controls.OfType<ModelOptionsControl>().Single();
-                    Ui.Field<ComboBox>(options, "cmbModel").SelectedItem = RadioDataHelper.BaseModel;
-                    options.SelectSetting(RadioDataHelper.BaseModel.Frequency.ToString());
-                    ((Button)dialog.AcceptButton).PerformClick();
-                });
-                MainForm document = (MainForm)frame.ActiveMdiChild;
+                MainForm document = NewCodeplug(frame);
                 TreeView tree = Tree(document);
                 Assert.Equal(new[] { "DocButtons", "DocEncryptKeys", "DocTelemetry", "DocWorkAlone", "DocContacts", "DocChannels", "DocZones", "DocScanLists", "DocRoaming" }
                     .Select(key => ChannelService.Texts[key]), tree.Nodes.Cast<TreeNode>().Select(node => node.Text));
@@ -80,6 +98,38 @@ public class FrameTests
         finally
         {
             File.Delete(path);
+        }
+    }
+
+    [Fact]
+    public void OneTouchAndTelemetryGridEditsAreKeptAndTheTreeMenuAddsToTheRightClickedSection()
+    {
+        using (MainForm2 frame = Ui.StartFrame())
+        {
+            MainForm document = NewCodeplug(frame);
+            TreeView tree = Tree(document);
+            DataGridView keys = Ui.Field<DataGridView>(Editor(document), "dgv1TouchCall");
+            Pick(keys, keys.Rows[1].Cells[0], 1);
+            tree.SelectedNode = tree.Nodes["Telemetry"];
+            Assert.Equal(0, document.Codeplug.GetButton().tnOneTouch[1].ucCallMode);
+
+            DataGridView telemetry = Ui.Field<DataGridView>(Editor(document), "dataGridViewTelemetry");
+            Pick(telemetry, telemetry.Rows[1].Cells["cboxFeature"], 1);
+            // Right-click Contacts while Telemetry is selected, then Add.
+            int contacts = document.Codeplug.GetDcontacts().Count;
+            Rectangle bounds = tree.Nodes["Contact"].Bounds;
+            Ui.Call(tree, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, bounds.X + 5, bounds.Y + 5, 0));
+            tree.ContextMenuStrip.Show(tree, bounds.Location);
+            Assert.True(tree.ContextMenuStrip.Items[0].Enabled);
+            tree.ContextMenuStrip.Items[0].PerformClick();
+            tree.ContextMenuStrip.Close();
+            Assert.Equal(contacts + 1, document.Codeplug.GetDcontacts().Count);
+            Assert.Equal(0, document.Codeplug.GetTelemetry().Telemetrys[1].ucAction);
+
+            tree.SelectedNode = tree.Nodes["Telemetry"];
+            Assert.Equal(RadioDataHelper.LabelTexts["chinesePulse"], Ui.Field<DataGridView>(Editor(document), "dataGridViewTelemetry").Rows[1].Cells["cboxFeature"].FormattedValue);
+            tree.SelectedNode = tree.Nodes["Buttons"];
+            Assert.Equal(RadioDataHelper.LabelTexts[DicKey.R_SET_DC_CALL], Ui.Field<DataGridView>(Editor(document), "dgv1TouchCall").Rows[1].Cells[0].FormattedValue);
         }
     }
 
