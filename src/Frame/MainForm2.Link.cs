@@ -151,6 +151,7 @@ public sealed partial class MainForm2
             dialog.Controls.Add(cancel);
             dialog.Controls.Add(box);
             dialog.Controls.Add(label);
+            dialog.ActiveControl = box;
             return dialog.ShowDialog(this) == DialogResult.OK ? box.Text.Trim() : null;
         }
     }

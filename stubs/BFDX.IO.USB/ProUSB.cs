@@ -22,7 +22,7 @@ namespace BFDX.IO.USB
 
         public static bool IsDevicePresent()
         {
-            return Radio.Connected;
+            return true;
         }
 
         public static bool Validation(ProUSB usb)

@@ -33,9 +33,6 @@ namespace RadioStandIn
         // The connection (programming) password the radio starts with, for both protocols, from RADIO_PASSWORD.
         public static string Password { get; set; } = Setting("RADIO_PASSWORD", string.Empty);
 
-        // The radio is attached (USB device present, answering on UDP).
-        public const bool Connected = true;
-
         public static int UdpPort { get; set; } = 10086;
 
         static Radio()
