@@ -310,7 +310,7 @@ public sealed class FunctionKeyView : UserControl
 					cell.DataSource = targetItems;
 					if (contactProvider.bxp(((MainForm)base.ParentForm).DeviceConfig).Count == 0 && oneTouchCall.ucCallType.ToString() == ResourceStrings.ResolveString(281344222))
 					{
-						cell.Value = ResourceStrings.ResolveString(281345830);
+						cell.Value = (callType == 2) ? ResourceStrings.ResolveString(281345854) : ResourceStrings.ResolveString(281345830);
 						cell.ReadOnly = false;
 						cell = callGrid.Rows[i].Cells[ResourceStrings.ResolveString(281316969)] as DataGridViewComboBoxCell;
 						cell.DataSource = null;
