@@ -574,14 +574,22 @@ public sealed class ListItemProvider
                 a.DigitalSys[i] = alarmItem;
             }
         }
+        IList<DM037.Model.CHANNEL_PARA_T> analogCh = new List<DM037.Model.CHANNEL_PARA_T>();
+        foreach (DM037.Model.CHANNEL_PARA_T chPara in a.GetChannelList())
+        {
+            if (chPara.ucChannelType == 1)
+            {
+                analogCh.Add(chPara);
+            }
+        }
         for (i = 0; i < a.AnalogSys.Count; i++)
         {
             DM037.Model.ANALOG_ALARM_SYS_T alarmItem2 = a.AnalogSys[i];
             if (alarmItem2.ucChId == ucChId)
             {
-                if (digitalCh.Count > 0)
+                if (analogCh.Count > 0)
                 {
-                    alarmItem2.ucChId = digitalCh[0].ucChId;
+                    alarmItem2.ucChId = analogCh[0].ucChId;
                 }
                 else
                 {
