@@ -196,6 +196,11 @@ public sealed class RoamingEditor : UserControl
 
         item = lbx_newCh.SelectedItem as ListItem;
 
+        if (item == null)
+        {
+            return;
+        }
+
         for (int i = 0; i < _roam.ucnChId.Length; i++)
         {
             if (this._model.ModelCode == ChannelService.StandardModel.ModelCode)
