@@ -130,7 +130,7 @@ public sealed class ScanChannelListBuilder
         {
             foreach (DM037.Model.CHANNEL_PARA_T channel in channelParaList)
             {
-                if (channel.ucChId != 255)
+                if ((model.ModelCode == ChannelService.StandardModel.ModelCode && channel.ucChId != 65535) || (model.ModelCode != ChannelService.StandardModel.ModelCode && channel.ucChId != 255))
                 {
                     ushort id = channel.ucChId;
                     listItem = new BFDX_Common.ListItem(id.ToString(), channelService.ConvertNTStringToGB2312String(channel.ucnName));
