@@ -170,7 +170,7 @@ public sealed class OneTouchSettingsPanel : UserControl
         ucTouchCallF4SPress.DataSource = listBuilder.GetItemsForSource(ListOptions.ListKind.F4ShortPress, isHV, isR7F, hasGps, hasBluetooth);
         ucTouchCallF4SPress.DisplayMember = "Text";
         ucTouchCallF4SPress.ValueMember = "Key";
-        ucTouchCallF4LPress.DataSource = listBuilder.GetItemsForSource(ListOptions.ListKind.F4LongPress, isHV, hasGps, hasBluetooth, false);
+        ucTouchCallF4LPress.DataSource = listBuilder.GetItemsForSource(ListOptions.ListKind.F4LongPress, isHV, isR7F, hasGps, hasBluetooth);
         ucTouchCallF4LPress.DisplayMember = "Text";
         ucTouchCallF4LPress.ValueMember = "Key";
 
