@@ -430,7 +430,7 @@ public sealed class RadioDataHelper
         if (!string.IsNullOrEmpty(strValue))
         {
             byte[] cTemp = System.Text.Encoding.ASCII.GetBytes(strValue);
-            Array.Copy(cTemp, 0, cByte, 0, cTemp.Length);
+            Array.Copy(cTemp, 0, cByte, 0, Math.Min(cTemp.Length, iLength));
         }
 
         return cByte;
