@@ -279,6 +279,11 @@ public sealed class RadioProgrammer
                     return false;
                 }
             }
+            else
+            {
+                BFDX_MessageBox.ErrorMessage(frm, RadioDataHelper.LabelTexts[StringTable.Get(-450154427)]);
+                return false;
+            }
             int maxCPSID = codeplug.GetModel().MaxCPSID;
             for (int tableId = 1; tableId <= maxCPSID; tableId++)
             {
@@ -516,7 +521,7 @@ public sealed class RadioProgrammer
             {
                 var deviceModel = dataHelper.FindModelByDeviceBytes(dBT_PRODUCT_INFO.ucnDeviceInfo);
                 OptionalFunction deviceFunction = OptionalFunctionFactory.None;
-                if (deviceModel.HasOptionFunction)
+                if (deviceModel != null && deviceModel.HasOptionFunction)
                 {
                     var factory = new OptionalFunctionFactory();
                     deviceFunction = factory.ParseOptionalFunction(dBT_PRODUCT_INFO.ucnDeviceInfo[7]);
@@ -801,7 +806,7 @@ public sealed class RadioProgrammer
                 BFDX_MessageBox.DefaultMessage(frm, RadioDataHelper.LabelTexts[StringTable.Get(-450165414)]);
                 return false;
             }
-            using (var fileStream = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write))
+            using (var fileStream = new FileStream(path, FileMode.Create, FileAccess.Write))
             {
                 var block = default(FileBlockModel);
                 block.ucOffset = 0u;
@@ -1265,6 +1270,7 @@ public sealed class RadioProgrammer
         byte[] _TempData = this.BuildRfWriteRequest(_DBT_RF_DATA_DT);
 
         byte[] msg = this.BuildMessage(CommandCode.CC_IND_RF_PARA_OPER, 0, _TempData);
+        ResponseData = null;
         Send(msg);
         Receive();
 
