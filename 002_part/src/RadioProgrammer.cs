@@ -764,7 +764,7 @@ public sealed class RadioProgrammer
         });
     }
 
-    private bool ClearTable(Form frm, byte b, byte MODE)
+    public bool ClearTable(Form frm, byte b, byte MODE)
     {
         bool result = false;
         byte[] _tmpFileName = commandBuilder.BuildOptionCommand(b, OptionType.Clear);

@@ -133,7 +133,7 @@ namespace DM037_TM8250D.Function
             }
         }
 
-        // One record a request, from item 0 (which starts the table anew).
+        // One record a request, from item 0 (which starts the table anew); an empty list clears the table.
         private bool WriteRecords(Form form, ConfigItemId table, IEnumerable<byte[]> records)
         {
             ushort start = 0;
@@ -143,6 +143,10 @@ namespace DM037_TM8250D.Function
                 {
                     return false;
                 }
+            }
+            if (start == 0)
+            {
+                return programmer.ClearTable(form, (byte)table, WriteKeyMode);
             }
             return true;
         }
