@@ -49,7 +49,7 @@ public class Dm037CodeplugTests
     }
 
     [Fact]
-    public void RemovingAChannelTakesItOutOfTheZonesScansAndRoamsThatHeldIt()
+    public void RemovingAChannelTakesItOutOfTheZonesScansAndRoamsThatHeldItAndMovesItsAnalogAlarmToAnAnalogChannel()
     {
         RadioConfig config = NewConfig(ChannelService.StandardModel);
         ChannelConfigBuilder builder = new ChannelConfigBuilder();
@@ -58,6 +58,7 @@ public class Dm037CodeplugTests
         {
             channels.SaveChannel(builder.BuildChannel(0xFFFF, config), config);
         }
+        config.GetChannelList().Add(builder.BuildAnalogChannelPara(3, config));
         AREA_T zone = builder.BuildArea(0, config);
         zone.ucnChId[0] = 0;
         zone.ucnChId[1] = 1;
@@ -73,10 +74,14 @@ public class Dm037CodeplugTests
         roam.ucnChId[1] = 2;
         roam.ucIdNum = 2;
         config.RoamGroup.Add(roam);
+        ANALOG_ALARM_SYS_T alarm = builder.BuildAnalogAlarm(0, config);
+        alarm.ucChId = 1;
+        config.AnalogSys.Add(alarm);
 
         channels.RemoveChannel(1, config);
 
-        Assert.Equal(new ushort[] { 0, 2 }, config.GetChannelList().Select(c => c.ucChId));
+        Assert.Equal(new ushort[] { 0, 2, 3 }, config.GetChannelList().Select(c => c.ucChId));
+        Assert.Equal(3, config.AnalogSys[0].ucChId);
         Assert.Equal(new ushort[] { 0, 2, 0xFFFF }, config.ZoneGroup[0].ucnChId.Take(3));
         Assert.Equal(new ushort[] { 2, 0xFFFF }, config.GetScanList()[0].ucnChId.Take(2));
         Assert.Equal(1, config.GetScanList()[0].ucMemberNum);

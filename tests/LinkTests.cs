@@ -190,7 +190,7 @@ public class LinkTests : IDisposable
         Assert.Equal(new[] { ChannelService.Texts["errCommPassword"] }, messages);
     }
 
-    // A fresh TM8250D radio is read by the frame, written twice (auto increment on): the radio keeps the next ID and the rest as read.
+    // A fresh TM8250D radio is read by the frame, its messages emptied, written twice (auto increment on): the radio keeps the next ID and the rest as written.
     [Fact]
     public void Tm8250dCodeplugIsReadBackEqualAndBatchWrittenWithTheNextId()
     {
@@ -203,6 +203,9 @@ public class LinkTests : IDisposable
             string status = Ui.Field<ToolStripStatusLabel>(frame, "toolStripStatusLabel2").Text;
             byte[] sourceBaseSet = Serializer.ObjToBytes(source.DMR_BaseSet);
             uint sourceId = source.DMR_BaseSet.ulDeviceId;
+            // No messages are written: the radio must drop its own, and the read fills the list with empty ones.
+            Assert.NotEmpty(source.LstPresetSMS);
+            source.LstPresetSMS.Clear();
             // Closing the read dialog saved its Auto box, unchecked in read mode (DeviceSetupForm_FormClosing): check it again.
             Settings.Default.IDIncrement = true;
             messages.AddRange(SetupCommand(frame, "toolStripMenuItem9", 2));
@@ -215,7 +218,7 @@ public class LinkTests : IDisposable
             Assert.Equal(sourceId + 1, read.DMR_BaseSet.ulDeviceId);
             read.DMR_BaseSet.ulDeviceId = sourceId;
             Assert.Equal(sourceBaseSet, Serializer.ObjToBytes(read.DMR_BaseSet));
-            Assert.Equal(source.LstPresetSMS, read.LstPresetSMS);
+            Assert.All(read.LstPresetSMS, message => Assert.Equal(0xFF, message.ucId));
             Assert.Equal(source.LstChannel_Para, read.LstChannel_Para);
         }
     }
