@@ -267,7 +267,27 @@ public class LinkTests : IDisposable
             Assert.Empty(Errors(() =>
             {
                 Assert.Empty(SetupCommand(frame, "toolStripMenuItem8", 1));
-                ShowEveryEditor((MainForm)frame.ActiveMdiChild);
+                MainForm document = (MainForm)frame.ActiveMdiChild;
+                ShowEveryEditor(document);
+
+                // A roam that holds every channel: its editor opens with no channel to add, and Add does nothing.
+                TreeView tree = Ui.Field<TreeView>(document, "tree");
+                tree.SelectedNode = tree.Nodes["RoamingEditor"];
+                tree.ContextMenuStrip.Items[0].PerformClick();
+                tree.SelectedNode = tree.Nodes["RoamingEditor"];
+                ROAM_T roam = document.DeviceConfig.RoamGroup.Single();
+                document.DeviceConfig.GetChannelList().Select(channel => channel.ucChId).ToArray().CopyTo(roam.ucnChId, 1);
+                Ui.Messages(() =>
+                {
+                    tree.SelectedNode = tree.Nodes["RoamingEditor"].Nodes[0];
+                    using (Form pump = new Form())
+                    {
+                        pump.ShowDialog();
+                    }
+                });
+                Button add = Ui.Field<Button>(document.Controls.OfType<Panel>().Single().Controls[0], "btn_Left");
+                add.PerformClick();
+                Assert.Equal(new ushort[] { 254, 0, 255 }, document.DeviceConfig.RoamGroup.Single().ucnChId.Take(3));
             }));
         }
     }
