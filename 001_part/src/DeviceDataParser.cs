@@ -47,11 +47,11 @@ public sealed class DeviceDataParser
                 case CommandKind.cy:
                     if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
                     {
-                        radioInfo.Set_DevData(legacyConverter.rr(dataBuffer));
+                        radioInfo.Set_DevData(legacyConverter.ReadGeneralPara(dataBuffer));
                     }
                     else
                     {
-                        radioInfo.Set_DevData(legacyConverter.rq(dataBuffer));
+                        radioInfo.Set_DevData(legacyConverter.ReadGeneralPara(dataBuffer));
                     }
                     break;
                 case CommandKind.cz:
@@ -69,11 +69,11 @@ public sealed class DeviceDataParser
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
                         if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            radioInfo.ZoneGroup.Add(legacyConverter.dul(temp));
+                            radioInfo.ZoneGroup.Add(legacyConverter.ReadArea(temp));
                         }
                         else
                         {
-                            radioInfo.ZoneGroup.Add(legacyConverter.duc(temp));
+                            radioInfo.ZoneGroup.Add(legacyConverter.ReadCompactArea(temp));
                         }
                     }
                     break;
@@ -86,11 +86,11 @@ public sealed class DeviceDataParser
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
                         if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            radioInfo.GetChannelList().Add(legacyConverter.dun(temp));
+                            radioInfo.GetChannelList().Add(legacyConverter.ReadChannelPara(temp));
                         }
                         else
                         {
-                            radioInfo.GetChannelList().Add(legacyConverter.due(temp));
+                            radioInfo.GetChannelList().Add(legacyConverter.ReadCompactChannelPara(temp));
                         }
                     }
                     break;
@@ -106,11 +106,11 @@ public sealed class DeviceDataParser
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
                         if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            radioInfo.GetScanList().Add(legacyConverter.duj(temp));
+                            radioInfo.GetScanList().Add(legacyConverter.ReadScan(temp));
                         }
                         else
                         {
-                            radioInfo.GetScanList().Add(legacyConverter.dua(temp));
+                            radioInfo.GetScanList().Add(legacyConverter.ReadCompactScan(temp));
                         }
                     }
                     break;
@@ -123,11 +123,11 @@ public sealed class DeviceDataParser
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
                         if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            radioInfo.AnalogSys.Add(legacyConverter.dui(temp));
+                            radioInfo.AnalogSys.Add(legacyConverter.ReadAnalogAlarmSys(temp));
                         }
                         else
                         {
-                            radioInfo.AnalogSys.Add(legacyConverter.dtz(temp));
+                            radioInfo.AnalogSys.Add(legacyConverter.ReadCompactAnalogAlarmSys(temp));
                         }
                     }
                     break;
@@ -140,11 +140,11 @@ public sealed class DeviceDataParser
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
                         if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            radioInfo.DigitalSys.Add(legacyConverter.duh(temp));
+                            radioInfo.DigitalSys.Add(legacyConverter.ReadDigitalAlarmSys(temp));
                         }
                         else
                         {
-                            radioInfo.DigitalSys.Add(legacyConverter.dty(temp));
+                            radioInfo.DigitalSys.Add(legacyConverter.ReadCompactDigitalAlarmSys(temp));
                         }
                     }
                     break;
@@ -180,11 +180,11 @@ public sealed class DeviceDataParser
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
                         if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            radioInfo.Get_PresetData().Add(legacyConverter.dum(temp));
+                            radioInfo.Get_PresetData().Add(legacyConverter.ReadPresetSms(temp));
                         }
                         else
                         {
-                            radioInfo.Get_PresetData().Add(legacyConverter.dud(temp));
+                            radioInfo.Get_PresetData().Add(legacyConverter.ReadPresetSms(temp));
                         }
                     }
                     break;
@@ -375,11 +375,11 @@ public sealed class DeviceDataParser
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
                         if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            radioInfo.RoamGroup.Add(legacyConverter.duk(temp));
+                            radioInfo.RoamGroup.Add(legacyConverter.ReadRoam(temp));
                         }
                         else
                         {
-                            radioInfo.RoamGroup.Add(legacyConverter.dub(temp));
+                            radioInfo.RoamGroup.Add(legacyConverter.ReadCompactRoam(temp));
                         }
                     }
                     break;

@@ -196,11 +196,11 @@ public sealed class PacketBuilder
                 {
                     if (model.ModelCode == ChannelService.StandardModel.ModelCode)
                     {
-                        dataBytes = this.encoder.amd(config.Get_GeneralParaInfo());
+                        dataBytes = this.encoder.Encode(config.Get_GeneralParaInfo());
                     }
                     else
                     {
-                        dataBytes = this.encoder.amc(config.Get_GeneralParaInfo());
+                        dataBytes = this.encoder.EncodeCompact(config.Get_GeneralParaInfo());
                     }
                     isContinue = false;
                     break;
@@ -223,11 +223,11 @@ public sealed class PacketBuilder
                     {
                         if (model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            dataBytes = this.encoder.amd(config.ZoneGroup[index]);
+                            dataBytes = this.encoder.Encode(config.ZoneGroup[index]);
                         }
                         else
                         {
-                            dataBytes = this.encoder.amc(config.ZoneGroup[index]);
+                            dataBytes = this.encoder.EncodeCompact(config.ZoneGroup[index]);
                         }
                         if (index == config.ZoneGroup.Count - 1)
                         {
@@ -250,11 +250,11 @@ public sealed class PacketBuilder
                         oItem.ucIsSwoon = 0;
                         if (model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            dataBytes = this.encoder.amd(oItem);
+                            dataBytes = this.encoder.Encode(oItem);
                         }
                         else
                         {
-                            dataBytes = this.encoder.amc(oItem);
+                            dataBytes = this.encoder.EncodeCompact(oItem);
                         }
 
                         if (index == config.GetChannelList().Count - 1)
@@ -281,11 +281,11 @@ public sealed class PacketBuilder
                     {
                         if (model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            dataBytes = this.encoder.amd(config.GetScanList()[index]);
+                            dataBytes = this.encoder.Encode(config.GetScanList()[index]);
                         }
                         else
                         {
-                            dataBytes = this.encoder.amc(config.GetScanList()[index]);
+                            dataBytes = this.encoder.EncodeCompact(config.GetScanList()[index]);
                         }
                         if (index == config.GetScanList().Count - 1)
                         {
@@ -305,11 +305,11 @@ public sealed class PacketBuilder
                     {
                         if (model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            dataBytes = this.encoder.amd(config.AnalogSys[index]);
+                            dataBytes = this.encoder.Encode(config.AnalogSys[index]);
                         }
                         else
                         {
-                            dataBytes = this.encoder.amc(config.AnalogSys[index]);
+                            dataBytes = this.encoder.EncodeCompact(config.AnalogSys[index]);
                         }
                         if (index == config.AnalogSys.Count - 1)
                         {
@@ -329,11 +329,11 @@ public sealed class PacketBuilder
                     {
                         if (model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            dataBytes = this.encoder.amd(config.DigitalSys[index]);
+                            dataBytes = this.encoder.Encode(config.DigitalSys[index]);
                         }
                         else
                         {
-                            dataBytes = this.encoder.amc(config.DigitalSys[index]);
+                            dataBytes = this.encoder.EncodeCompact(config.DigitalSys[index]);
                         }
                         if (index == config.DigitalSys.Count - 1)
                         {
@@ -395,11 +395,11 @@ public sealed class PacketBuilder
                     {
                         if (model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            dataBytes = this.encoder.amd(lstPresetSMS[index]);
+                            dataBytes = this.encoder.Encode(lstPresetSMS[index]);
                         }
                         else
                         {
-                            dataBytes = this.encoder.amc(lstPresetSMS[index]);
+                            dataBytes = this.encoder.Encode(lstPresetSMS[index]);
                         }
                         if (index == (lstPresetSMS).Count - 1)
                         {
@@ -717,11 +717,11 @@ public sealed class PacketBuilder
                     {
                         if (model.ModelCode == ChannelService.StandardModel.ModelCode)
                         {
-                            dataBytes = this.encoder.amd(config.RoamGroup[index]);
+                            dataBytes = this.encoder.Encode(config.RoamGroup[index]);
                         }
                         else
                         {
-                            dataBytes = this.encoder.amc(config.RoamGroup[index]);
+                            dataBytes = this.encoder.EncodeCompact(config.RoamGroup[index]);
                         }
                         if (index == config.RoamGroup.Count - 1)
                         {

@@ -12,82 +12,72 @@ public class LegacyConverter
 {
     private static readonly HashSet<string> ChannelIdFields = new HashSet<string> { "ucChId", "ucnChId", "ucFirstPriChId", "ucSecondPriChId", "ucTxChId" };
 
-    public GENERAL_PARA_T rr(byte[] data)
+    public GENERAL_PARA_T ReadGeneralPara(byte[] data)
     {
         return (GENERAL_PARA_T)Serializer.BytesToObj(data, typeof(GENERAL_PARA_T));
     }
 
-    public GENERAL_PARA_T rq(byte[] data)
-    {
-        return (GENERAL_PARA_T)Serializer.BytesToObj(data, typeof(GENERAL_PARA_T));
-    }
-
-    public AREA_T dul(byte[] data)
+    public AREA_T ReadArea(byte[] data)
     {
         return (AREA_T)Serializer.BytesToObj(data, typeof(AREA_T));
     }
 
-    public AREA_T duc(byte[] data)
+    public AREA_T ReadCompactArea(byte[] data)
     {
         return (AREA_T)Widen(data, typeof(AREA_T));
     }
 
-    public CHANNEL_PARA_T dun(byte[] data)
+    public CHANNEL_PARA_T ReadChannelPara(byte[] data)
     {
         return (CHANNEL_PARA_T)Serializer.BytesToObj(data, typeof(CHANNEL_PARA_T));
     }
 
-    public CHANNEL_PARA_T due(byte[] data)
+    public CHANNEL_PARA_T ReadCompactChannelPara(byte[] data)
     {
         return (CHANNEL_PARA_T)Widen(data, typeof(CHANNEL_PARA_T));
     }
 
-    public SCAN_T duj(byte[] data)
+    public SCAN_T ReadScan(byte[] data)
     {
         return (SCAN_T)Serializer.BytesToObj(data, typeof(SCAN_T));
     }
 
-    public SCAN_T dua(byte[] data)
+    public SCAN_T ReadCompactScan(byte[] data)
     {
         return (SCAN_T)Widen(data, typeof(SCAN_T));
     }
 
-    public ANALOG_ALARM_SYS_T dui(byte[] data)
+    public ANALOG_ALARM_SYS_T ReadAnalogAlarmSys(byte[] data)
     {
         return (ANALOG_ALARM_SYS_T)Serializer.BytesToObj(data, typeof(ANALOG_ALARM_SYS_T));
     }
 
-    public ANALOG_ALARM_SYS_T dtz(byte[] data)
+    public ANALOG_ALARM_SYS_T ReadCompactAnalogAlarmSys(byte[] data)
     {
         return (ANALOG_ALARM_SYS_T)Widen(data, typeof(ANALOG_ALARM_SYS_T));
     }
 
-    public DIGITAL_ALARM_SYS_T duh(byte[] data)
+    public DIGITAL_ALARM_SYS_T ReadDigitalAlarmSys(byte[] data)
     {
         return (DIGITAL_ALARM_SYS_T)Serializer.BytesToObj(data, typeof(DIGITAL_ALARM_SYS_T));
     }
 
-    public DIGITAL_ALARM_SYS_T dty(byte[] data)
+    public DIGITAL_ALARM_SYS_T ReadCompactDigitalAlarmSys(byte[] data)
     {
         return (DIGITAL_ALARM_SYS_T)Widen(data, typeof(DIGITAL_ALARM_SYS_T));
     }
 
-    public PRESET_SMS_T dum(byte[] data)
+    public PRESET_SMS_T ReadPresetSms(byte[] data)
     {
         return (PRESET_SMS_T)Serializer.BytesToObj(data, typeof(PRESET_SMS_T));
     }
 
-    public PRESET_SMS_T dud(byte[] data)
-    {
-        return (PRESET_SMS_T)Serializer.BytesToObj(data, typeof(PRESET_SMS_T));
-    }
-
-    public ROAM_T duk(byte[] data)
+    public ROAM_T ReadRoam(byte[] data)
     {
         return (ROAM_T)Serializer.BytesToObj(data, typeof(ROAM_T));
     }
 
-    public ROAM_T dub(byte[] data)
+    public ROAM_T ReadCompactRoam(byte[] data)
     {
         return (ROAM_T)Widen(data, typeof(ROAM_T));
     }
@@ -146,87 +136,82 @@ public class LegacyConverter
     }
 }
 
-// The inverse of LegacyConverter: amd writes the StandardModel form, amc the compact form.
+// The inverse of LegacyConverter: Encode writes the StandardModel form, EncodeCompact the compact form.
 public class ParameterEncoder
 {
-    public byte[] amd(GENERAL_PARA_T value)
+    public byte[] Encode(GENERAL_PARA_T value)
     {
         return Serializer.ObjToBytes(value);
     }
 
-    public byte[] amc(GENERAL_PARA_T value)
+    public byte[] EncodeCompact(GENERAL_PARA_T value)
     {
         byte[] data = Serializer.ObjToBytes(value);
         Array.Resize(ref data, data.Length - 1);
         return data;
     }
 
-    public byte[] amd(AREA_T value)
+    public byte[] Encode(AREA_T value)
     {
         return Serializer.ObjToBytes(value);
     }
 
-    public byte[] amc(AREA_T value)
+    public byte[] EncodeCompact(AREA_T value)
     {
         return LegacyConverter.Narrow(value);
     }
 
-    public byte[] amd(CHANNEL_PARA_T value)
+    public byte[] Encode(CHANNEL_PARA_T value)
     {
         return Serializer.ObjToBytes(value);
     }
 
-    public byte[] amc(CHANNEL_PARA_T value)
+    public byte[] EncodeCompact(CHANNEL_PARA_T value)
     {
         return LegacyConverter.Narrow(value);
     }
 
-    public byte[] amd(SCAN_T value)
+    public byte[] Encode(SCAN_T value)
     {
         return Serializer.ObjToBytes(value);
     }
 
-    public byte[] amc(SCAN_T value)
+    public byte[] EncodeCompact(SCAN_T value)
     {
         return LegacyConverter.Narrow(value);
     }
 
-    public byte[] amd(ANALOG_ALARM_SYS_T value)
+    public byte[] Encode(ANALOG_ALARM_SYS_T value)
     {
         return Serializer.ObjToBytes(value);
     }
 
-    public byte[] amc(ANALOG_ALARM_SYS_T value)
+    public byte[] EncodeCompact(ANALOG_ALARM_SYS_T value)
     {
         return LegacyConverter.Narrow(value);
     }
 
-    public byte[] amd(DIGITAL_ALARM_SYS_T value)
+    public byte[] Encode(DIGITAL_ALARM_SYS_T value)
     {
         return Serializer.ObjToBytes(value);
     }
 
-    public byte[] amc(DIGITAL_ALARM_SYS_T value)
+    public byte[] EncodeCompact(DIGITAL_ALARM_SYS_T value)
     {
         return LegacyConverter.Narrow(value);
     }
 
-    public byte[] amd(PRESET_SMS_T value)
+    public byte[] Encode(PRESET_SMS_T value)
     {
         return Serializer.ObjToBytes(value);
     }
 
-    public byte[] amc(PRESET_SMS_T value)
+    public byte[] Encode(ROAM_T value)
     {
         return Serializer.ObjToBytes(value);
     }
 
-    public byte[] amd(ROAM_T value)
-    {
-        return Serializer.ObjToBytes(value);
-    }
-
-    public byte[] amc(ROAM_T value)
+    public byte[] EncodeCompact(ROAM_T value)
     {
         return LegacyConverter.Narrow(value);
     }
