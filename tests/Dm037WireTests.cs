@@ -23,15 +23,15 @@ public class Dm037WireTests
         {
             c.ZoneGroup.Cast<object>(), c.GetChannelList().Cast<object>(), c.GetScanList().Cast<object>(), c.AnalogSys.Cast<object>(),
             c.DigitalSys.Cast<object>(), c.DmrContact.Cast<object>(), c.TxGroup.Cast<object>(), c.Get_PresetData().Cast<object>(),
-            c.TwoTone.Cast<object>(), c.eaa().Cast<object>(), c.TwoProperty.Cast<object>(), c.ead().Cast<object>(), c.eae().Cast<object>(),
-            c.eaf().Cast<object>(), c.eag().Cast<object>(), c.FiveTone.Cast<object>(), c.eai().Cast<object>(), c.FiveProperty.Cast<object>(),
-            c.eal().Cast<object>(), c.eam().Cast<object>(), c.ean().Cast<object>(), c.DtmfTone.Cast<object>(), c.eap().Cast<object>(),
+            c.TwoTone.Cast<object>(), c.GetTwoToneContactList().Cast<object>(), c.TwoProperty.Cast<object>(), c.GetFiveToneSequenceList().Cast<object>(), c.GetFiveToneMessageList().Cast<object>(),
+            c.GetFiveToneDecodeList().Cast<object>(), c.GetFiveToneAutoReplyList().Cast<object>(), c.FiveTone.Cast<object>(), c.GetFiveToneContactList().Cast<object>(), c.FiveProperty.Cast<object>(),
+            c.GetDtmfMessageList().Cast<object>(), c.GetDtmfDecodeList().Cast<object>(), c.GetDtmfAutoReplyList().Cast<object>(), c.DtmfTone.Cast<object>(), c.GetDtmfContactList().Cast<object>(),
             c.DtmfProperty.Cast<object>(), c.RoamGroup.Cast<object>(),
         };
         object[] records =
         {
-            c.GetDeviceParameters(), c.dzm(), c.dzn(), c.Get_GeneralParaInfo(), c.Get_MenuParaData(), c.dzp(), c.dzr(), c.Get_DevData(),
-            c.GetFiveToneSignalConfig(), c.eak(), c.eas(), c.eau(), c.eav(),
+            c.GetDeviceParameters(), c.GetIdentityInfo(), c.GetProgramKey(), c.Get_GeneralParaInfo(), c.Get_MenuParaData(), c.GetFunctionKeys(), c.GetGpsSettings(), c.Get_DevData(),
+            c.GetFiveToneSignalConfig(), c.GetDtmfSignalConfig(), c.GetRoamInfo(), c.GetScanInfo(), c.GetRtcData(),
         };
         return records.Concat(lists.Select(l => (object)l.Count())).Concat(lists.SelectMany(l => l))
             .Select(r => r is int ? BitConverter.GetBytes((int)r) : Serializer.ObjToBytes(r));
@@ -74,23 +74,23 @@ public class Dm037WireTests
             source.DmrContact.Add(Filled<DMR_CONTACT_T>());
             source.TxGroup.Add(Filled<DMR_RXGROUP_T>());
             source.TwoTone.Add(Filled<TWO_TONE_SYS_T>());
-            source.eaa().Add(Filled<TWO_TONE_CONTACT_T>());
+            source.GetTwoToneContactList().Add(Filled<TWO_TONE_CONTACT_T>());
             source.TwoProperty.Add(Filled<TWO_TONE_PROPERTY_T>());
-            source.ead().Add(Filled<FIVE_TONE_SEQUENCE_T>());
-            source.eae().Add(Filled<FIVE_TONE_MSG_T>());
-            source.eaf().Add(Filled<FIVE_TONE_DECODE_DEFINE_T>());
-            source.eag().Add(Filled<FIVE_TONE_AUTO_REPLY_T>());
+            source.GetFiveToneSequenceList().Add(Filled<FIVE_TONE_SEQUENCE_T>());
+            source.GetFiveToneMessageList().Add(Filled<FIVE_TONE_MSG_T>());
+            source.GetFiveToneDecodeList().Add(Filled<FIVE_TONE_DECODE_DEFINE_T>());
+            source.GetFiveToneAutoReplyList().Add(Filled<FIVE_TONE_AUTO_REPLY_T>());
             source.FiveTone.Add(Filled<FIVE_TONE_SYS_T>());
-            source.eai().Add(Filled<FIVE_TONE_CONTACT_T>());
+            source.GetFiveToneContactList().Add(Filled<FIVE_TONE_CONTACT_T>());
             source.FiveProperty.Add(Filled<PROPERTY_T>());
-            source.eal().Add(Filled<DTMF_MSG_T>());
-            source.eam().Add(Filled<DTMF_DECODE_DEFINE_T>());
-            source.ean().Add(Filled<DTMF_AUTO_REPLY_T>());
+            source.GetDtmfMessageList().Add(Filled<DTMF_MSG_T>());
+            source.GetDtmfDecodeList().Add(Filled<DTMF_DECODE_DEFINE_T>());
+            source.GetDtmfAutoReplyList().Add(Filled<DTMF_AUTO_REPLY_T>());
             source.DtmfTone.Add(Filled<DTMF_SYS_T>());
             // ExtendedModel radios keep an 8-character DTMF code (PacketBuilder cco).
             DTMF_CONTACT_T dtmf = Filled<DTMF_CONTACT_T>();
             Array.Clear(dtmf.ucnDTMFCode, 8, 8);
-            source.eap().Add(dtmf);
+            source.GetDtmfContactList().Add(dtmf);
             source.DtmfProperty.Add(Filled<PROPERTY_T>());
         }
 
@@ -123,7 +123,7 @@ public class Dm037WireTests
 
         DeviceDataParser.ApplyResponse(config, reply);
 
-        DTMF_CONTACT_T contact = config.eap().Single();
+        DTMF_CONTACT_T contact = config.GetDtmfContactList().Single();
         Assert.Equal(5, contact.ucId);
         Assert.Equal(2, contact.ucSortId);
         Assert.Equal(Encoding.ASCII.GetBytes("12345678").Concat(new byte[8]), contact.ucnDTMFCode);

@@ -125,7 +125,7 @@ public class LinkTests : IDisposable
 
     private static IEnumerable<byte[]> Records(RadioConfig c)
     {
-        object[] records = { c.GetDeviceParameters(), c.Get_GeneralParaInfo(), c.Get_MenuParaData(), c.dzp(), c.dzr(), c.Get_DevData(), c.GetFiveToneSignalConfig(), c.eak(), c.eas(), c.eau(), c.eav() };
+        object[] records = { c.GetDeviceParameters(), c.Get_GeneralParaInfo(), c.Get_MenuParaData(), c.GetFunctionKeys(), c.GetGpsSettings(), c.Get_DevData(), c.GetFiveToneSignalConfig(), c.GetDtmfSignalConfig(), c.GetRoamInfo(), c.GetScanInfo(), c.GetRtcData() };
         IEnumerable<object> lists = c.GetChannelList().Cast<object>().Concat(c.ZoneGroup.Cast<object>()).Concat(c.Get_PresetData().Cast<object>()).Concat(c.DmrContact.Cast<object>());
         return records.Concat(lists).Select(Serializer.ObjToBytes);
     }

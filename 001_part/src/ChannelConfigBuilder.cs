@@ -212,11 +212,11 @@ public sealed class ChannelConfigBuilder
         quickCall.ucSignalType[4] = 0xFF;
 
         quickCall.ucCallIndex = new byte[5];
-        quickCall.ucCallIndex[0] = controlMode.eaa()[0].ucId;
-        quickCall.ucCallIndex[1] = controlMode.eaa()[0].ucId;
-        quickCall.ucCallIndex[2] = controlMode.eaa()[0].ucId;
-        quickCall.ucCallIndex[3] = controlMode.eaa()[0].ucId;
-        quickCall.ucCallIndex[4] = controlMode.eaa()[0].ucId;
+        quickCall.ucCallIndex[0] = controlMode.GetTwoToneContactList()[0].ucId;
+        quickCall.ucCallIndex[1] = controlMode.GetTwoToneContactList()[0].ucId;
+        quickCall.ucCallIndex[2] = controlMode.GetTwoToneContactList()[0].ucId;
+        quickCall.ucCallIndex[3] = controlMode.GetTwoToneContactList()[0].ucId;
+        quickCall.ucCallIndex[4] = controlMode.GetTwoToneContactList()[0].ucId;
 
         result.tQuickCall = quickCall;
         return result;
@@ -240,7 +240,7 @@ public sealed class ChannelConfigBuilder
         {
             ucId = id,
             ucFiveToneSysId = contolMode.FiveTone[0].ucId,
-            ucFstSequenceId = contolMode.ead()[0].ucId,
+            ucFstSequenceId = contolMode.GetFiveToneSequenceList()[0].ucId,
             ucSecSequenceId = 0xFF,
             ucThdSequenceId = 0xFF,
             ucKeepWaveTime = 100,
@@ -288,7 +288,7 @@ public sealed class ChannelConfigBuilder
         DM037.Model.FIVE_TONE_AUTO_REPLY_T result = new DM037.Model.FIVE_TONE_AUTO_REPLY_T()
         {
             ucId = id,
-            ucReplyMsgId = controlMode.eae()[0].ucId,
+            ucReplyMsgId = controlMode.GetFiveToneMessageList()[0].ucId,
             ucReplyDelayTime = 0,
             ucChannelFree = 0
         };
@@ -353,7 +353,7 @@ public sealed class ChannelConfigBuilder
         result.tPttProperty = new DM037.Model.PTT_PROPERTY_T
         {
             ucOnlineMode = 0x00,
-            ucOnlineMsgId = controlMode.eae()[0].ucId,
+            ucOnlineMsgId = controlMode.GetFiveToneMessageList()[0].ucId,
             ucOfflineMsgId = 0xFF,
             ucReserved = 0x00
         };
@@ -405,7 +405,7 @@ public sealed class ChannelConfigBuilder
         DM037.Model.DTMF_AUTO_REPLY_T result = new DM037.Model.DTMF_AUTO_REPLY_T()
         {
             ucId = id,
-            ucReplyMsgId = controlMode.eal()[0].ucId,
+            ucReplyMsgId = controlMode.GetDtmfMessageList()[0].ucId,
             ucReplyDelayTime = 0,
             ucChannelFree = 0
         };
@@ -450,7 +450,7 @@ public sealed class ChannelConfigBuilder
 
         DM037.Model.PTT_PROPERTY_T pttProperty = new DM037.Model.PTT_PROPERTY_T();
         pttProperty.ucOnlineMode = 0;
-        pttProperty.ucOnlineMsgId = controlMode.eal()[0].ucId;
+        pttProperty.ucOnlineMsgId = controlMode.GetDtmfMessageList()[0].ucId;
         pttProperty.ucOfflineMsgId = 0xFF;
         result.tPttProperty = pttProperty;
 

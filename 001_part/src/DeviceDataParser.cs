@@ -205,7 +205,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eaa().Add((TWO_TONE_CONTACT_T)Serializer.BytesToObj(temp, typeof(TWO_TONE_CONTACT_T)));
+                        radioInfo.GetTwoToneContactList().Add((TWO_TONE_CONTACT_T)Serializer.BytesToObj(temp, typeof(TWO_TONE_CONTACT_T)));
                     }
                     break;
                 case CommandKind.dn:
@@ -228,7 +228,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.ead().Add((FIVE_TONE_SEQUENCE_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_SEQUENCE_T)));
+                        radioInfo.GetFiveToneSequenceList().Add((FIVE_TONE_SEQUENCE_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_SEQUENCE_T)));
                     }
                     break;
                 case CommandKind.Five_dav:
@@ -238,7 +238,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eae().Add((FIVE_TONE_MSG_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_MSG_T)));
+                        radioInfo.GetFiveToneMessageList().Add((FIVE_TONE_MSG_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_MSG_T)));
                     }
                     break;
                 case CommandKind.Five_daw:
@@ -248,7 +248,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eaf().Add((FIVE_TONE_DECODE_DEFINE_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_DECODE_DEFINE_T)));
+                        radioInfo.GetFiveToneDecodeList().Add((FIVE_TONE_DECODE_DEFINE_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_DECODE_DEFINE_T)));
                     }
                     break;
                 case CommandKind.Five_dax:
@@ -258,7 +258,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eag().Add((FIVE_TONE_AUTO_REPLY_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_AUTO_REPLY_T)));
+                        radioInfo.GetFiveToneAutoReplyList().Add((FIVE_TONE_AUTO_REPLY_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_AUTO_REPLY_T)));
                     }
                     break;
                 case CommandKind.Five_day:
@@ -278,7 +278,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eai().Add((FIVE_TONE_CONTACT_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_CONTACT_T)));
+                        radioInfo.GetFiveToneContactList().Add((FIVE_TONE_CONTACT_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_CONTACT_T)));
                     }
                     break;
                 case CommandKind.Five_eaa:
@@ -301,7 +301,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eal().Add((DTMF_MSG_T)Serializer.BytesToObj(temp, typeof(DTMF_MSG_T)));
+                        radioInfo.GetDtmfMessageList().Add((DTMF_MSG_T)Serializer.BytesToObj(temp, typeof(DTMF_MSG_T)));
                     }
                     break;
                 case CommandKind.dtmf_dav:
@@ -311,7 +311,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.eam().Add((DTMF_DECODE_DEFINE_T)Serializer.BytesToObj(temp, typeof(DTMF_DECODE_DEFINE_T)));
+                        radioInfo.GetDtmfDecodeList().Add((DTMF_DECODE_DEFINE_T)Serializer.BytesToObj(temp, typeof(DTMF_DECODE_DEFINE_T)));
                     }
                     break;
                 case CommandKind.dtmf_daw:
@@ -321,7 +321,7 @@ public sealed class DeviceDataParser
                     {
                         temp = new byte[lengthOfT];
                         Array.Copy(dataBuffer, row * lengthOfT, temp, 0, lengthOfT);
-                        radioInfo.ean().Add((DTMF_AUTO_REPLY_T)Serializer.BytesToObj(temp, typeof(DTMF_AUTO_REPLY_T)));
+                        radioInfo.GetDtmfAutoReplyList().Add((DTMF_AUTO_REPLY_T)Serializer.BytesToObj(temp, typeof(DTMF_AUTO_REPLY_T)));
                     }
                     break;
                 case CommandKind.dtmf_dax:
@@ -350,7 +350,7 @@ public sealed class DeviceDataParser
                             Array.Copy(temp, 12, temp1, 20, 36);
                             temp = temp1;
                         }
-                        radioInfo.eap().Add((DTMF_CONTACT_T)Serializer.BytesToObj(temp, typeof(DTMF_CONTACT_T)));
+                        radioInfo.GetDtmfContactList().Add((DTMF_CONTACT_T)Serializer.BytesToObj(temp, typeof(DTMF_CONTACT_T)));
                     }
                     break;
                 case CommandKind.dtmf_daz:

@@ -206,57 +206,57 @@ public sealed class FunctionKeyView : UserControl
 
 	private void LoadSettings()
 	{
-		((NumericUpDown)this.longPressTimeUpDown).Value = (decimal)channelService.ToDisplayValue((int)((MainForm)base.ParentForm).DeviceConfig.dzp().ucLongPresTime, 250);
+		((NumericUpDown)this.longPressTimeUpDown).Value = (decimal)channelService.ToDisplayValue((int)((MainForm)base.ParentForm).DeviceConfig.GetFunctionKeys().ucLongPresTime, 250);
 		if (((NumericUpDown)this.longPressTimeUpDown).Value == ((NumericUpDown)this.longPressTimeUpDown).Minimum)
 		{
 			((Control)this.longPressTimeUpDown).Text = this.longPressTimeUpDown.MinimumText;
 		}
-		this.key1ShortCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.dzp().ucKey1SPF.ToString();
+		this.key1ShortCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.GetFunctionKeys().ucKey1SPF.ToString();
 		if (this.key1ShortCombo.SelectedValue == null)
 		{
 			this.key1ShortCombo.SelectedIndex = 0;
 		}
-		this.key1LongCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.dzp().ucKey1LPF.ToString();
+		this.key1LongCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.GetFunctionKeys().ucKey1LPF.ToString();
 		if (this.key1LongCombo.SelectedValue == null)
 		{
 			this.key1LongCombo.SelectedIndex = 0;
 		}
-		this.key2ShortCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.dzp().ucKey2SPF.ToString();
+		this.key2ShortCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.GetFunctionKeys().ucKey2SPF.ToString();
 		if (this.key2ShortCombo.SelectedValue == null)
 		{
 			this.key2ShortCombo.SelectedIndex = 0;
 		}
-		this.key2LongCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.dzp().ucKey2LPF.ToString();
+		this.key2LongCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.GetFunctionKeys().ucKey2LPF.ToString();
 		if (this.key2LongCombo.SelectedValue == null)
 		{
 			this.key2LongCombo.SelectedIndex = 0;
 		}
-		this.key3ShortCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.dzp().ucKey3SPF.ToString();
+		this.key3ShortCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.GetFunctionKeys().ucKey3SPF.ToString();
 		if (this.key3ShortCombo.SelectedValue == null)
 		{
 			this.key3ShortCombo.SelectedIndex = 0;
 		}
-		this.key3LongCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.dzp().ucKey3LPF.ToString();
+		this.key3LongCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.GetFunctionKeys().ucKey3LPF.ToString();
 		if (this.key3LongCombo.SelectedValue == null)
 		{
 			this.key3LongCombo.SelectedIndex = 0;
 		}
-		this.key4ShortCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.dzp().ucKey4SPF.ToString();
+		this.key4ShortCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.GetFunctionKeys().ucKey4SPF.ToString();
 		if (this.key4ShortCombo.SelectedValue == null)
 		{
 			this.key4ShortCombo.SelectedIndex = 0;
 		}
-		this.key4LongCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.dzp().ucKey4LPF.ToString();
+		this.key4LongCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.GetFunctionKeys().ucKey4LPF.ToString();
 		if (this.key4LongCombo.SelectedValue == null)
 		{
 			this.key4LongCombo.SelectedIndex = 0;
 		}
-		this.key5ShortCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.dzp().ucKey5SPF.ToString();
+		this.key5ShortCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.GetFunctionKeys().ucKey5SPF.ToString();
 		if (this.key5ShortCombo.SelectedValue == null)
 		{
 			this.key5ShortCombo.SelectedIndex = 0;
 		}
-		this.key5LongCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.dzp().ucKey5LPF.ToString();
+		this.key5LongCombo.SelectedValue = ((MainForm)base.ParentForm).DeviceConfig.GetFunctionKeys().ucKey5LPF.ToString();
 		if (this.key5LongCombo.SelectedValue == null)
 		{
 			this.key5LongCombo.SelectedIndex = 0;
@@ -281,7 +281,7 @@ public sealed class FunctionKeyView : UserControl
 		}
 		for (int i = 0; i < 6; i++)
 		{
-			ONE_TOUCH_CALL_T oneTouchCall = ((MainForm)base.ParentForm).DeviceConfig.dzp().tOneTouchList[i];
+			ONE_TOUCH_CALL_T oneTouchCall = ((MainForm)base.ParentForm).DeviceConfig.GetFunctionKeys().tOneTouchList[i];
 			DataGridViewComboBoxCell cell = callGrid.Rows[i].Cells[ResourceStrings.ResolveString(281317029)] as DataGridViewComboBoxCell;
 			cell.Value = oneTouchCall.ucCallMode.ToString();
 			string callMode = oneTouchCall.ucCallMode.ToString();
@@ -438,34 +438,34 @@ public sealed class FunctionKeyView : UserControl
 		for (int i = 0; i < callGrid.Rows.Count; i++)
 		{
 			DataGridViewComboBoxCell cell = callGrid.Rows[i].Cells[ResourceStrings.ResolveString(281317029)] as DataGridViewComboBoxCell;
-			((MainForm)base.ParentForm).DeviceConfig.dzp().tOneTouchList[i].ucCallMode = (byte)Convert.ToInt16(cell.Value.ToString());
+			((MainForm)base.ParentForm).DeviceConfig.GetFunctionKeys().tOneTouchList[i].ucCallMode = (byte)Convert.ToInt16(cell.Value.ToString());
 			string callMode = cell.Value.ToString();
 			if ((byte)Convert.ToInt16(cell.Value.ToString()) == 255)
 			{
 				continue;
 			}
 			cell = callGrid.Rows[i].Cells[ResourceStrings.ResolveString(281316952)] as DataGridViewComboBoxCell;
-			((MainForm)base.ParentForm).DeviceConfig.dzp().tOneTouchList[i].ucCallBookIndex = (byte)Convert.ToInt16(cell.Value.ToString());
+			((MainForm)base.ParentForm).DeviceConfig.GetFunctionKeys().tOneTouchList[i].ucCallBookIndex = (byte)Convert.ToInt16(cell.Value.ToString());
 			if (cell.Value.ToString() != 255.ToString() && callMode != ResourceStrings.ResolveString(281345830))
 			{
 				cell = callGrid.Rows[i].Cells[ResourceStrings.ResolveString(281316982)] as DataGridViewComboBoxCell;
-				((MainForm)base.ParentForm).DeviceConfig.dzp().tOneTouchList[i].ucCallType = (byte)Convert.ToInt16(cell.Value.ToString());
+				((MainForm)base.ParentForm).DeviceConfig.GetFunctionKeys().tOneTouchList[i].ucCallType = (byte)Convert.ToInt16(cell.Value.ToString());
 				if (cell.Value.ToString() == ResourceStrings.ResolveString(281344222))
 				{
 					cell = callGrid.Rows[i].Cells[ResourceStrings.ResolveString(281316969)] as DataGridViewComboBoxCell;
 					if (cell.Value != null)
 					{
-						((MainForm)base.ParentForm).DeviceConfig.dzp().tOneTouchList[i].ucMsgId = (byte)Convert.ToInt16(cell.Value.ToString());
+						((MainForm)base.ParentForm).DeviceConfig.GetFunctionKeys().tOneTouchList[i].ucMsgId = (byte)Convert.ToInt16(cell.Value.ToString());
 					}
 					else
 					{
-						((MainForm)base.ParentForm).DeviceConfig.dzp().tOneTouchList[i].ucMsgId = byte.MaxValue;
+						((MainForm)base.ParentForm).DeviceConfig.GetFunctionKeys().tOneTouchList[i].ucMsgId = byte.MaxValue;
 					}
 				}
 			}
 			else
 			{
-				((MainForm)base.ParentForm).DeviceConfig.dzp().tOneTouchList[i].ucMsgId = byte.MaxValue;
+				((MainForm)base.ParentForm).DeviceConfig.GetFunctionKeys().tOneTouchList[i].ucMsgId = byte.MaxValue;
 			}
 		}
 	}

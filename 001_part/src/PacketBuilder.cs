@@ -183,13 +183,13 @@ public sealed class PacketBuilder
             case CallKinds.CommandKind.cbj:
                 {
                     isContinue = false;
-                    dataBytes = Serializer.ObjToBytes((object)config.dzm());
+                    dataBytes = Serializer.ObjToBytes((object)config.GetIdentityInfo());
                     break;
                 }
             case CallKinds.CommandKind.cbk:
                 {
                     isContinue = false;
-                    dataBytes = Serializer.ObjToBytes((object)config.dzn());
+                    dataBytes = Serializer.ObjToBytes((object)config.GetProgramKey());
                     break;
                 }
             case CallKinds.CommandKind.cbl:
@@ -213,7 +213,7 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.cbn:
                 {
-                    dataBytes = Serializer.ObjToBytes((object)config.dzp());
+                    dataBytes = Serializer.ObjToBytes((object)config.GetFunctionKeys());
                     isContinue = false;
                     break;
                 }
@@ -271,7 +271,7 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.cbq:
                 {
-                    dataBytes = Serializer.ObjToBytes((object)config.dzr());
+                    dataBytes = Serializer.ObjToBytes((object)config.GetGpsSettings());
                     isContinue = false;
                     break;
                 }
@@ -432,10 +432,10 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.cbz:
                 {
-                    if (config.eaa().Count > 0)
+                    if (config.GetTwoToneContactList().Count > 0)
                     {
-                        dataBytes = Serializer.ObjToBytes((object)config.eaa()[index]);
-                        if (index == config.eaa().Count - 1)
+                        dataBytes = Serializer.ObjToBytes((object)config.GetTwoToneContactList()[index]);
+                        if (index == config.GetTwoToneContactList().Count - 1)
                         {
                             isContinue = false;
                         }
@@ -472,10 +472,10 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.ccc:
                 {
-                    if (config.ead().Count > 0)
+                    if (config.GetFiveToneSequenceList().Count > 0)
                     {
-                        dataBytes = Serializer.ObjToBytes((object)config.ead()[index]);
-                        if (index == config.ead().Count - 1)
+                        dataBytes = Serializer.ObjToBytes((object)config.GetFiveToneSequenceList()[index]);
+                        if (index == config.GetFiveToneSequenceList().Count - 1)
                         {
                             isContinue = false;
                         }
@@ -489,10 +489,10 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.ccd:
                 {
-                    if (config.eae().Count > 0)
+                    if (config.GetFiveToneMessageList().Count > 0)
                     {
-                        dataBytes = Serializer.ObjToBytes((object)config.eae()[index]);
-                        if (index == config.eae().Count - 1)
+                        dataBytes = Serializer.ObjToBytes((object)config.GetFiveToneMessageList()[index]);
+                        if (index == config.GetFiveToneMessageList().Count - 1)
                         {
                             isContinue = false;
                         }
@@ -506,10 +506,10 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.cce:
                 {
-                    if (config.eaf().Count > 0)
+                    if (config.GetFiveToneDecodeList().Count > 0)
                     {
-                        dataBytes = Serializer.ObjToBytes((object)config.eaf()[index]);
-                        if (index == config.eaf().Count - 1)
+                        dataBytes = Serializer.ObjToBytes((object)config.GetFiveToneDecodeList()[index]);
+                        if (index == config.GetFiveToneDecodeList().Count - 1)
                         {
                             isContinue = false;
                         }
@@ -523,10 +523,10 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.ccf:
                 {
-                    if (config.eag().Count > 0)
+                    if (config.GetFiveToneAutoReplyList().Count > 0)
                     {
-                        dataBytes = Serializer.ObjToBytes((object)config.eag()[index]);
-                        if (index == config.eag().Count - 1)
+                        dataBytes = Serializer.ObjToBytes((object)config.GetFiveToneAutoReplyList()[index]);
+                        if (index == config.GetFiveToneAutoReplyList().Count - 1)
                         {
                             isContinue = false;
                         }
@@ -557,10 +557,10 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.cch:
                 {
-                    if (config.eai().Count > 0)
+                    if (config.GetFiveToneContactList().Count > 0)
                     {
-                        dataBytes = Serializer.ObjToBytes((object)config.eai()[index]);
-                        if (index == config.eai().Count - 1)
+                        dataBytes = Serializer.ObjToBytes((object)config.GetFiveToneContactList()[index]);
+                        if (index == config.GetFiveToneContactList().Count - 1)
                         {
                             isContinue = false;
                         }
@@ -591,16 +591,16 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.ccj:
                 {
-                    dataBytes = Serializer.ObjToBytes((object)config.eak());
+                    dataBytes = Serializer.ObjToBytes((object)config.GetDtmfSignalConfig());
                     isContinue = false;
                     break;
                 }
             case CallKinds.CommandKind.cck:
                 {
-                    if (config.eal().Count > 0)
+                    if (config.GetDtmfMessageList().Count > 0)
                     {
-                        dataBytes = Serializer.ObjToBytes((object)config.eal()[index]);
-                        if (index == config.eal().Count - 1)
+                        dataBytes = Serializer.ObjToBytes((object)config.GetDtmfMessageList()[index]);
+                        if (index == config.GetDtmfMessageList().Count - 1)
                         {
                             isContinue = false;
                         }
@@ -614,10 +614,10 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.ccl:
                 {
-                    if (config.eam().Count > 0)
+                    if (config.GetDtmfDecodeList().Count > 0)
                     {
-                        dataBytes = Serializer.ObjToBytes((object)config.eam()[index]);
-                        if (index == config.eam().Count - 1)
+                        dataBytes = Serializer.ObjToBytes((object)config.GetDtmfDecodeList()[index]);
+                        if (index == config.GetDtmfDecodeList().Count - 1)
                         {
                             isContinue = false;
                         }
@@ -631,10 +631,10 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.ccm:
                 {
-                    if (config.ean().Count > 0)
+                    if (config.GetDtmfAutoReplyList().Count > 0)
                     {
-                        dataBytes = Serializer.ObjToBytes((object)config.ean()[index]);
-                        if (index == config.ean().Count - 1)
+                        dataBytes = Serializer.ObjToBytes((object)config.GetDtmfAutoReplyList()[index]);
+                        if (index == config.GetDtmfAutoReplyList().Count - 1)
                         {
                             isContinue = false;
                         }
@@ -665,9 +665,9 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.cco:
                 {
-                    if (config.eap().Count > 0)
+                    if (config.GetDtmfContactList().Count > 0)
                     {
-                        dataBytes = Serializer.ObjToBytes((object)config.eap()[index]);
+                        dataBytes = Serializer.ObjToBytes((object)config.GetDtmfContactList()[index]);
                         if (appLayer.GetModelCode(config.GetDeviceParameters().ucDeviceInfo) == ChannelService.ExtendedModel.ModelCode)
                         {
                             byte[] bytes = dataBytes;
@@ -676,7 +676,7 @@ public sealed class PacketBuilder
                             System.Array.Copy(bytes, 20, dataBytes, 12, 36);
                         }
 
-                        if (index == config.eap().Count - 1)
+                        if (index == config.GetDtmfContactList().Count - 1)
                         {
                             isContinue = false;
                         }
@@ -707,7 +707,7 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.ccq:
                 {
-                    dataBytes = Serializer.ObjToBytes((object)config.eas());
+                    dataBytes = Serializer.ObjToBytes((object)config.GetRoamInfo());
                     isContinue = false;
                     break;
                 }
@@ -737,13 +737,13 @@ public sealed class PacketBuilder
                 }
             case CallKinds.CommandKind.ccs:
                 {
-                    dataBytes = Serializer.ObjToBytes((object)config.eau());
+                    dataBytes = Serializer.ObjToBytes((object)config.GetScanInfo());
                     isContinue = false;
                     break;
                 }
             case CallKinds.CommandKind.cct:
                 {
-                    dataBytes = Serializer.ObjToBytes((object)config.eav());
+                    dataBytes = Serializer.ObjToBytes((object)config.GetRtcData());
                     isContinue = false;
                     break;
                 }

@@ -69,12 +69,12 @@ public class TextHelper
 {
     public byte dvq(RadioConfig config)
     {
-        return NameSource.FreeId(config.eaa().Select(c => c.ucSortId));
+        return NameSource.FreeId(config.GetTwoToneContactList().Select(c => c.ucSortId));
     }
 
     public string dvn(RadioConfig config)
     {
-        return NameSource.UniqueName("TwoToneContactName", config.eaa().Select(c => c.ucnName));
+        return NameSource.UniqueName("TwoToneContactName", config.GetTwoToneContactList().Select(c => c.ucnName));
     }
 }
 
@@ -82,17 +82,17 @@ public class FiveToneContactSource
 {
     public byte dya(RadioConfig config)
     {
-        return NameSource.FreeId(config.eai().Select(c => c.ucSortId));
+        return NameSource.FreeId(config.GetFiveToneContactList().Select(c => c.ucSortId));
     }
 
     public int bjb(RadioConfig config)
     {
-        return config.eai().Count;
+        return config.GetFiveToneContactList().Count;
     }
 
     public string dxy(RadioConfig config)
     {
-        return NameSource.UniqueName("FiveToneContactName", config.eai().Select(c => c.ucnName));
+        return NameSource.UniqueName("FiveToneContactName", config.GetFiveToneContactList().Select(c => c.ucnName));
     }
 }
 
@@ -100,17 +100,17 @@ public class DtmfSource
 {
     public byte dyi(RadioConfig config)
     {
-        return NameSource.FreeId(config.eap().Select(c => c.ucSortId));
+        return NameSource.FreeId(config.GetDtmfContactList().Select(c => c.ucSortId));
     }
 
     public int byh(RadioConfig config)
     {
-        return config.eap().Count;
+        return config.GetDtmfContactList().Count;
     }
 
     public string dyg(RadioConfig config)
     {
-        return NameSource.UniqueName("DtmfContactName", config.eap().Select(c => c.ucnName));
+        return NameSource.UniqueName("DtmfContactName", config.GetDtmfContactList().Select(c => c.ucnName));
     }
 }
 
@@ -132,7 +132,7 @@ public class h
 {
     public void jr(FIVE_TONE_SEQUENCE_T sequence, RadioConfig config)
     {
-        IList<FIVE_TONE_SEQUENCE_T> sequences = config.ead();
+        IList<FIVE_TONE_SEQUENCE_T> sequences = config.GetFiveToneSequenceList();
         for (int i = 0; i < sequences.Count; i++)
         {
             if (sequences[i].ucId == sequence.ucId)

@@ -63,12 +63,12 @@ public class RadioConfig
         return deviceInfo;
     }
 
-    public IDENTITY_INFO_T dzm()
+    public IDENTITY_INFO_T GetIdentityInfo()
     {
         return identityInfo;
     }
 
-    public PROGRAM_KEY_T dzn()
+    public PROGRAM_KEY_T GetProgramKey()
     {
         return programKey;
     }
@@ -83,12 +83,12 @@ public class RadioConfig
         return menuSet;
     }
 
-    public FUNTION_KEY_T dzp()
+    public FUNTION_KEY_T GetFunctionKeys()
     {
         return functionKey;
     }
 
-    public GPS_SET_T dzr()
+    public GPS_SET_T GetGpsSettings()
     {
         return gpsSet;
     }
@@ -103,22 +103,22 @@ public class RadioConfig
         return fiveToneSignalConfig;
     }
 
-    public DTMF_SIGNAL_CONFIG_T eak()
+    public DTMF_SIGNAL_CONFIG_T GetDtmfSignalConfig()
     {
         return dtmfSignalConfig;
     }
 
-    public ROAM_INFO_T eas()
+    public ROAM_INFO_T GetRoamInfo()
     {
         return roamInfo;
     }
 
-    public SCAN_INFO eau()
+    public SCAN_INFO GetScanInfo()
     {
         return scanInfo;
     }
 
-    public RTC_DATA_T eav()
+    public RTC_DATA_T GetRtcData()
     {
         return rtcData;
     }
@@ -133,52 +133,52 @@ public class RadioConfig
         return presetSms;
     }
 
-    public IList<TWO_TONE_CONTACT_T> eaa()
+    public IList<TWO_TONE_CONTACT_T> GetTwoToneContactList()
     {
         return twoToneContacts;
     }
 
-    public IList<FIVE_TONE_SEQUENCE_T> ead()
+    public IList<FIVE_TONE_SEQUENCE_T> GetFiveToneSequenceList()
     {
         return fiveToneSequences;
     }
 
-    public IList<FIVE_TONE_MSG_T> eae()
+    public IList<FIVE_TONE_MSG_T> GetFiveToneMessageList()
     {
         return fiveToneMessages;
     }
 
-    public IList<FIVE_TONE_DECODE_DEFINE_T> eaf()
+    public IList<FIVE_TONE_DECODE_DEFINE_T> GetFiveToneDecodeList()
     {
         return fiveToneDecodes;
     }
 
-    public IList<FIVE_TONE_AUTO_REPLY_T> eag()
+    public IList<FIVE_TONE_AUTO_REPLY_T> GetFiveToneAutoReplyList()
     {
         return fiveToneAutoReplies;
     }
 
-    public IList<FIVE_TONE_CONTACT_T> eai()
+    public IList<FIVE_TONE_CONTACT_T> GetFiveToneContactList()
     {
         return fiveToneContacts;
     }
 
-    public IList<DTMF_MSG_T> eal()
+    public IList<DTMF_MSG_T> GetDtmfMessageList()
     {
         return dtmfMessages;
     }
 
-    public IList<DTMF_DECODE_DEFINE_T> eam()
+    public IList<DTMF_DECODE_DEFINE_T> GetDtmfDecodeList()
     {
         return dtmfDecodes;
     }
 
-    public IList<DTMF_AUTO_REPLY_T> ean()
+    public IList<DTMF_AUTO_REPLY_T> GetDtmfAutoReplyList()
     {
         return dtmfAutoReplies;
     }
 
-    public IList<DTMF_CONTACT_T> eap()
+    public IList<DTMF_CONTACT_T> GetDtmfContactList()
     {
         return dtmfContacts;
     }

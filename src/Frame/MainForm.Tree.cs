@@ -53,7 +53,7 @@ public partial class MainForm
         });
         AddSection(tree.Nodes, "ScanSettingsPanel", "DocScanLists", new Section
         {
-            Editor = () => new ScanHangTimeControl(config.eau()),
+            Editor = () => new ScanHangTimeControl(config.GetScanInfo()),
             Items = () => config.GetScanList().Select(s => Item(s.ucId, s.ucnName)),
             ItemEditor = id => new ScanSettingsPanel(scans.FindScanById((byte)id, config)),
             Add = () => config.GetScanList().Add(builder.BuildScan(scans.FindFreeScanId(config), config)),
@@ -69,14 +69,14 @@ public partial class MainForm
         AddSection(tree.Nodes, "Sequence", "DocFiveTone", new Section
         {
             Editor = () => new FiveToneSettingsPanel(),
-            Items = () => config.ead().Select(s => new KeyValuePair<int, string>(s.ucId, ChannelService.LanguageList[PO037.Sequence] + PO037.Colon + (s.ucId + 1))),
-            ItemEditor = id => new FiveToneSequenceEditor(this, config.ead().First(s => s.ucId == id)),
-            Add = () => config.ead().Add(builder.BuildFiveToneSequence(NameSource.FreeId(config.ead().Select(s => s.ucId)))),
+            Items = () => config.GetFiveToneSequenceList().Select(s => new KeyValuePair<int, string>(s.ucId, ChannelService.LanguageList[PO037.Sequence] + PO037.Colon + (s.ucId + 1))),
+            ItemEditor = id => new FiveToneSequenceEditor(this, config.GetFiveToneSequenceList().First(s => s.ucId == id)),
+            Add = () => config.GetFiveToneSequenceList().Add(builder.BuildFiveToneSequence(NameSource.FreeId(config.GetFiveToneSequenceList().Select(s => s.ucId)))),
         });
         AddSection(tree.Nodes, "TwoToneContact", "DocTwoToneContacts", new Section
         {
-            Items = () => new ContactListSorter<TWO_TONE_CONTACT_T>(config.eaa().ToList(), "ucnName").SortItems().Select(c => Item(c.ucId, c.ucnName)),
-            Add = () => config.eaa().Add(builder.BuildTwoToneContact(NameSource.FreeId(config.eaa().Select(c => c.ucId)), config)),
+            Items = () => new ContactListSorter<TWO_TONE_CONTACT_T>(config.GetTwoToneContactList().ToList(), "ucnName").SortItems().Select(c => Item(c.ucId, c.ucnName)),
+            Add = () => config.GetTwoToneContactList().Add(builder.BuildTwoToneContact(NameSource.FreeId(config.GetTwoToneContactList().Select(c => c.ucId)), config)),
         });
     }
 

@@ -73,7 +73,7 @@ public class ConnectionManager
         SetPassword(pwd);
         bool read = ReadKind(form, radio, CommandKind.ar) && Unlock(form, radio.GetDeviceParameters()) && ReadKind(form, radio, CommandKind.cw);
         devInfo = radio.GetDeviceParameters();
-        identInfo = radio.dzm();
+        identInfo = radio.GetIdentityInfo();
         return read;
     }
 
