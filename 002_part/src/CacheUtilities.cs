@@ -6,9 +6,9 @@ internal sealed partial class CacheUtilities
 {
     private void ProcessNode(ValueNode node)
     {
-        ByteBuffer buffer = new ByteBuffer();
-        buffer.SetValue(8);
-        eby(buffer);
+        IntValue constant = new IntValue();
+        constant.SetValue(8);
+        eby(constant);
     }
 
     private sealed class PairComparer<T0> : System.Collections.Generic.IComparer<System.Collections.Generic.KeyValuePair<int, T0>>

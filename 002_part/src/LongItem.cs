@@ -50,34 +50,34 @@ internal sealed class LongItem : ValueNode {
             this.SetValue((long)System.Convert.ToByte(((BoolValue)source).GetValue()));
             break;
         case DataKind.Float:
-            this.SetValue((long)((UIntItem)source).GetValue());
+            this.SetValue((long)((ByteValue)source).GetValue());
             break;
         case DataKind.Double:
             this.SetValue((long)((ShortItem)source).GetValue());
             break;
         case DataKind.Decimal:
-            this.SetValue((long)((ByteBuffer)source).GetValue());
+            this.SetValue((long)((IntValue)source).GetValue());
             break;
         case DataKind.UInt16:
-            this.SetValue((long)((FloatItem)source).GetValue());
+            this.SetValue((long)((SByteValue)source).GetValue());
             break;
         case DataKind.UInt32:
-            this.SetValue((long)((DoubleItem)source).GetValue());
+            this.SetValue((long)((UShortValue)source).GetValue());
             break;
         case DataKind.UInt64:
-            this.SetValue((long)((NIntItem)source).GetValue());
+            this.SetValue((long)((UIntValue)source).GetValue());
             break;
         case DataKind.Int64:
             this.SetValue(((LongItem)source).GetValue());
             break;
         case DataKind.Int32:
-            this.SetValue((long)((SByteItem)source).GetValue());
+            this.SetValue((long)((ULongValue)source).GetValue());
             break;
         case DataKind.Boolean:
-            this.SetValue(System.Convert.ToInt64(((ObjectItem)source).GetValue()));
+            this.SetValue(System.Convert.ToInt64(((EnumValue)source).GetValue()));
             break;
         case DataKind.Enum:
-            this.SetValue(System.Convert.ToInt64(((CharItem)source).GetValue()));
+            this.SetValue(System.Convert.ToInt64(((ObjectValue)source).GetValue()));
             break;
         case DataKind.IntPtr:
             this.SetValue((long)((IntPtrItem)source).GetValue());

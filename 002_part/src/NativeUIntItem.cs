@@ -36,25 +36,25 @@ internal sealed class NativeUIntItem : ValueNode {
             this.SetValue(((NativeUIntItem)source).GetValue());
             break;
         case DataKind.Float:
-            this.SetValue((System.UIntPtr)(uint)((UIntItem)source).GetValue());
+            this.SetValue((System.UIntPtr)(uint)((ByteValue)source).GetValue());
             break;
         case DataKind.Decimal:
-            this.SetValue((System.UIntPtr)(ulong)((ByteBuffer)source).GetValue());
+            this.SetValue((System.UIntPtr)(ulong)((IntValue)source).GetValue());
             break;
         case DataKind.UInt32:
-            this.SetValue((System.UIntPtr)(uint)((DoubleItem)source).GetValue());
+            this.SetValue((System.UIntPtr)(uint)((UShortValue)source).GetValue());
             break;
         case DataKind.UInt64:
-            this.SetValue((System.UIntPtr)((NIntItem)source).GetValue());
+            this.SetValue((System.UIntPtr)((UIntValue)source).GetValue());
             break;
         case DataKind.Int64:
             this.SetValue((System.UIntPtr)(ulong)((LongItem)source).GetValue());
             break;
         case DataKind.Int32:
-            this.SetValue((System.UIntPtr)((SByteItem)source).GetValue());
+            this.SetValue((System.UIntPtr)((ULongValue)source).GetValue());
             break;
         case DataKind.Enum:
-            this.SetValue((nuint)((CharItem)source).GetValue());
+            this.SetValue((nuint)((ObjectValue)source).GetValue());
             break;
         case DataKind.Int16:
             this.SetValue((System.UIntPtr)(ulong)((FloatValue)source).GetValue());
@@ -63,7 +63,7 @@ internal sealed class NativeUIntItem : ValueNode {
             this.SetValue((System.UIntPtr)(ulong)((DoubleValue)source).GetValue());
             break;
         case DataKind.Boolean:
-            this.SetValue(new System.UIntPtr(System.Convert.ToUInt64(((ObjectItem)source).GetValue())));
+            this.SetValue(new System.UIntPtr(System.Convert.ToUInt64(((EnumValue)source).GetValue())));
             break;
         default:
             throw new System.ArgumentOutOfRangeException();

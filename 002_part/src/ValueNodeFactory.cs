@@ -24,14 +24,14 @@ internal static class ValueNodeFactory
 			}
 			else
 			{
-				return new CharItem();
+				return new ObjectValue();
 			}
 		}
 		Type type2 = TypeResolver.Resolve(type);
 		ValueNode valueNode;
 		if (type2 == KnownTypes.ObjectType)
 		{
-			valueNode = new CharItem();
+			valueNode = new ObjectValue();
 			if (value != null && value.GetType() != KnownTypes.ObjectType)
 			{
 				valueNode.SetType(value.GetType());
@@ -55,15 +55,15 @@ internal static class ValueNodeFactory
 		}
 		else if (IsTypeOf<ulong>(type2))
 		{
-			valueNode = new SByteItem();
+			valueNode = new ULongValue();
 		}
 		else if (IsTypeOf<uint>(type2))
 		{
-			valueNode = new NIntItem();
+			valueNode = new UIntValue();
 		}
 		else if (IsTypeOf<ushort>(type2))
 		{
-			valueNode = new DoubleItem();
+			valueNode = new UShortValue();
 		}
 		else if (IsTypeOf<long>(type2))
 		{
@@ -71,7 +71,7 @@ internal static class ValueNodeFactory
 		}
 		else if (IsTypeOf<int>(type2))
 		{
-			valueNode = new ByteBuffer();
+			valueNode = new IntValue();
 		}
 		else if (IsTypeOf<short>(type2))
 		{
@@ -79,11 +79,11 @@ internal static class ValueNodeFactory
 		}
 		else if (IsTypeOf<byte>(type2))
 		{
-			valueNode = new UIntItem();
+			valueNode = new ByteValue();
 		}
 		else if (IsTypeOf<sbyte>(type2))
 		{
-			valueNode = new FloatItem();
+			valueNode = new SByteValue();
 		}
 		else if (IsTypeOf<double>(type2))
 		{
@@ -103,9 +103,9 @@ internal static class ValueNodeFactory
 		}
 		else if (KnownTypes.IsSpecialType(type2))
 		{
-			CharItem charItem = new CharItem();
-			charItem.SetType(type2);
-			valueNode = charItem;
+			ObjectValue objectValue = new ObjectValue();
+			objectValue.SetType(type2);
+			valueNode = objectValue;
 		}
 		else
 		{
@@ -124,7 +124,7 @@ internal static class ValueNodeFactory
 				{
 					value2 = (Enum)Enum.ToObject(type2, value);
 				}
-				valueNode = new ObjectItem(value2);
+				valueNode = new EnumValue(value2);
 				return valueNode;
 			}
 			if (IsTypeOf<ValueType>(type2))
@@ -156,7 +156,7 @@ internal static class ValueNodeFactory
 				valueNode = new StructItem(value);
 				return valueNode;
 			}
-			valueNode = new CharItem();
+			valueNode = new ObjectValue();
 		}
 		if (value != null)
 		{

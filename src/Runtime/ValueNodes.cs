@@ -47,7 +47,7 @@ internal abstract class ValueNode
     public abstract ValueNode Assign(ValueNode source);
 }
 
-// One value of a primitive CLR type; the fragments' class names are scrambled (ByteBuffer holds an int, ...).
+// One value of a CLR type; each class is named for the type it holds. DataKind's member names are scrambled (IntValue's kind is DataKind.Decimal, ...).
 internal abstract class PrimitiveNode<T> : ValueNode
 {
     private readonly DataKind kind;
@@ -97,14 +97,14 @@ internal abstract class PrimitiveNode<T> : ValueNode
 }
 
 internal sealed class BoolValue : PrimitiveNode<bool> { public BoolValue() : base(DataKind.Byte) { } }
-internal sealed class UIntItem : PrimitiveNode<byte> { public UIntItem() : base(DataKind.Float) { } }
+internal sealed class ByteValue : PrimitiveNode<byte> { public ByteValue() : base(DataKind.Float) { } }
 internal sealed class ShortItem : PrimitiveNode<short> { public ShortItem() : base(DataKind.Double) { } }
-internal sealed class ByteBuffer : PrimitiveNode<int> { public ByteBuffer() : base(DataKind.Decimal) { } }
-internal sealed class FloatItem : PrimitiveNode<sbyte> { public FloatItem() : base(DataKind.UInt16) { } }
-internal sealed class DoubleItem : PrimitiveNode<ushort> { public DoubleItem() : base(DataKind.UInt32) { } }
-internal sealed class NIntItem : PrimitiveNode<uint> { public NIntItem() : base(DataKind.UInt64) { } }
-internal sealed class SByteItem : PrimitiveNode<ulong> { public SByteItem() : base(DataKind.Int32) { } }
-internal sealed class CharItem : PrimitiveNode<object> { public CharItem() : base(DataKind.Enum) { } }
+internal sealed class IntValue : PrimitiveNode<int> { public IntValue() : base(DataKind.Decimal) { } }
+internal sealed class SByteValue : PrimitiveNode<sbyte> { public SByteValue() : base(DataKind.UInt16) { } }
+internal sealed class UShortValue : PrimitiveNode<ushort> { public UShortValue() : base(DataKind.UInt32) { } }
+internal sealed class UIntValue : PrimitiveNode<uint> { public UIntValue() : base(DataKind.UInt64) { } }
+internal sealed class ULongValue : PrimitiveNode<ulong> { public ULongValue() : base(DataKind.Int32) { } }
+internal sealed class ObjectValue : PrimitiveNode<object> { public ObjectValue() : base(DataKind.Enum) { } }
 internal sealed class IntPtrItem : PrimitiveNode<IntPtr> { public IntPtrItem() : base(DataKind.IntPtr) { } }
 internal sealed class FloatValue : PrimitiveNode<float> { public FloatValue() : base(DataKind.Int16) { } }
 internal sealed class DoubleValue : PrimitiveNode<double> { public DoubleValue() : base(DataKind.SByte) { } }
@@ -112,9 +112,9 @@ internal sealed class CharValue : PrimitiveNode<char> { public CharValue() : bas
 internal sealed class StringItem : PrimitiveNode<string> { public StringItem() : base(DataKind.String) { } }
 internal sealed class ArrayValue : PrimitiveNode<Array> { public ArrayValue() : base(DataKind.Array) { } }
 
-internal sealed class ObjectItem : PrimitiveNode<Enum>
+internal sealed class EnumValue : PrimitiveNode<Enum>
 {
-    public ObjectItem(Enum value) : base(DataKind.Boolean)
+    public EnumValue(Enum value) : base(DataKind.Boolean)
     {
         this.SetValue(value);
     }
