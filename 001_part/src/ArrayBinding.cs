@@ -76,7 +76,7 @@ internal sealed class ArrayBinding : ValueBase
     public override bool IsEqualTo(ValueBase value)
     {
         ArrayBinding other = (ArrayBinding)value;
-        return ((this.GetArray() == other.GetArray()) && ArrayUtil.jt(this.GetIndices(), other.GetIndices()));
+        return ((this.GetArray() == other.GetArray()) && ArrayUtil.AreEqual(this.GetIndices(), other.GetIndices()));
     }
     // Fields
 

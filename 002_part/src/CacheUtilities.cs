@@ -8,7 +8,7 @@ internal sealed partial class CacheUtilities
     {
         IntValue constant = new IntValue();
         constant.SetValue(8);
-        eby(constant);
+        Push(constant);
     }
 
     private sealed class PairComparer<T0> : System.Collections.Generic.IComparer<System.Collections.Generic.KeyValuePair<int, T0>>
@@ -57,7 +57,7 @@ internal sealed partial class CacheUtilities
 
         public override int GetHashCode()
         {
-            return edf().GetHashCode() ^ faa().GetHashCode();
+            return GetMethod().GetHashCode() ^ faa().GetHashCode();
         }
 
         public override bool Equals(object obj)
@@ -71,7 +71,7 @@ internal sealed partial class CacheUtilities
 
         public bool Equals(CacheUtilities.MethodKey other)
         {
-            if (edf() != other.edf())
+            if (GetMethod() != other.GetMethod())
             {
                 return false;
             }

@@ -152,14 +152,14 @@ internal sealed partial class CacheUtilities
 {
     private readonly Stack<ValueNode> stack = new Stack<ValueNode>();
 
-    private void eby(ValueNode node)
+    private void Push(ValueNode node)
     {
         this.stack.Push(node);
     }
 
     private partial struct MethodKey
     {
-        public MethodBase edf()
+        public MethodBase GetMethod()
         {
             return this.method;
         }
@@ -243,7 +243,7 @@ internal abstract class ValueBase2 : IValueNode
 
 internal static class ArrayUtil
 {
-    public static bool jt(int[] first, int[] second)
+    public static bool AreEqual(int[] first, int[] second)
     {
         return first.SequenceEqual(second);
     }
