@@ -87,7 +87,7 @@ public class Dm037WireTests
             source.GetDtmfDecodeList().Add(Filled<DTMF_DECODE_DEFINE_T>());
             source.GetDtmfAutoReplyList().Add(Filled<DTMF_AUTO_REPLY_T>());
             source.DtmfTone.Add(Filled<DTMF_SYS_T>());
-            // ExtendedModel radios keep an 8-character DTMF code (PacketBuilder cco).
+            // ExtendedModel radios keep an 8-character DTMF code (PacketBuilder, CommandKind.DtmfContact).
             DTMF_CONTACT_T dtmf = Filled<DTMF_CONTACT_T>();
             Array.Clear(dtmf.ucnDTMFCode, 8, 8);
             source.GetDtmfContactList().Add(dtmf);
@@ -96,12 +96,12 @@ public class Dm037WireTests
 
         PacketBuilder packets = new PacketBuilder();
         RadioConfig read = new RadioConfig();
-        for (byte kind = (byte)CallKinds.CommandKind.cbi; kind <= (byte)CallKinds.CommandKind.cct; kind++)
+        for (byte kind = (byte)CallKinds.CommandKind.DeviceInfo; kind <= (byte)CallKinds.CommandKind.RtcData; kind++)
         {
             bool more = true;
             for (int index = 0; more; index++)
             {
-                byte[] frame = packets.BuildFrame(CallKinds.CommandKind2.cdw, (CallKinds.CommandKind)kind, source, index, ref more);
+                byte[] frame = packets.BuildFrame(CallKinds.CommandKind2.WriteFrame, (CallKinds.CommandKind)kind, source, index, ref more);
                 // Reply format: kind, 0, count (2 bytes LE), records; the write frame adds 0x02 'W' length ... checksum 0x03.
                 DeviceDataParser.ApplyResponse(read, frame.Skip(4).Take(frame.Length - 6).ToArray());
             }
@@ -118,7 +118,7 @@ public class Dm037WireTests
         legacy[1] = 2;
         Encoding.ASCII.GetBytes("12345678").CopyTo(legacy, 4);
         Encoding.ASCII.GetBytes("Dispatch").CopyTo(legacy, 12);
-        byte[] reply = new byte[] { (byte)CallKinds.CommandKind.dtmf_day, 0, 1, 0 }.Concat(legacy).ToArray();
+        byte[] reply = new byte[] { (byte)CallKinds.CommandKind.DtmfContact, 0, 1, 0 }.Concat(legacy).ToArray();
         RadioConfig config = new RadioConfig();
 
         DeviceDataParser.ApplyResponse(config, reply);

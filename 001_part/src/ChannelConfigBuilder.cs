@@ -111,7 +111,7 @@ public sealed class ChannelConfigBuilder
         result.ucId = id;
         result.ucSortId = 0;
         int callId = 0;
-        if (callKind == CallKinds.CallKind.enum_all)
+        if (callKind == CallKinds.CallKind.AllCall)
         {
             callId = 0xFFFFFF;
         }

@@ -35,16 +35,16 @@ public sealed class DeviceDataParser
         {
             switch (dataType)
             {
-                case CommandKind.ar:
+                case CommandKind.DeviceInfo:
                     radioInfo.Set_DevData((DEVICE_INFO_T)Serializer.BytesToObj(dataBuffer, typeof(DEVICE_INFO_T)));
                     break;
-                case CommandKind.cw:
+                case CommandKind.IdentityInfo:
                     radioInfo.Set_DevData((IDENTITY_INFO_T)Serializer.BytesToObj(dataBuffer, typeof(IDENTITY_INFO_T)));
                     break;
-                case CommandKind.cx:
+                case CommandKind.ProgramKey:
                     radioInfo.Set_DevData((PROGRAM_KEY_T)Serializer.BytesToObj(dataBuffer, typeof(PROGRAM_KEY_T))); 
                     break;
-                case CommandKind.cy:
+                case CommandKind.GeneralParameters:
                     if (model != null && model.ModelCode == ChannelService.StandardModel.ModelCode)
                     {
                         radioInfo.Set_DevData(legacyConverter.ReadGeneralPara(dataBuffer));
@@ -54,13 +54,13 @@ public sealed class DeviceDataParser
                         radioInfo.Set_DevData(legacyConverter.ReadGeneralPara(dataBuffer));
                     }
                     break;
-                case CommandKind.cz:
+                case CommandKind.MenuSettings:
                     radioInfo.Set_DevData((MENU_SET_T)Serializer.BytesToObj(dataBuffer, typeof(MENU_SET_T)));
                     break;
-                case CommandKind.da:
+                case CommandKind.FunctionKey:
                     radioInfo.Set_DevData((FUNTION_KEY_T)Serializer.BytesToObj(dataBuffer, typeof(FUNTION_KEY_T)));
                     break;
-                case CommandKind.db:
+                case CommandKind.Zone:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -77,7 +77,7 @@ public sealed class DeviceDataParser
                         }
                     }
                     break;
-                case CommandKind.dc:
+                case CommandKind.Channel:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -94,10 +94,10 @@ public sealed class DeviceDataParser
                         }
                     }
                     break;
-                case CommandKind.dd:
+                case CommandKind.GpsSettings:
                     radioInfo.Set_DevData((GPS_SET_T)Serializer.BytesToObj(dataBuffer, typeof(GPS_SET_T))); 
                     break;
-                case CommandKind.de:
+                case CommandKind.ScanList:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -114,7 +114,7 @@ public sealed class DeviceDataParser
                         }
                     }
                     break;
-                case CommandKind.df:
+                case CommandKind.AnalogAlarmSystem:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -131,7 +131,7 @@ public sealed class DeviceDataParser
                         }
                     }
                     break;
-                case CommandKind.dg:
+                case CommandKind.DigitalAlarmSystem:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -148,10 +148,10 @@ public sealed class DeviceDataParser
                         }
                     }
                     break;
-                case CommandKind.dh:
+                case CommandKind.DmrBaseSettings:
                     radioInfo.Set_DevData((DMR_BASE_SET_T)Serializer.BytesToObj(dataBuffer, typeof(DMR_BASE_SET_T))); 
                     break;
-                case CommandKind.di:
+                case CommandKind.DmrContact:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -161,7 +161,7 @@ public sealed class DeviceDataParser
                         radioInfo.DmrContact.Add((DMR_CONTACT_T)Serializer.BytesToObj(temp, typeof(DMR_CONTACT_T)));
                     }
                     break;
-                case CommandKind.dj:
+                case CommandKind.DmrRxGroup:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -171,7 +171,7 @@ public sealed class DeviceDataParser
                         radioInfo.TxGroup.Add((DMR_RXGROUP_T)Serializer.BytesToObj(temp, typeof(DMR_RXGROUP_T)));
                     }
                     break;
-                case CommandKind.dk:
+                case CommandKind.PresetSms:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -188,7 +188,7 @@ public sealed class DeviceDataParser
                         }
                     }
                     break;
-                case CommandKind.dl:
+                case CommandKind.TwoToneSystem:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -198,7 +198,7 @@ public sealed class DeviceDataParser
                         radioInfo.TwoTone.Add((TWO_TONE_SYS_T)Serializer.BytesToObj(temp, typeof(TWO_TONE_SYS_T)));
                     }
                     break;
-                case CommandKind.dm:
+                case CommandKind.TwoToneContact:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -208,7 +208,7 @@ public sealed class DeviceDataParser
                         radioInfo.GetTwoToneContactList().Add((TWO_TONE_CONTACT_T)Serializer.BytesToObj(temp, typeof(TWO_TONE_CONTACT_T)));
                     }
                     break;
-                case CommandKind.dn:
+                case CommandKind.TwoToneProperty:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -218,10 +218,10 @@ public sealed class DeviceDataParser
                         radioInfo.TwoProperty.Add((TWO_TONE_PROPERTY_T)Serializer.BytesToObj(temp, typeof(TWO_TONE_PROPERTY_T)));
                     }
                     break;
-                case CommandKind.Five_dat:
+                case CommandKind.FiveToneSignalConfig:
                     radioInfo.Set_DevData((FIVE_TONE_SIGNAL_CONFIG_T)Serializer.BytesToObj(dataBuffer, typeof(FIVE_TONE_SIGNAL_CONFIG_T)));
                     break;
-                case CommandKind.Five_dau:
+                case CommandKind.FiveToneSequence:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -231,7 +231,7 @@ public sealed class DeviceDataParser
                         radioInfo.GetFiveToneSequenceList().Add((FIVE_TONE_SEQUENCE_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_SEQUENCE_T)));
                     }
                     break;
-                case CommandKind.Five_dav:
+                case CommandKind.FiveToneMessage:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -241,7 +241,7 @@ public sealed class DeviceDataParser
                         radioInfo.GetFiveToneMessageList().Add((FIVE_TONE_MSG_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_MSG_T)));
                     }
                     break;
-                case CommandKind.Five_daw:
+                case CommandKind.FiveToneDecodeDefine:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -251,7 +251,7 @@ public sealed class DeviceDataParser
                         radioInfo.GetFiveToneDecodeList().Add((FIVE_TONE_DECODE_DEFINE_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_DECODE_DEFINE_T)));
                     }
                     break;
-                case CommandKind.Five_dax:
+                case CommandKind.FiveToneAutoReply:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -261,7 +261,7 @@ public sealed class DeviceDataParser
                         radioInfo.GetFiveToneAutoReplyList().Add((FIVE_TONE_AUTO_REPLY_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_AUTO_REPLY_T)));
                     }
                     break;
-                case CommandKind.Five_day:
+                case CommandKind.FiveToneSystem:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -271,7 +271,7 @@ public sealed class DeviceDataParser
                         radioInfo.FiveTone.Add((FIVE_TONE_SYS_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_SYS_T)));
                     }
                     break;
-                case CommandKind.Five_daz:
+                case CommandKind.FiveToneContact:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -281,7 +281,7 @@ public sealed class DeviceDataParser
                         radioInfo.GetFiveToneContactList().Add((FIVE_TONE_CONTACT_T)Serializer.BytesToObj(temp, typeof(FIVE_TONE_CONTACT_T)));
                     }
                     break;
-                case CommandKind.Five_eaa:
+                case CommandKind.FiveToneProperty:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -291,10 +291,10 @@ public sealed class DeviceDataParser
                         radioInfo.FiveProperty.Add((PROPERTY_T)Serializer.BytesToObj(temp, typeof(PROPERTY_T)));
                     }
                     break;
-                case CommandKind.dtmf_dat:
+                case CommandKind.DtmfSignalConfig:
                     radioInfo.Set_DevData((DTMF_SIGNAL_CONFIG_T)Serializer.BytesToObj(dataBuffer, typeof(DTMF_SIGNAL_CONFIG_T)));
                     break;
-                case CommandKind.dtmf_dau:
+                case CommandKind.DtmfMessage:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -304,7 +304,7 @@ public sealed class DeviceDataParser
                         radioInfo.GetDtmfMessageList().Add((DTMF_MSG_T)Serializer.BytesToObj(temp, typeof(DTMF_MSG_T)));
                     }
                     break;
-                case CommandKind.dtmf_dav:
+                case CommandKind.DtmfDecodeDefine:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -314,7 +314,7 @@ public sealed class DeviceDataParser
                         radioInfo.GetDtmfDecodeList().Add((DTMF_DECODE_DEFINE_T)Serializer.BytesToObj(temp, typeof(DTMF_DECODE_DEFINE_T)));
                     }
                     break;
-                case CommandKind.dtmf_daw:
+                case CommandKind.DtmfAutoReply:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -324,7 +324,7 @@ public sealed class DeviceDataParser
                         radioInfo.GetDtmfAutoReplyList().Add((DTMF_AUTO_REPLY_T)Serializer.BytesToObj(temp, typeof(DTMF_AUTO_REPLY_T)));
                     }
                     break;
-                case CommandKind.dtmf_dax:
+                case CommandKind.DtmfSystem:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -334,7 +334,7 @@ public sealed class DeviceDataParser
                         radioInfo.DtmfTone.Add((DTMF_SYS_T)Serializer.BytesToObj(temp, typeof(DTMF_SYS_T)));
                     }
                     break;
-                case CommandKind.dtmf_day:
+                case CommandKind.DtmfContact:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -353,7 +353,7 @@ public sealed class DeviceDataParser
                         radioInfo.GetDtmfContactList().Add((DTMF_CONTACT_T)Serializer.BytesToObj(temp, typeof(DTMF_CONTACT_T)));
                     }
                     break;
-                case CommandKind.dtmf_daz:
+                case CommandKind.DtmfProperty:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -363,10 +363,10 @@ public sealed class DeviceDataParser
                         radioInfo.DtmfProperty.Add((PROPERTY_T)Serializer.BytesToObj(temp, typeof(PROPERTY_T)));
                     }
                     break;
-                case CommandKind.peo:
+                case CommandKind.RoamInfo:
                     radioInfo.Set_DevData((ROAM_INFO_T)Serializer.BytesToObj(dataBuffer, typeof(ROAM_INFO_T)));
                     break;
-                case CommandKind.pgz:
+                case CommandKind.RoamGroup:
                     lengthOfT = (int)(dataBuffer.Length / count);
                     temp = new byte[lengthOfT];
                     for (int row = 0; row < count; row++)
@@ -383,10 +383,10 @@ public sealed class DeviceDataParser
                         }
                     }
                     break;
-                case CommandKind.pgo:
+                case CommandKind.ScanInfo:
                     radioInfo.Set_DevData((SCAN_INFO)Serializer.BytesToObj(dataBuffer, typeof(SCAN_INFO))); 
                     break;
-                case CommandKind.ssc:
+                case CommandKind.RtcData:
                     radioInfo.Set_DevData((RTC_DATA_T)Serializer.BytesToObj(dataBuffer, typeof(RTC_DATA_T))); 
                     break;
             }

@@ -92,7 +92,7 @@ public sealed class PacketBuilder
     public byte[] BuildFrame(CallKinds.CommandKind2 cmdid, CallKinds.CommandKind subcmdid, RadioConfig dataModel, int serveNum, ref bool isContinue)
     {
         byte[] cmdBytes = null;
-        if (cmdid == CallKinds.CommandKind2.cds || cmdid == CallKinds.CommandKind2.cdp)
+        if (cmdid == CallKinds.CommandKind2.ReadFrame || cmdid == CallKinds.CommandKind2.ClearFrame)
         {
             byte[] validCmdBytes = new byte[10];
             cmdBytes = validCmdBytes;
@@ -114,7 +114,7 @@ public sealed class PacketBuilder
             cmdBytes[cmdBytes.Length - 1] = this.endByte;
             #endregion
         }
-        else if (cmdid == CallKinds.CommandKind2.cdw)
+        else if (cmdid == CallKinds.CommandKind2.WriteFrame)
         {
             byte[] validCmdBytes = BuildDataFrame(subcmdid, dataModel, serveNum, ref isContinue);
             if (validCmdBytes != null)
@@ -174,25 +174,25 @@ public sealed class PacketBuilder
 
         switch (kind)
         {
-            case CallKinds.CommandKind.cbi:
+            case CallKinds.CommandKind.DeviceInfo:
                 {
                     isContinue = false;
                     dataBytes = Serializer.ObjToBytes((object)config.GetDeviceParameters());
                     break;
                 }
-            case CallKinds.CommandKind.cbj:
+            case CallKinds.CommandKind.IdentityInfo:
                 {
                     isContinue = false;
                     dataBytes = Serializer.ObjToBytes((object)config.GetIdentityInfo());
                     break;
                 }
-            case CallKinds.CommandKind.cbk:
+            case CallKinds.CommandKind.ProgramKey:
                 {
                     isContinue = false;
                     dataBytes = Serializer.ObjToBytes((object)config.GetProgramKey());
                     break;
                 }
-            case CallKinds.CommandKind.cbl:
+            case CallKinds.CommandKind.GeneralParameters:
                 {
                     if (model.ModelCode == ChannelService.StandardModel.ModelCode)
                     {
@@ -205,19 +205,19 @@ public sealed class PacketBuilder
                     isContinue = false;
                     break;
                 }
-            case CallKinds.CommandKind.cbm:
+            case CallKinds.CommandKind.MenuSettings:
                 {
                     dataBytes = Serializer.ObjToBytes((object)config.Get_MenuParaData());
                     isContinue = false;
                     break;
                 }
-            case CallKinds.CommandKind.cbn:
+            case CallKinds.CommandKind.FunctionKey:
                 {
                     dataBytes = Serializer.ObjToBytes((object)config.GetFunctionKeys());
                     isContinue = false;
                     break;
                 }
-            case CallKinds.CommandKind.cbo:
+            case CallKinds.CommandKind.Zone:
                 {
                     if (config.ZoneGroup.Count > 0)
                     {
@@ -241,7 +241,7 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.cbp:
+            case CallKinds.CommandKind.Channel:
                 {
                     #region
                     if (config.GetChannelList().Count > 0)
@@ -269,13 +269,13 @@ public sealed class PacketBuilder
                     #endregion
                     break;
                 }
-            case CallKinds.CommandKind.cbq:
+            case CallKinds.CommandKind.GpsSettings:
                 {
                     dataBytes = Serializer.ObjToBytes((object)config.GetGpsSettings());
                     isContinue = false;
                     break;
                 }
-            case CallKinds.CommandKind.cbr:
+            case CallKinds.CommandKind.ScanList:
                 {
                     if (config.GetScanList().Count > 0)
                     {
@@ -299,7 +299,7 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.cbs:
+            case CallKinds.CommandKind.AnalogAlarmSystem:
                 {
                     if (config.AnalogSys.Count > 0)
                     {
@@ -323,7 +323,7 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.cbt:
+            case CallKinds.CommandKind.DigitalAlarmSystem:
                 {
                     if (config.DigitalSys.Count > 0)
                     {
@@ -347,13 +347,13 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.cbu:
+            case CallKinds.CommandKind.DmrBaseSettings:
                 {
                     dataBytes = Serializer.ObjToBytes((object)config.Get_DevData());
                     isContinue = false;
                     break;
                 }
-            case CallKinds.CommandKind.cbv:
+            case CallKinds.CommandKind.DmrContact:
                 {
                     if (config.DmrContact.Count > 0)
                     {
@@ -370,7 +370,7 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.cbw:
+            case CallKinds.CommandKind.DmrRxGroup:
                 {
                     if (config.TxGroup.Count > 0)
                     {
@@ -387,7 +387,7 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.cbx:
+            case CallKinds.CommandKind.PresetSms:
                 {
                     #region
                     lstPresetSMS = this.smsPresetSource.cbg(config);
@@ -413,7 +413,7 @@ public sealed class PacketBuilder
                     #endregion
                     break;
                 }
-            case CallKinds.CommandKind.cby:
+            case CallKinds.CommandKind.TwoToneSystem:
                 {
                     if (config.TwoTone.Count > 0)
                     {
@@ -430,7 +430,7 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.cbz:
+            case CallKinds.CommandKind.TwoToneContact:
                 {
                     if (config.GetTwoToneContactList().Count > 0)
                     {
@@ -447,7 +447,7 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.cca:
+            case CallKinds.CommandKind.TwoToneProperty:
                 {
                     if (config.TwoProperty.Count > 0)
                     {
@@ -464,13 +464,13 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.ccb:
+            case CallKinds.CommandKind.FiveToneSignalConfig:
                 {
                     dataBytes = Serializer.ObjToBytes((object)config.GetFiveToneSignalConfig());
                     isContinue = false;
                     break;
                 }
-            case CallKinds.CommandKind.ccc:
+            case CallKinds.CommandKind.FiveToneSequence:
                 {
                     if (config.GetFiveToneSequenceList().Count > 0)
                     {
@@ -487,7 +487,7 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.ccd:
+            case CallKinds.CommandKind.FiveToneMessage:
                 {
                     if (config.GetFiveToneMessageList().Count > 0)
                     {
@@ -504,7 +504,7 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.cce:
+            case CallKinds.CommandKind.FiveToneDecodeDefine:
                 {
                     if (config.GetFiveToneDecodeList().Count > 0)
                     {
@@ -521,7 +521,7 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.ccf:
+            case CallKinds.CommandKind.FiveToneAutoReply:
                 {
                     if (config.GetFiveToneAutoReplyList().Count > 0)
                     {
@@ -538,7 +538,7 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.ccg:
+            case CallKinds.CommandKind.FiveToneSystem:
                 {
                     if (config.FiveTone.Count > 0)
                     {
@@ -555,7 +555,7 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.cch:
+            case CallKinds.CommandKind.FiveToneContact:
                 {
                     if (config.GetFiveToneContactList().Count > 0)
                     {
@@ -572,7 +572,7 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.cci:
+            case CallKinds.CommandKind.FiveToneProperty:
                 {
                     if (config.FiveProperty.Count > 0)
                     {
@@ -589,13 +589,13 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.ccj:
+            case CallKinds.CommandKind.DtmfSignalConfig:
                 {
                     dataBytes = Serializer.ObjToBytes((object)config.GetDtmfSignalConfig());
                     isContinue = false;
                     break;
                 }
-            case CallKinds.CommandKind.cck:
+            case CallKinds.CommandKind.DtmfMessage:
                 {
                     if (config.GetDtmfMessageList().Count > 0)
                     {
@@ -612,7 +612,7 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.ccl:
+            case CallKinds.CommandKind.DtmfDecodeDefine:
                 {
                     if (config.GetDtmfDecodeList().Count > 0)
                     {
@@ -629,7 +629,7 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.ccm:
+            case CallKinds.CommandKind.DtmfAutoReply:
                 {
                     if (config.GetDtmfAutoReplyList().Count > 0)
                     {
@@ -646,7 +646,7 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.ccn:
+            case CallKinds.CommandKind.DtmfSystem:
                 {
                     if (config.DtmfTone.Count > 0)
                     {
@@ -663,7 +663,7 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.cco:
+            case CallKinds.CommandKind.DtmfContact:
                 {
                     if (config.GetDtmfContactList().Count > 0)
                     {
@@ -688,7 +688,7 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.ccp:
+            case CallKinds.CommandKind.DtmfProperty:
                 {
                     if (config.DtmfProperty.Count > 0)
                     {
@@ -705,13 +705,13 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.ccq:
+            case CallKinds.CommandKind.RoamInfo:
                 {
                     dataBytes = Serializer.ObjToBytes((object)config.GetRoamInfo());
                     isContinue = false;
                     break;
                 }
-            case CallKinds.CommandKind.ccr:
+            case CallKinds.CommandKind.RoamGroup:
                 {
                     if (config.RoamGroup.Count > 0)
                     {
@@ -735,19 +735,19 @@ public sealed class PacketBuilder
 
                     break;
                 }
-            case CallKinds.CommandKind.ccs:
+            case CallKinds.CommandKind.ScanInfo:
                 {
                     dataBytes = Serializer.ObjToBytes((object)config.GetScanInfo());
                     isContinue = false;
                     break;
                 }
-            case CallKinds.CommandKind.cct:
+            case CallKinds.CommandKind.RtcData:
                 {
                     dataBytes = Serializer.ObjToBytes((object)config.GetRtcData());
                     isContinue = false;
                     break;
                 }
-            case CallKinds.CommandKind.ccu:
+            case CallKinds.CommandKind.End:
                 break;
         }
 

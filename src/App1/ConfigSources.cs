@@ -213,7 +213,7 @@ public class CallBookLookup
         foreach (DMR_CONTACT_T contact in config.DmrContact)
         {
             aqu(contact.ulCallId, ref callKind, ref callId);
-            if (callKind == (int)CallKinds.CallKind.enum_all)
+            if (callKind == (int)CallKinds.CallKind.AllCall)
             {
                 return true;
             }
@@ -253,7 +253,7 @@ public class CallContactProvider
         foreach (DMR_CONTACT_T contact in config.DmrContact)
         {
             callBook.aqu(contact.ulCallId, ref callKind, ref callId);
-            if (contact.ucId != byte.MaxValue && callKind != (int)CallKinds.CallKind.enum_all)
+            if (contact.ucId != byte.MaxValue && callKind != (int)CallKinds.CallKind.AllCall)
             {
                 items.Add(new ListItem(contact.ucId.ToString(), channelService.ConvertNTStringToGB2312String(contact.ucnName)));
             }

@@ -71,7 +71,7 @@ public class ConnectionManager
     {
         RadioConfig radio = new RadioConfig();
         SetPassword(pwd);
-        bool read = ReadKind(form, radio, CommandKind.ar) && Unlock(form, radio.GetDeviceParameters()) && ReadKind(form, radio, CommandKind.cw);
+        bool read = ReadKind(form, radio, CommandKind.DeviceInfo) && Unlock(form, radio.GetDeviceParameters()) && ReadKind(form, radio, CommandKind.IdentityInfo);
         devInfo = radio.GetDeviceParameters();
         identInfo = radio.GetIdentityInfo();
         return read;
@@ -84,13 +84,13 @@ public class ConnectionManager
         {
             return false;
         }
-        for (CommandKind kind = CommandKind.cy; kind <= CommandKind.ssc; kind++)
+        for (CommandKind kind = CommandKind.GeneralParameters; kind <= CommandKind.RtcData; kind++)
         {
             if (!ReadKind(form, config, kind))
             {
                 return false;
             }
-            worker.ReportProgress((int)kind * 100 / (int)CommandKind.ssc);
+            worker.ReportProgress((int)kind * 100 / (int)CommandKind.RtcData);
         }
         return true;
     }
@@ -103,22 +103,22 @@ public class ConnectionManager
         {
             return false;
         }
-        for (CommandKind kind = CommandKind.cbl; kind <= CommandKind.cct; kind++)
+        for (CommandKind kind = CommandKind.GeneralParameters; kind <= CommandKind.RtcData; kind++)
         {
             bool more = true;
-            if (Request(form, packets.BuildFrame(CommandKind2.cdp, kind, config, 0, ref more)) == null)
+            if (Request(form, packets.BuildFrame(CommandKind2.ClearFrame, kind, config, 0, ref more)) == null)
             {
                 return false;
             }
             for (int index = 0; more; index++)
             {
-                byte[] frame = packets.BuildFrame(CommandKind2.cdw, kind, config, index, ref more);
+                byte[] frame = packets.BuildFrame(CommandKind2.WriteFrame, kind, config, index, ref more);
                 if (frame != null && Request(form, frame) == null)
                 {
                     return false;
                 }
             }
-            worker.ReportProgress((int)kind * 100 / (int)CommandKind.cct);
+            worker.ReportProgress((int)kind * 100 / (int)CommandKind.RtcData);
         }
         return true;
     }
@@ -126,7 +126,7 @@ public class ConnectionManager
     private bool ReadKind(Form form, RadioConfig config, CommandKind kind)
     {
         bool more = false;
-        byte[] reply = Request(form, packets.BuildFrame(CommandKind2.cds, kind, config, 0, ref more));
+        byte[] reply = Request(form, packets.BuildFrame(CommandKind2.ReadFrame, kind, config, 0, ref more));
         if (reply != null)
         {
             DeviceDataParser.ApplyResponse(config, reply);
@@ -141,7 +141,7 @@ public class ConnectionManager
         key.Set_DevData(deviceInfo);
         key.Set_DevData(new PROGRAM_KEY_T { ucnData = programKey });
         bool more = false;
-        return Request(form, packets.BuildFrame(CommandKind2.cdw, CommandKind.cbk, key, 0, ref more)) != null;
+        return Request(form, packets.BuildFrame(CommandKind2.WriteFrame, CommandKind.ProgramKey, key, 0, ref more)) != null;
     }
 
     private byte[] Request(Form form, byte[] frame)

@@ -3,55 +3,55 @@ public static class CallKinds
     // The i-th write kind (PacketBuilder) and i-th read kind (DeviceDataParser) name one record, so they share a byte (inferred).
     public enum CommandKind : byte
     {
-        cbi = 1, ar = 1,
-        cbj = 2, cw = 2,
-        cbk = 3, cx = 3,
-        cbl = 4, cy = 4,
-        cbm = 5, cz = 5,
-        cbn = 6, da = 6,
-        cbo = 7, db = 7,
-        cbp = 8, dc = 8,
-        cbq = 9, dd = 9,
-        cbr = 10, de = 10,
-        cbs = 11, df = 11,
-        cbt = 12, dg = 12,
-        cbu = 13, dh = 13,
-        cbv = 14, di = 14,
-        cbw = 15, dj = 15,
-        cbx = 16, dk = 16,
-        cby = 17, dl = 17,
-        cbz = 18, dm = 18,
-        cca = 19, dn = 19,
-        ccb = 20, Five_dat = 20,
-        ccc = 21, Five_dau = 21,
-        ccd = 22, Five_dav = 22,
-        cce = 23, Five_daw = 23,
-        ccf = 24, Five_dax = 24,
-        ccg = 25, Five_day = 25,
-        cch = 26, Five_daz = 26,
-        cci = 27, Five_eaa = 27,
-        ccj = 28, dtmf_dat = 28,
-        cck = 29, dtmf_dau = 29,
-        ccl = 30, dtmf_dav = 30,
-        ccm = 31, dtmf_daw = 31,
-        ccn = 32, dtmf_dax = 32,
-        cco = 33, dtmf_day = 33,
-        ccp = 34, dtmf_daz = 34,
-        ccq = 35, peo = 35,
-        ccr = 36, pgz = 36,
-        ccs = 37, pgo = 37,
-        cct = 38, ssc = 38,
-        ccu = 39
+        DeviceInfo = 1,
+        IdentityInfo = 2,
+        ProgramKey = 3,
+        GeneralParameters = 4,
+        MenuSettings = 5,
+        FunctionKey = 6,
+        Zone = 7,
+        Channel = 8,
+        GpsSettings = 9,
+        ScanList = 10,
+        AnalogAlarmSystem = 11,
+        DigitalAlarmSystem = 12,
+        DmrBaseSettings = 13,
+        DmrContact = 14,
+        DmrRxGroup = 15,
+        PresetSms = 16,
+        TwoToneSystem = 17,
+        TwoToneContact = 18,
+        TwoToneProperty = 19,
+        FiveToneSignalConfig = 20,
+        FiveToneSequence = 21,
+        FiveToneMessage = 22,
+        FiveToneDecodeDefine = 23,
+        FiveToneAutoReply = 24,
+        FiveToneSystem = 25,
+        FiveToneContact = 26,
+        FiveToneProperty = 27,
+        DtmfSignalConfig = 28,
+        DtmfMessage = 29,
+        DtmfDecodeDefine = 30,
+        DtmfAutoReply = 31,
+        DtmfSystem = 32,
+        DtmfContact = 33,
+        DtmfProperty = 34,
+        RoamInfo = 35,
+        RoamGroup = 36,
+        ScanInfo = 37,
+        RtcData = 38,
+        End = 39
     }
 
-    // Read/Write: dialog modes. cds = 'R' as in the literal read poll frame (PacketBuilder.BuildReadFrame); cdp 'P', cdw 'W' inferred.
+    // Read/Write: dialog modes. ReadFrame = 'R' as in the literal read poll frame (PacketBuilder.BuildReadFrame); ClearFrame 'P', WriteFrame 'W' inferred.
     public enum CommandKind2 : byte
     {
         Read,
         Write,
-        cdp = 0x50,
-        cds = 0x52,
-        cdw = 0x57
+        ClearFrame = 0x50,
+        ReadFrame = 0x52,
+        WriteFrame = 0x57
     }
 
     public enum ChannelKind
@@ -65,7 +65,7 @@ public static class CallKinds
     // ContactEditor: (CallKind)(SelectedIndex + 1), and the third entry (index 2) is the all-call.
     public enum CallKind
     {
-        enum_all = 3
+        AllCall = 3
     }
 
     public enum ToneType

@@ -236,7 +236,7 @@ namespace DM037.Model
     }
 
     // 56 bytes; the legacy 48-byte record has an 8-byte code, so the code sits at offset 4 and is widened at offset 12
-    // (DeviceDataParser dtmf_day, PacketBuilder cco). The reserved bytes are inferred.
+    // (DeviceDataParser and PacketBuilder, CommandKind.DtmfContact). The reserved bytes are inferred.
     [StructLayout(LayoutKind.Sequential, Pack = 1)]
     public struct DTMF_CONTACT_T
     {

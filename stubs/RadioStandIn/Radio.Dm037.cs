@@ -4,11 +4,11 @@
 //   The radio answers with the request's cmd and [kind][status][count LE16][count records of one size];
 //   status 0 = done, 1 = refused (session locked, or wrong key), 2 = not writable.
 //   Connect   R (no payload, BuildReadFrame)               -> R [0][0][0000]; opens a new session, locked
-//   Identity  R [1,0,0,0] (BuildFrame cds, kind 1)         -> R [1][0][0100][DEVICE_INFO_T]   (also while locked)
+//   Identity  R [1,0,0,0] (BuildFrame ReadFrame, kind 1)   -> R [1][0][0100][DEVICE_INFO_T]   (also while locked)
 //   Unlock    W [3][0][0100][PROGRAM_KEY_T]                 -> W [3][0 or 1][0000]; the record is MD5(ASCII connection
-//             (BuildDataFrame cbk)                             password), compared with the radio's key: equal unlocks
+//             (BuildDataFrame ProgramKey)                      password), compared with the radio's key: equal unlocks
 //   Read      R [kind,0,0,0]                                -> R [kind][0][count][records]
-//   Clear     P [kind,0,0,0] (BuildFrame cdp)               -> P [kind][0][0000]; empties the kind before it is written
+//   Clear     P [kind,0,0,0] (BuildFrame ClearFrame)        -> P [kind][0][0000]; empties the kind before it is written
 //   Write     W [kind][0][0100][record] (BuildDataFrame)    -> W [kind][0][0000]; adds the record to the kind
 // Kinds are CallKinds.CommandKind (1 device info, 2 identity, 3 program key, ...); 1-3 are the radio's own (status 2).
 using System;
