@@ -55,17 +55,17 @@ public sealed class ComboListBuilder
 		return list;
 	}
 
-	public IList<ListItem> GetItemsForSource(ListOptions.ListKind model, bool supportLocActive, bool bSHUpdata, bool sosCenterExist, bool sosMapExist)
+	public IList<ListItem> GetItemsForSource(ListOptions.ListKind kind, bool isHighVersion, bool isR7F, bool hasGps, bool hasBluetooth)
 	{
-		if (bSHUpdata)
+		if (isR7F)
 		{
-			return GetFilteredFieldItems(model, sosCenterExist, sosMapExist);
+			return GetFilteredFieldItems(kind, hasGps, hasBluetooth);
 		}
-		if (supportLocActive)
+		if (isHighVersion)
 		{
-			return GetKeyedFieldItems(model, sosCenterExist, sosMapExist);
+			return GetKeyedFieldItems(kind, hasGps, hasBluetooth);
 		}
-		return GetFieldItems(model);
+		return GetFieldItems(kind);
 	}
 
 	public IList<ListItem> GetFieldItems(ListOptions.ListKind model)
@@ -140,7 +140,7 @@ public sealed class ComboListBuilder
 		return list2;
 	}
 
-	public IList<ListItem> GetFilteredFieldItems(ListOptions.ListKind model, bool supportLocActive, bool sosCenterExist)
+	public IList<ListItem> GetFilteredFieldItems(ListOptions.ListKind model, bool hasGps, bool hasBluetooth)
 	{
 		ListItem item = new ListItem(11.ToString(), RadioDataHelper.LabelTexts[StringTable.Get(-450151512)]);
 		ListItem item2 = new ListItem(50.ToString(), RadioDataHelper.LabelTexts[StringTable.Get(-450151404)]);
@@ -204,19 +204,19 @@ public sealed class ComboListBuilder
 		list.Add(new ListItem(68.ToString(), RadioDataHelper.LabelTexts[StringTable.Get(-450118763)]));
 		list.Add(item3);
 		IList<ListItem> list2 = list;
-		if (!supportLocActive)
+		if (!hasGps)
 		{
 			list2.Remove(item);
 			list2.Remove(item2);
 		}
-		if (!sosCenterExist)
+		if (!hasBluetooth)
 		{
 			list2.Remove(item3);
 		}
 		return list2;
 	}
 
-	private IList<ListItem> GetKeyedFieldItems(ListOptions.ListKind model, bool supportLocActive, bool sosCenterExist)
+	private IList<ListItem> GetKeyedFieldItems(ListOptions.ListKind model, bool hasGps, bool hasBluetooth)
 	{
 		ListItem listItem = new ListItem(StringTable.Get(-450106747), RadioDataHelper.LabelTexts[StringTable.Get(-450151019)]);
 		ListItem listItem2 = new ListItem(StringTable.Get(-450106779), RadioDataHelper.LabelTexts[StringTable.Get(-450150994)]);
@@ -276,12 +276,12 @@ public sealed class ComboListBuilder
 		list.Add(new ListItem(StringTable.Get(-450151691), RadioDataHelper.LabelTexts[StringTable.Get(-450118763)]));
 		list.Add(listItem5);
 		IList<ListItem> list2 = list;
-		if (!supportLocActive)
+		if (!hasGps)
 		{
 			list2.Remove(listItem3);
 			list2.Remove(listItem4);
 		}
-		if (!sosCenterExist)
+		if (!hasBluetooth)
 		{
 			list2.Remove(listItem5);
 		}
