@@ -510,7 +510,7 @@ public sealed class ListItemProvider
         }
     }
 
-    public int CountAnalogChannels(RadioConfig curForm)
+    public int CountDigitalChannels(RadioConfig curForm)
     {
         int Index = 0;
         foreach (DM037.Model.CHANNEL_PARA_T chPara in curForm.GetChannelList())
@@ -524,7 +524,7 @@ public sealed class ListItemProvider
         return Index;
     }
 
-    public int CountDigitalChannels(RadioConfig curForm)
+    public int CountAnalogChannels(RadioConfig curForm)
     {
         int Index = 0;
         foreach (DM037.Model.CHANNEL_PARA_T chPara in curForm.GetChannelList())
