@@ -1,6 +1,6 @@
 public static class CallKinds
 {
-    // The i-th write kind (PacketBuilder) and i-th read kind (DeviceDataParser) name one record, so they share a byte (inferred).
+    // The record kind of a DM037 frame, as PacketBuilder writes it and DeviceDataParser reads it (inferred).
     public enum CommandKind : byte
     {
         DeviceInfo = 1,
