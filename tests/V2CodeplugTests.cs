@@ -59,7 +59,7 @@ public class V2CodeplugTests
         Assert.Equal(contact.usContactId, Assert.Single(codeplug.GetRxGroupLists()).usnGroupArray[0]);
         Assert.Equal(new byte[] { 0, 1 }, codeplug.GetDcgs().Select(d => d.ucDcgId));
         Assert.Equal(2, codeplug.GetDcgs().Select(d => helper.DecodeUnicodeString(d.strName)).Distinct().Count());
-        Assert.Equal(ChannelLimits.abk, codeplug.GetPresetSms().Count);
+        Assert.Equal(ChannelLimits.iMaxPresetSms, codeplug.GetPresetSms().Count);
         Assert.Empty(new PresetSmsReader().GetPresetSmsList(codeplug));
         Assert.Equal(new byte[] { 0, 5, 6 }, new[] { codeplug.GetDmrEncryptKeyListA(), codeplug.GetDmrEncryptKeyListB(), codeplug.GetDmrEncryptKeyListC() }
             .Select(keys => Assert.Single(keys).ucEncryptType));
@@ -102,7 +102,7 @@ public class V2CodeplugTests
             Assert.Equal(codeplug.GetOptionalFunction().Code, loaded.GetOptionalFunction().Code);
             Assert.Equal(Tables(codeplug), Tables(loaded));
             Assert.Equal(new ushort[] { 0, 1, 2, 3 }, loaded.GetZones()[0].LstChannel.Select(c => c.usChId));
-            Assert.Equal(ChannelLimits.abk, loaded.GetPresetSms().Count);
+            Assert.Equal(ChannelLimits.iMaxPresetSms, loaded.GetPresetSms().Count);
         }
         finally
         {

@@ -968,15 +968,15 @@ public sealed class RadioConfigFactory
         int maxNum;
         if (mcpsParams.GetModel().IsR7F)
         {
-            maxNum = ChannelLimits.abh;
+            maxNum = ChannelLimits.iMaxRxGroupListLow;
         }
         else if (mcpsParams.GetModel().HightVer)
         {
-            maxNum = ChannelLimits.abi;
+            maxNum = ChannelLimits.iMaxRxGroupListHigh;
         }
         else
         {
-            maxNum = ChannelLimits.abh;
+            maxNum = ChannelLimits.iMaxRxGroupListLow;
         }
         
         RxGroupHelper pbtRxGroupList = new RxGroupHelper(maxNum);
@@ -1008,7 +1008,7 @@ public sealed class RadioConfigFactory
         IList<Model.DBT_PRESET_SMS> presetList = new List<Model.DBT_PRESET_SMS>();
         Model.DBT_PRESET_SMS oDBT_PRESET_SMS;
         
-        for (int i = 0; i < ChannelLimits.abk; i++)
+        for (int i = 0; i < ChannelLimits.iMaxPresetSms; i++)
         {
             oDBT_PRESET_SMS = new Model.DBT_PRESET_SMS
                                    {

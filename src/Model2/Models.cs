@@ -9,9 +9,9 @@ public static class ChannelLimits
     public const int iZoneLong = 64;
     public const int iMaxDcgContact = 128;
     // Receive group lists per radio (low version and R7F / high version) and preset messages (ConfigCodec pads to 10).
-    public const int abh = 32;
-    public const int abi = 64;
-    public const int abk = 10;
+    public const int iMaxRxGroupListLow = 32;
+    public const int iMaxRxGroupListHigh = 64;
+    public const int iMaxPresetSms = 10;
 }
 
 namespace DM037_V2.Model
