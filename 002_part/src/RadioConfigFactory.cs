@@ -733,7 +733,7 @@ public sealed class RadioConfigFactory
     {
         DigitalAlarmHelper pbtDalarm = new DigitalAlarmHelper();
         Model.DBT_DALARM oDBT_DALARM = new Model.DBT_DALARM();
-        oDBT_DALARM.ucDAlarmId = pbtDalarm.azi(mcpsParams);
+        oDBT_DALARM.ucDAlarmId = pbtDalarm.GetNextId(mcpsParams);
         oDBT_DALARM.ucAlarmType = (byte)Model.DBT_ALARM_TYPE.e_D_ALARM;
         oDBT_DALARM.ucAlarmMode = (byte)Model.DBT_D_ALARM_MODE.e_NormalMode;
         oDBT_DALARM.ucAutoCallEnable = 0;
@@ -744,7 +744,7 @@ public sealed class RadioConfigFactory
         oDBT_DALARM.ucPoliteTryNum = 5;
         oDBT_DALARM.ucReserve = new byte[3];
         oDBT_DALARM.usRevertChId = 65534;
-        oDBT_DALARM.strName = bytesConvert.EncodeUnicodeString(pbtDalarm.eqs(mcpsParams), 34);
+        oDBT_DALARM.strName = bytesConvert.EncodeUnicodeString(pbtDalarm.GetNextName(mcpsParams), 34);
         oDBT_DALARM.bPriorityAlarmCall = 0;     // 是否优选告警 0：禁用 1：启用
         oDBT_DALARM.ucReserve1 = new byte[3];
         return oDBT_DALARM;
@@ -756,7 +756,7 @@ public sealed class RadioConfigFactory
     {
         AnalogAlarmHelper pbtAalarm = new AnalogAlarmHelper();
         Model.DBT_AALARM oDBT_AALARM = new Model.DBT_AALARM();
-        oDBT_AALARM.ucAAlarmId = pbtAalarm.axv(mcpsParams);
+        oDBT_AALARM.ucAAlarmId = pbtAalarm.GetNextId(mcpsParams);
         oDBT_AALARM.ucAlarmType = (int)Model.DBT_ALARM_TYPE.e_A_ALARM;
         oDBT_AALARM.ucAlarmMode = (int)Model.DBT_A_ALARM_MODE.e_NormalMode;
         oDBT_AALARM.ucAutoCallEnable = 0;
@@ -767,7 +767,7 @@ public sealed class RadioConfigFactory
         oDBT_AALARM.ucPoliteTryNum = 5;
         oDBT_AALARM.ucReversed = new byte[3];
         oDBT_AALARM.usRevertChId = 65534;
-        oDBT_AALARM.strName = bytesConvert.EncodeUnicodeString(pbtAalarm.eqp(mcpsParams), 34);
+        oDBT_AALARM.strName = bytesConvert.EncodeUnicodeString(pbtAalarm.GetNextName(mcpsParams), 34);
         oDBT_AALARM.ucAlarmSignalType = 0;// 告警报文报警信号类型 0 1-99 秒
         oDBT_AALARM.ucAlarmTelegram = 255; // 告警报文 4 + 1位ASCII码GPS数据
         oDBT_AALARM.ucAlarmDuration = 10;  // 告警静音时长 1-99 秒
@@ -794,7 +794,7 @@ public sealed class RadioConfigFactory
     {
         ScanHelper pbtScan = new ScanHelper();
         Model.DBT_SCAN oDBT_SCAN = new Model.DBT_SCAN();
-        oDBT_SCAN.ucScanId = pbtScan.mu(mcpsParams);
+        oDBT_SCAN.ucScanId = pbtScan.GetNextId(mcpsParams);
         oDBT_SCAN.ucBeAck = 1;// 传送 ACK, 1 0
         oDBT_SCAN.usScanHoldTime = 4000;// 扫描停止时间     10ms
         oDBT_SCAN.usFirstPriChId = 65535;// 第一优先级信道 16
@@ -802,7 +802,7 @@ public sealed class RadioConfigFactory
         oDBT_SCAN.usTxChId = 65534;// handoff 信道 16
         oDBT_SCAN.usnChArray =
             new ushort[] { 65534, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 65535 };
-        oDBT_SCAN.strName = bytesConvert.EncodeUnicodeString(pbtScan.eko(mcpsParams), 34);
+        oDBT_SCAN.strName = bytesConvert.EncodeUnicodeString(pbtScan.GetNextName(mcpsParams), 34);
         oDBT_SCAN.ucChNum = 1;
         oDBT_SCAN.ucReserve = new byte[3];
         return oDBT_SCAN;
@@ -895,7 +895,7 @@ public sealed class RadioConfigFactory
     {
         DcgHelper pbtDcg = new DcgHelper();
         Model.DBT_DCG oDBT_DCG = new Model.DBT_DCG();
-        oDBT_DCG.ucDcgId = pbtDcg.bqp(mcpsParams);
+        oDBT_DCG.ucDcgId = pbtDcg.GetNextId(mcpsParams);
 
         if (oDBT_DCG.ucDcgId == 0)
         {
@@ -903,7 +903,7 @@ public sealed class RadioConfigFactory
         }
         else
         {
-            oDBT_DCG.strName = bytesConvert.EncodeUnicodeString(pbtDcg.ert(mcpsParams), 34);
+            oDBT_DCG.strName = bytesConvert.EncodeUnicodeString(pbtDcg.GetNextName(mcpsParams), 34);
         }
         oDBT_DCG.ucReserve = 0;
         oDBT_DCG.usnContactArray = new ushort[128];
@@ -945,7 +945,7 @@ public sealed class RadioConfigFactory
     {
         DcgHelper pbtDcg = new DcgHelper();
 
-        byte ucDcgId = pbtDcg.bqp(mcpsParams);
+        byte ucDcgId = pbtDcg.GetNextId(mcpsParams);
         string dcgName = string.Empty;
         if (ucDcgId == 0)
         {
@@ -953,7 +953,7 @@ public sealed class RadioConfigFactory
         }
         else
         {
-            dcgName = pbtDcg.ert(mcpsParams);
+            dcgName = pbtDcg.GetNextName(mcpsParams);
         }
         bytesConvert.EncodeUnicodeString(dcgName, 34);
         Model.DBT_DCG oDBT_DCG = new Model.DBT_DCG();
@@ -982,7 +982,7 @@ public sealed class RadioConfigFactory
         RxGroupHelper pbtRxGroupList = new RxGroupHelper(maxNum);
 
         Model.DBT_RX_GROUP_LIST oDBT_RX_GROUP_LIST = new Model.DBT_RX_GROUP_LIST();
-        oDBT_RX_GROUP_LIST.ucRglId = pbtRxGroupList.drl(mcpsParams);
+        oDBT_RX_GROUP_LIST.ucRglId = pbtRxGroupList.GetNextId(mcpsParams);
         oDBT_RX_GROUP_LIST.ucGroupNum = 1;
         int id = pbtDContact.ewi(mcpsParams);
         ushort selectID = 0;
@@ -997,7 +997,7 @@ public sealed class RadioConfigFactory
         ushort[] allGroup = new ushort[] { 0, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF, 0xFFFF };
         allGroup[0] = selectID;
         oDBT_RX_GROUP_LIST.usnGroupArray = allGroup;
-        oDBT_RX_GROUP_LIST.strName = bytesConvert.EncodeUnicodeString(pbtRxGroupList.eye(mcpsParams), 34);
+        oDBT_RX_GROUP_LIST.strName = bytesConvert.EncodeUnicodeString(pbtRxGroupList.GetNextName(mcpsParams), 34);
         return oDBT_RX_GROUP_LIST;
     }
 
@@ -1029,14 +1029,14 @@ public sealed class RadioConfigFactory
     {
         TwoToneSysHelper pbtTwoToneSys = new TwoToneSysHelper();
         Model.DBT_2TONE_SYS oDBT_2TONE_SYS = new Model.DBT_2TONE_SYS();
-        oDBT_2TONE_SYS.ucParaId = pbtTwoToneSys.axo(mcpsParams);
+        oDBT_2TONE_SYS.ucParaId = pbtTwoToneSys.GetNextId(mcpsParams);
         oDBT_2TONE_SYS.ucReversed1 = 0;
         oDBT_2TONE_SYS.ucPreCarrierDuration = 50 * 20;
         oDBT_2TONE_SYS.ucFirstToneHoldTime = 50 * 20;
         oDBT_2TONE_SYS.ucSecondToneHoldTime = 150 * 20;
         oDBT_2TONE_SYS.ucLongToneHoldTime = 50 * 100;
         oDBT_2TONE_SYS.ucSpaceToneInterval = 0;
-        oDBT_2TONE_SYS.strName = bytesConvert.EncodeUnicodeString(pbtTwoToneSys.eqn(mcpsParams), 34);
+        oDBT_2TONE_SYS.strName = bytesConvert.EncodeUnicodeString(pbtTwoToneSys.GetNextName(mcpsParams), 34);
         oDBT_2TONE_SYS.ucPoliteWaitTime = 0;
         oDBT_2TONE_SYS.ucIdleAckEnable = 0;
         oDBT_2TONE_SYS.ucReversed2 = 0;
@@ -1057,13 +1057,13 @@ public sealed class RadioConfigFactory
     {
         TwoToneHelper pbt2toneConact = new TwoToneHelper();
         Model.DBT_2TONE_CONTACT oDBT_2TONE_CONTACT = new Model.DBT_2TONE_CONTACT();
-        oDBT_2TONE_CONTACT.ucParaId = pbt2toneConact.dmb(mcpsParams);
-        oDBT_2TONE_CONTACT.ucSortId = pbt2toneConact.dmc(mcpsParams);
+        oDBT_2TONE_CONTACT.ucParaId = pbt2toneConact.GetNextId(mcpsParams);
+        oDBT_2TONE_CONTACT.ucSortId = pbt2toneConact.GetNextSortId(mcpsParams);
         oDBT_2TONE_CONTACT.ucTransitType = 1;// Private call
         oDBT_2TONE_CONTACT.uc2ToneSysId = 0;
         oDBT_2TONE_CONTACT.usFirstToneFre = 5000;
         oDBT_2TONE_CONTACT.usSecondToneFre = 5000;
-        string name = pbt2toneConact.exr(mcpsParams);
+        string name = pbt2toneConact.GetNextName(mcpsParams);
         oDBT_2TONE_CONTACT.strName = bytesConvert.EncodeUnicodeString(name, 34);
         oDBT_2TONE_CONTACT.ucReversed = new byte[2];
         return oDBT_2TONE_CONTACT;
@@ -1075,7 +1075,7 @@ public sealed class RadioConfigFactory
     {
         TwoTonePropertyHelper pbtTwoToneProperty = new TwoTonePropertyHelper();
         Model.DBT_2TONE_PROPERTY oDBT_2TONE_PROPERTY = new Model.DBT_2TONE_PROPERTY();
-        oDBT_2TONE_PROPERTY.ucParaId = pbtTwoToneProperty.xd(mcpsParams);
+        oDBT_2TONE_PROPERTY.ucParaId = pbtTwoToneProperty.GetNextId(mcpsParams);
         oDBT_2TONE_PROPERTY.ucReversed1 = new byte[3];
         oDBT_2TONE_PROPERTY.ucSignalingType = new byte[5];// Default 2Tone
         byte toneSystem = mcpsParams.GetTwoToneContacts()[0].ucParaId;
@@ -1091,7 +1091,7 @@ public sealed class RadioConfigFactory
     {
         FiveToneCodeHelper pbtfiveToneCodeSeq = new FiveToneCodeHelper();
         Model.DBT_5TONE_CODE_SEQ oDBT_5TONE_CODE_SEQ = new Model.DBT_5TONE_CODE_SEQ();
-        oDBT_5TONE_CODE_SEQ.ucParaId = pbtfiveToneCodeSeq.dbm(mcpsParams);
+        oDBT_5TONE_CODE_SEQ.ucParaId = pbtfiveToneCodeSeq.GetNextId(mcpsParams);
         oDBT_5TONE_CODE_SEQ.ucReversed1 = 0;
         oDBT_5TONE_CODE_SEQ.usPreCarrierDuration = 140;
         oDBT_5TONE_CODE_SEQ.usFirstToneExt = 0;
@@ -1121,7 +1121,7 @@ public sealed class RadioConfigFactory
     {
         FiveToneTelegramHelper pbt5toneCodeTelegram = new FiveToneTelegramHelper();
         Model.DBT_5TONE_CODE_TELEGRAM oDBT_5TONE_CODE_TELEGRAM = new Model.DBT_5TONE_CODE_TELEGRAM();
-        oDBT_5TONE_CODE_TELEGRAM.ucParaId = pbt5toneCodeTelegram.cnt(mcpsParams);
+        oDBT_5TONE_CODE_TELEGRAM.ucParaId = pbt5toneCodeTelegram.GetNextId(mcpsParams);
         oDBT_5TONE_CODE_TELEGRAM.uc5toneSysId = 255;
         oDBT_5TONE_CODE_TELEGRAM.ucFirstSeq = 255;
         oDBT_5TONE_CODE_TELEGRAM.ucSecondSeq = 255;
@@ -1141,7 +1141,7 @@ public sealed class RadioConfigFactory
     {
         FiveToneDecodeHelper pbtFiveToneDecodeDef = new FiveToneDecodeHelper();
         Model.DBT_5TONE_DECODE_DEF oDBT_5TONE_DECODE_DEF = new Model.DBT_5TONE_DECODE_DEF();
-        oDBT_5TONE_DECODE_DEF.ucParaId = pbtFiveToneDecodeDef.ejv(mcpsParams);
+        oDBT_5TONE_DECODE_DEF.ucParaId = pbtFiveToneDecodeDef.GetNextId(mcpsParams);
         oDBT_5TONE_DECODE_DEF.ucDecodeType = 0;
         oDBT_5TONE_DECODE_DEF.ucAutoAckId = 255;
         oDBT_5TONE_DECODE_DEF.ucAutoResetEnable = 1;
@@ -1169,7 +1169,7 @@ public sealed class RadioConfigFactory
     {
         FiveToneAutoAckHelper pbtFiveToneAutoAcknowledge = new FiveToneAutoAckHelper();
         Model.DBT_5TONE_AUTO_ACK oDBT_5TONE_AUTO_ACK = new Model.DBT_5TONE_AUTO_ACK();
-        oDBT_5TONE_AUTO_ACK.ucParaId = pbtFiveToneAutoAcknowledge.bpg(mcpsParams);
+        oDBT_5TONE_AUTO_ACK.ucParaId = pbtFiveToneAutoAcknowledge.GetNextId(mcpsParams);
         oDBT_5TONE_AUTO_ACK.ucAckTelegramId = 254;
         oDBT_5TONE_AUTO_ACK.usAckDelayTime = 0;
         oDBT_5TONE_AUTO_ACK.ucChannelIdleEnable = 0;
@@ -1184,7 +1184,7 @@ public sealed class RadioConfigFactory
         FiveToneSysHelper pbtFiveToneSys = new FiveToneSysHelper();
         Model.DBT_5TONE_SYS oDBT_5TONE_SYS = new Model.DBT_5TONE_SYS
                                                     {
-                                                        ucParaId = pbtFiveToneSys.xj(mcpsParams),
+                                                        ucParaId = pbtFiveToneSys.GetNextId(mcpsParams),
                                                         ucNormalType = 0,
                                                         ucRepeatCode = 0x41,
                                                         ucGroupCallCode = 0x42,
@@ -1221,12 +1221,12 @@ public sealed class RadioConfigFactory
     {
         FiveToneContactHelper pbtFiveToneContact = new FiveToneContactHelper();
         Model.DBT_5TONE_CONTACT oDBT_5TONE_CONTACT = new Model.DBT_5TONE_CONTACT();
-        oDBT_5TONE_CONTACT.ucParaId = pbtFiveToneContact.dng(mcpsParams);
-        oDBT_5TONE_CONTACT.ucSortId = pbtFiveToneContact.exy(mcpsParams);
+        oDBT_5TONE_CONTACT.ucParaId = pbtFiveToneContact.GetNextId(mcpsParams);
+        oDBT_5TONE_CONTACT.ucSortId = pbtFiveToneContact.GetNextSortId(mcpsParams);
 
         // Calculate addr code
-        oDBT_5TONE_CONTACT.ucnAddrCode = bytesConvert.EncodeAsciiString((pbtFiveToneContact.dng(mcpsParams) + 1).ToString(), 8);   // ucParaId 0 换成数字1 , 1 换成数字 2， 依次类推
-        string name = pbtFiveToneContact.exw(mcpsParams);
+        oDBT_5TONE_CONTACT.ucnAddrCode = bytesConvert.EncodeAsciiString((pbtFiveToneContact.GetNextId(mcpsParams) + 1).ToString(), 8);   // ucParaId 0 换成数字1 , 1 换成数字 2， 依次类推
+        string name = pbtFiveToneContact.GetNextName(mcpsParams);
         oDBT_5TONE_CONTACT.strName = bytesConvert.EncodeUnicodeString(name, 34);
 
         return oDBT_5TONE_CONTACT;
@@ -1238,7 +1238,7 @@ public sealed class RadioConfigFactory
     {
         FiveTonePropertyHelper pbtFiveToneProperty = new FiveTonePropertyHelper();
         Model.DBT_5TONE_PROPERTY oDBT_5TONE_PROPERTY = new Model.DBT_5TONE_PROPERTY();
-        oDBT_5TONE_PROPERTY.ucParaId = pbtFiveToneProperty.kc(mcpsParams);
+        oDBT_5TONE_PROPERTY.ucParaId = pbtFiveToneProperty.GetNextId(mcpsParams);
         oDBT_5TONE_PROPERTY.ucOnlineCodeMode = 1; // Use internal
 
         if (mcpsParams.GetFiveToneCodeTelegrams().Count > 0)
@@ -1267,9 +1267,9 @@ public sealed class RadioConfigFactory
     {
         ChannelBuilder pbtZone = new ChannelBuilder();
         Model.DBT_ZONE oDBT_ZONE = new Model.DBT_ZONE();
-        oDBT_ZONE.ucZoneId = pbtZone.brp(mcpsParams);
+        oDBT_ZONE.ucZoneId = pbtZone.GetNextZoneId(mcpsParams);
         oDBT_ZONE.ucChNum = 0;
-        int chNum = pbtZone.brp(mcpsParams.GetModel().HightVer);
+        int chNum = pbtZone.GetZoneChannelCount(mcpsParams.GetModel().HightVer);
         oDBT_ZONE.usnChArray = new ushort[chNum];
 
         for (int i = 0; i < chNum; i++)
@@ -1277,7 +1277,7 @@ public sealed class RadioConfigFactory
             oDBT_ZONE.usnChArray[i] = 0xFFFF;
         }
         oDBT_ZONE.LstChannel = new List<Model.DBT_CHANNEL>();
-        oDBT_ZONE.strZoneName = pbtZone.ery(mcpsParams);
+        oDBT_ZONE.strZoneName = pbtZone.GetNextZoneName(mcpsParams);
         return oDBT_ZONE;
     }
 
@@ -1287,7 +1287,7 @@ public sealed class RadioConfigFactory
     {
         ChannelHelper pbtChannel = new ChannelHelper();
         Model.DBT_CHANNEL oDBT_CHANNEL = new Model.DBT_CHANNEL();
-        oDBT_CHANNEL.usChId = pbtChannel.dnr(mcpsParams);
+        oDBT_CHANNEL.usChId = pbtChannel.GetNextId(mcpsParams);
         oDBT_CHANNEL.ucChType = type;
         oDBT_CHANNEL.ucAnalogCallHangTime = 0;// Seconds
         oDBT_CHANNEL.uloffSet = 0;
@@ -1295,7 +1295,7 @@ public sealed class RadioConfigFactory
         oDBT_CHANNEL.ulTxFre = mcpsParams.GetProductInfo().usRfFreqLow * 1000000u;
         oDBT_CHANNEL.ucIsScanOrRoam = 0xFF;
         oDBT_CHANNEL.ucScanOrRoamId = 0xFF;
-        oDBT_CHANNEL.strChName = pbtChannel.dnr(mcpsParams,type);
+        oDBT_CHANNEL.strChName = pbtChannel.GetNextName(mcpsParams,type);
         oDBT_CHANNEL.channelPart1 = new Model.ChannelPart1
                                              {
                                                  ubAutoScan = false,
@@ -1436,10 +1436,10 @@ public sealed class RadioConfigFactory
         PhoneContactHelper pbtPContact = new PhoneContactHelper();
         DM037_V2_Model.DBT_PCONTACT oDBT_PCONTACT = new DM037_V2_Model.DBT_PCONTACT
                                                                  {
-                                                                     usContactId = pbtPContact.coq(mcpsParams),
-                                                                     usSortId = pbtPContact.cor(mcpsParams),
-                                                                     ucnPhoneID = pbtPContact.euo(mcpsParams),
-                                                                     strName = pbtPContact.euq(mcpsParams),
+                                                                     usContactId = pbtPContact.GetNextId(mcpsParams),
+                                                                     usSortId = pbtPContact.GetNextSortId(mcpsParams),
+                                                                     ucnPhoneID = pbtPContact.GetNextPhoneNumber(mcpsParams),
+                                                                     strName = pbtPContact.GetNextName(mcpsParams),
                                                                  };
         
         return oDBT_PCONTACT;

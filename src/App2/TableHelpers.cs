@@ -5,12 +5,12 @@ using DM037_V2.Model;
 // Id and default-name sources of the codeplug tables (RadioConfigFactory); default names are "<kind> n".
 public sealed class DigitalAlarmHelper
 {
-    public byte azi(RadioCodeplug codeplug)
+    public byte GetNextId(RadioCodeplug codeplug)
     {
         return (byte)TableIds.NextId(codeplug.GetDigitalAlarms().Select(item => (int)item.ucDAlarmId));
     }
 
-    public string eqs(RadioCodeplug codeplug)
+    public string GetNextName(RadioCodeplug codeplug)
     {
         return TableIds.NextName("Digital Alarm", codeplug.GetDigitalAlarms().Select(item => item.strName));
     }
@@ -18,12 +18,12 @@ public sealed class DigitalAlarmHelper
 
 public sealed class AnalogAlarmHelper
 {
-    public byte axv(RadioCodeplug codeplug)
+    public byte GetNextId(RadioCodeplug codeplug)
     {
         return (byte)TableIds.NextId(codeplug.GetAnalogAlarms().Select(item => (int)item.ucAAlarmId));
     }
 
-    public string eqp(RadioCodeplug codeplug)
+    public string GetNextName(RadioCodeplug codeplug)
     {
         return TableIds.NextName("Analog Alarm", codeplug.GetAnalogAlarms().Select(item => item.strName));
     }
@@ -31,12 +31,12 @@ public sealed class AnalogAlarmHelper
 
 public sealed class ScanHelper
 {
-    public byte mu(RadioCodeplug codeplug)
+    public byte GetNextId(RadioCodeplug codeplug)
     {
         return (byte)TableIds.NextId(codeplug.GetScans().Select(item => (int)item.ucScanId));
     }
 
-    public string eko(RadioCodeplug codeplug)
+    public string GetNextName(RadioCodeplug codeplug)
     {
         return TableIds.NextName("Scan List", codeplug.GetScans().Select(item => item.strName));
     }
@@ -44,12 +44,12 @@ public sealed class ScanHelper
 
 public sealed class DcgHelper
 {
-    public byte bqp(RadioCodeplug codeplug)
+    public byte GetNextId(RadioCodeplug codeplug)
     {
         return (byte)TableIds.NextId(codeplug.GetDcgs().Select(item => (int)item.ucDcgId));
     }
 
-    public string ert(RadioCodeplug codeplug)
+    public string GetNextName(RadioCodeplug codeplug)
     {
         return TableIds.NextName("Dynamic Group", codeplug.GetDcgs().Select(item => item.strName));
     }
@@ -65,13 +65,13 @@ public sealed class RxGroupHelper
     }
 
     // Like the DM037 list ids: the lowest free id below the limit, 0 when all are taken.
-    public ushort drl(RadioCodeplug codeplug)
+    public ushort GetNextId(RadioCodeplug codeplug)
     {
         int id = TableIds.NextId(codeplug.GetRxGroupLists().Select(item => (int)item.ucRglId));
         return (ushort)(id < maxCount ? id : 0);
     }
 
-    public string eye(RadioCodeplug codeplug)
+    public string GetNextName(RadioCodeplug codeplug)
     {
         return TableIds.NextName("RX Group", codeplug.GetRxGroupLists().Select(item => item.strName));
     }
@@ -79,12 +79,12 @@ public sealed class RxGroupHelper
 
 public sealed class TwoToneSysHelper
 {
-    public byte axo(RadioCodeplug codeplug)
+    public byte GetNextId(RadioCodeplug codeplug)
     {
         return (byte)TableIds.NextId(codeplug.GetTwoToneSystems().Select(item => (int)item.ucParaId));
     }
 
-    public string eqn(RadioCodeplug codeplug)
+    public string GetNextName(RadioCodeplug codeplug)
     {
         return TableIds.NextName("2-Tone System", codeplug.GetTwoToneSystems().Select(item => item.strName));
     }
@@ -92,17 +92,17 @@ public sealed class TwoToneSysHelper
 
 public sealed class TwoToneHelper
 {
-    public byte dmb(RadioCodeplug codeplug)
+    public byte GetNextId(RadioCodeplug codeplug)
     {
         return (byte)TableIds.NextId(codeplug.GetTwoToneContacts().Select(item => (int)item.ucParaId));
     }
 
-    public byte dmc(RadioCodeplug codeplug)
+    public byte GetNextSortId(RadioCodeplug codeplug)
     {
         return (byte)TableIds.NextId(codeplug.GetTwoToneContacts().Select(item => (int)item.ucSortId));
     }
 
-    public string exr(RadioCodeplug codeplug)
+    public string GetNextName(RadioCodeplug codeplug)
     {
         return TableIds.NextName("2-Tone Contact", codeplug.GetTwoToneContacts().Select(item => item.strName));
     }
@@ -110,7 +110,7 @@ public sealed class TwoToneHelper
 
 public sealed class TwoTonePropertyHelper
 {
-    public byte xd(RadioCodeplug codeplug)
+    public byte GetNextId(RadioCodeplug codeplug)
     {
         return (byte)TableIds.NextId(codeplug.GetTwoToneProperties().Select(item => (int)item.ucParaId));
     }
@@ -118,7 +118,7 @@ public sealed class TwoTonePropertyHelper
 
 public sealed class FiveToneCodeHelper
 {
-    public byte dbm(RadioCodeplug codeplug)
+    public byte GetNextId(RadioCodeplug codeplug)
     {
         return (byte)TableIds.NextId(codeplug.GetFiveToneCodeSeqs().Select(item => (int)item.ucParaId));
     }
@@ -126,7 +126,7 @@ public sealed class FiveToneCodeHelper
 
 public sealed class FiveToneTelegramHelper
 {
-    public byte cnt(RadioCodeplug codeplug)
+    public byte GetNextId(RadioCodeplug codeplug)
     {
         return (byte)TableIds.NextId(codeplug.GetFiveToneCodeTelegrams().Select(item => (int)item.ucParaId));
     }
@@ -134,7 +134,7 @@ public sealed class FiveToneTelegramHelper
 
 public sealed class FiveToneDecodeHelper
 {
-    public byte ejv(RadioCodeplug codeplug)
+    public byte GetNextId(RadioCodeplug codeplug)
     {
         return (byte)TableIds.NextId(codeplug.GetFiveToneDecodeDefs().Select(item => (int)item.ucParaId));
     }
@@ -142,7 +142,7 @@ public sealed class FiveToneDecodeHelper
 
 public sealed class FiveToneAutoAckHelper
 {
-    public byte bpg(RadioCodeplug codeplug)
+    public byte GetNextId(RadioCodeplug codeplug)
     {
         return (byte)TableIds.NextId(codeplug.GetFiveToneAutoAcks().Select(item => (int)item.ucParaId));
     }
@@ -150,7 +150,7 @@ public sealed class FiveToneAutoAckHelper
 
 public sealed class FiveToneSysHelper
 {
-    public byte xj(RadioCodeplug codeplug)
+    public byte GetNextId(RadioCodeplug codeplug)
     {
         return (byte)TableIds.NextId(codeplug.GetFiveToneSystems().Select(item => (int)item.ucParaId));
     }
@@ -158,17 +158,17 @@ public sealed class FiveToneSysHelper
 
 public sealed class FiveToneContactHelper
 {
-    public byte dng(RadioCodeplug codeplug)
+    public byte GetNextId(RadioCodeplug codeplug)
     {
         return (byte)TableIds.NextId(codeplug.GetFiveToneContacts().Select(item => (int)item.ucParaId));
     }
 
-    public byte exy(RadioCodeplug codeplug)
+    public byte GetNextSortId(RadioCodeplug codeplug)
     {
         return (byte)TableIds.NextId(codeplug.GetFiveToneContacts().Select(item => (int)item.ucSortId));
     }
 
-    public string exw(RadioCodeplug codeplug)
+    public string GetNextName(RadioCodeplug codeplug)
     {
         return TableIds.NextName("5-Tone Contact", codeplug.GetFiveToneContacts().Select(item => item.strName));
     }
@@ -176,7 +176,7 @@ public sealed class FiveToneContactHelper
 
 public sealed class FiveTonePropertyHelper
 {
-    public byte kc(RadioCodeplug codeplug)
+    public byte GetNextId(RadioCodeplug codeplug)
     {
         return (byte)TableIds.NextId(codeplug.GetFiveToneProperties().Select(item => (int)item.ucParaId));
     }
@@ -184,23 +184,23 @@ public sealed class FiveTonePropertyHelper
 
 public sealed class PhoneContactHelper
 {
-    public ushort coq(RadioCodeplug codeplug)
+    public ushort GetNextId(RadioCodeplug codeplug)
     {
         return (ushort)TableIds.NextId(codeplug.GetPContacts().Select(item => (int)item.usContactId));
     }
 
-    public ushort cor(RadioCodeplug codeplug)
+    public ushort GetNextSortId(RadioCodeplug codeplug)
     {
         return (ushort)TableIds.NextId(codeplug.GetPContacts().Select(item => (int)item.usSortId));
     }
 
     // Like the 5-tone address code, the number follows the new contact's id (id 0 -> "1").
-    public string euo(RadioCodeplug codeplug)
+    public string GetNextPhoneNumber(RadioCodeplug codeplug)
     {
-        return (coq(codeplug) + 1).ToString();
+        return (GetNextId(codeplug) + 1).ToString();
     }
 
-    public string euq(RadioCodeplug codeplug)
+    public string GetNextName(RadioCodeplug codeplug)
     {
         return TableIds.NextName("Phone Contact", codeplug.GetPContacts().Select(item => item.strName));
     }
@@ -208,13 +208,13 @@ public sealed class PhoneContactHelper
 
 public sealed class ChannelHelper
 {
-    public ushort dnr(RadioCodeplug codeplug)
+    public ushort GetNextId(RadioCodeplug codeplug)
     {
         return (ushort)TableIds.NextId(codeplug.GetChannels().Select(item => (int)item.usChId));
     }
 
     // Named after the channel type (0 digital, 1 analog, else mixed), as the DM037 channel names are.
-    public string dnr(RadioCodeplug codeplug, byte type)
+    public string GetNextName(RadioCodeplug codeplug, byte type)
     {
         string prefix = type == (byte)IChannel.Fun_Channel_Type.Fun_Channel_Type_Digital ? "Digital" : type == 1 ? "Analog" : "Mixed";
         return TableIds.NextName(prefix, codeplug.GetChannels().Select(item => item.strChName));
@@ -223,17 +223,17 @@ public sealed class ChannelHelper
 
 public sealed class ChannelBuilder
 {
-    public byte brp(RadioCodeplug codeplug)
+    public byte GetNextZoneId(RadioCodeplug codeplug)
     {
         return (byte)TableIds.NextId(codeplug.GetZones().Select(item => (int)item.ucZoneId));
     }
 
-    public int brp(bool highVersion)
+    public int GetZoneChannelCount(bool highVersion)
     {
         return highVersion ? ChannelLimits.iZoneLong : ChannelLimits.iZoneShort;
     }
 
-    public string ery(RadioCodeplug codeplug)
+    public string GetNextZoneName(RadioCodeplug codeplug)
     {
         return TableIds.NextName("Zone", codeplug.GetZones().Select(item => item.strZoneName));
     }
