@@ -246,7 +246,7 @@ public sealed class EncryptKeyEditor : UserControl
         if (this.ZENDETIA_ENCRPT.CurrentRow != null)
         {
             DBT_DMR_ENCRYPT_KEY_T encryptKey = (DBT_DMR_ENCRYPT_KEY_T)this.ZENDETIA_ENCRPT.CurrentRow.DataBoundItem;
-            bool ifUsed = _encryptKey.dpf(_packet, encryptKey.ucEncryptType, encryptKey.ucKeyId);
+            bool ifUsed = _encryptKey.IsEncryptKeyUsed(_packet, encryptKey.ucEncryptType, encryptKey.ucKeyId);
 
             if (ifUsed)
             {
@@ -256,7 +256,7 @@ public sealed class EncryptKeyEditor : UserControl
                 }
             }
 
-            _encryptKey.dpf(((MainForm)this.ParentForm).Codeplug, _dmrEncryptKeyBindingList, encryptKey.ucKeyId);
+            _encryptKey.DeleteEncryptKey(((MainForm)this.ParentForm).Codeplug, _dmrEncryptKeyBindingList, encryptKey.ucKeyId);
 
             this.ZENDETIA_ENCRPT.DataSource = null;
             this.ZENDETIA_ENCRPT.DataSource = _dmrEncryptKeyBindingList;
@@ -382,7 +382,7 @@ public sealed class EncryptKeyEditor : UserControl
             ///若改了号码，则判断是否已存在
             if (encryptKey.ucKeyNumber != encryptKeyNew.ucKeyNumber)
             {
-                if (_encryptKey.dpf(_dmrEncryptKeyBindingList, encryptKeyNew.ucKeyNumber))
+                if (_encryptKey.IsKeyNumberUsed(_dmrEncryptKeyBindingList, encryptKeyNew.ucKeyNumber))
                 {
                     BFDX_MessageBox.ErrorMessage(this.ParentForm, RadioDataHelper.LabelTexts[StringTable.Get(-450111360)]);
                     ZENDETIA_ENCRPT[0, index].Value = encryptKey.ucKeyNumber;
@@ -395,7 +395,7 @@ public sealed class EncryptKeyEditor : UserControl
             if (_radioDataHelper.DecodeUnicodeString(encryptKey.ucKeyAlias) !=
                       _radioDataHelper.DecodeUnicodeString(encryptKeyNew.ucKeyAlias))
             {
-                if (_encryptKey.dpf(_dmrEncryptKeyBindingList, encryptKeyNew.ucKeyAlias))
+                if (_encryptKey.IsKeyAliasUsed(_dmrEncryptKeyBindingList, encryptKeyNew.ucKeyAlias))
                 {
                     BFDX_MessageBox.ErrorMessage(this.ParentForm, RadioDataHelper.LabelTexts[StringTable.Get(-450111331)]);
                     ZENDETIA_ENCRPT[1, index].Value = _radioDataHelper.DecodeUnicodeString(encryptKey.ucKeyAlias);
@@ -414,7 +414,7 @@ public sealed class EncryptKeyEditor : UserControl
             //如果发生改变
             if (changFlag)
             {
-                _encryptKey.dpf(encryptKey, encryptKeyNew, _dmrEncryptKeyBindingList);
+                _encryptKey.ReplaceEncryptKey(encryptKey, encryptKeyNew, _dmrEncryptKeyBindingList);
             }
         }
         catch { }
@@ -509,7 +509,7 @@ public sealed class EncryptKeyEditor : UserControl
         key.ucKeyAlias = keyOld.ucKeyAlias;
         key.ucKeyNumber = keyOld.ucKeyNumber;
 
-        _encryptKey.dpf(keyOld, key, _dmrEncryptKeyBindingList);
+        _encryptKey.ReplaceEncryptKey(keyOld, key, _dmrEncryptKeyBindingList);
 
         this.ZENDETIA_ENCRPT.DataSource = null;
         this.ZENDETIA_ENCRPT.DataSource = _dmrEncryptKeyBindingList;

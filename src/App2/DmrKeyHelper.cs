@@ -30,13 +30,13 @@ public sealed class DmrKeyHelper
         return newKey;
     }
 
-    public bool dpf(RadioCodeplug codeplug, byte encryptType, byte keyId)
+    public bool IsEncryptKeyUsed(RadioCodeplug codeplug, byte encryptType, byte keyId)
     {
         return codeplug.GetChannels().Any(channel => UsesKey(channel, encryptType, keyId));
     }
 
     // Deletes the key; channels that used it are left without a key (0x20, as a new channel has).
-    public void dpf(RadioCodeplug codeplug, IList<DBT_DMR_ENCRYPT_KEY_T> keys, byte keyId)
+    public void DeleteEncryptKey(RadioCodeplug codeplug, IList<DBT_DMR_ENCRYPT_KEY_T> keys, byte keyId)
     {
         for (int i = 0; i < keys.Count; i++)
         {
@@ -60,18 +60,18 @@ public sealed class DmrKeyHelper
         }
     }
 
-    public bool dpf(IList<DBT_DMR_ENCRYPT_KEY_T> keys, byte keyNumber)
+    public bool IsKeyNumberUsed(IList<DBT_DMR_ENCRYPT_KEY_T> keys, byte keyNumber)
     {
         return keys.Any(key => key.ucKeyNumber == keyNumber);
     }
 
-    public bool dpf(IList<DBT_DMR_ENCRYPT_KEY_T> keys, byte[] keyAlias)
+    public bool IsKeyAliasUsed(IList<DBT_DMR_ENCRYPT_KEY_T> keys, byte[] keyAlias)
     {
         string alias = codec.DecodeUnicodeString(keyAlias);
         return keys.Any(key => codec.DecodeUnicodeString(key.ucKeyAlias) == alias);
     }
 
-    public void dpf(DBT_DMR_ENCRYPT_KEY_T oldKey, DBT_DMR_ENCRYPT_KEY_T newKey, IList<DBT_DMR_ENCRYPT_KEY_T> keys)
+    public void ReplaceEncryptKey(DBT_DMR_ENCRYPT_KEY_T oldKey, DBT_DMR_ENCRYPT_KEY_T newKey, IList<DBT_DMR_ENCRYPT_KEY_T> keys)
     {
         for (int i = 0; i < keys.Count; i++)
         {
