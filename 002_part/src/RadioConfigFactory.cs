@@ -835,7 +835,7 @@ public sealed class RadioConfigFactory
         oDBT_ROAM.ucReserve = 0;
         oDBT_ROAM.usnChArray =
             new ushort[] { 65534, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 65535, 65535 };
-        oDBT_ROAM.strName = bytesConvert.EncodeUnicodeString(pbtRoam.ewo(mcpsParams), 34);
+        oDBT_ROAM.strName = bytesConvert.EncodeUnicodeString(pbtRoam.GetNextName(mcpsParams), 34);
         oDBT_ROAM.ucReserve2 = new byte[2];
         return oDBT_ROAM;
     }

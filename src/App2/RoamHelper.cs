@@ -13,7 +13,7 @@ public sealed class RoamHelper
         return codeplug.GetRoams().Count == 0 ? (byte)0 : (byte)(codeplug.GetRoams().Max(item => item.ucRoamId) + 1);
     }
 
-    public string ewo(RadioCodeplug codeplug)
+    public string GetNextName(RadioCodeplug codeplug)
     {
         return TableIds.NextName("Roam", codeplug.GetRoams().Select(item => item.strName));
     }
