@@ -920,7 +920,7 @@ public sealed class RadioConfigFactory
     {
         ContactDirectory pbtDContact = new ContactDirectory();
         Model.DBT_DCONTACT oDBT_DCONTACT = new Model.DBT_DCONTACT();
-        oDBT_DCONTACT.usContactId = pbtDContact.dci(mcpsParams);
+        oDBT_DCONTACT.usContactId = pbtDContact.GetNextId(mcpsParams);
         oDBT_DCONTACT.usSortId = 0;
 
         int calleeID = 0;
@@ -930,11 +930,11 @@ public sealed class RadioConfigFactory
         }
         else
         {
-            calleeID = pbtDContact.dci(callType, mcpsParams);
+            calleeID = pbtDContact.GetNextCallId(callType, mcpsParams);
         }
 
-        oDBT_DCONTACT.ulCallerId = pbtDContact.dci((int)callType, calleeID, mcpsParams.GetModel().HightVer);
-        string name = pbtDContact.ewn(callType, mcpsParams);
+        oDBT_DCONTACT.ulCallerId = pbtDContact.BuildCallerId((int)callType, calleeID, mcpsParams.GetModel().HightVer);
+        string name = pbtDContact.GetNextName(callType, mcpsParams);
         oDBT_DCONTACT.strName = bytesConvert.EncodeUnicodeString(name, 34);
         oDBT_DCONTACT.ubInUse = 0;
         oDBT_DCONTACT.ubJson = false;
@@ -984,7 +984,7 @@ public sealed class RadioConfigFactory
         Model.DBT_RX_GROUP_LIST oDBT_RX_GROUP_LIST = new Model.DBT_RX_GROUP_LIST();
         oDBT_RX_GROUP_LIST.ucRglId = pbtRxGroupList.GetNextId(mcpsParams);
         oDBT_RX_GROUP_LIST.ucGroupNum = 1;
-        int id = pbtDContact.ewi(mcpsParams);
+        int id = pbtDContact.GetFirstGroupContactId(mcpsParams);
         ushort selectID = 0;
         if(id == -1)
         {

@@ -6,13 +6,13 @@ using DM037_V2.Model;
 // (all call = 0xFFFFFF); the same layout is assumed for both model versions.
 public sealed class ContactDirectory
 {
-    public ushort dci(RadioCodeplug codeplug)
+    public ushort GetNextId(RadioCodeplug codeplug)
     {
         return (ushort)TableIds.NextId(codeplug.GetDcontacts().Select(item => (int)item.usContactId));
     }
 
     // The lowest call id from 1 not yet used by a contact of this type.
-    public int dci(ListOptions.ContactKind kind, RadioCodeplug codeplug)
+    public int GetNextCallId(ListOptions.ContactKind kind, RadioCodeplug codeplug)
     {
         List<int> used = new List<int> { 0 };
         foreach (DBT_DCONTACT contact in codeplug.GetDcontacts())
@@ -28,7 +28,7 @@ public sealed class ContactDirectory
         return TableIds.NextId(used);
     }
 
-    public uint dci(int type, int id, bool highVersion)
+    public uint BuildCallerId(int type, int id, bool highVersion)
     {
         return (uint)(type << 24) | (uint)(id & 0xFFFFFF);
     }
@@ -39,14 +39,14 @@ public sealed class ContactDirectory
         id = (int)(callerId & 0xFFFFFF);
     }
 
-    public string ewn(ListOptions.ContactKind kind, RadioCodeplug codeplug)
+    public string GetNextName(ListOptions.ContactKind kind, RadioCodeplug codeplug)
     {
         string prefix = kind == ListOptions.ContactKind.AllCall ? "All Call" : kind == ListOptions.ContactKind.Group ? "Group Call" : "Private Call";
         return TableIds.NextName(prefix, codeplug.GetDcontacts().Select(item => item.strName));
     }
 
     // The first group-call contact (the default member of a new receive group), -1 if there is none.
-    public int ewi(RadioCodeplug codeplug)
+    public int GetFirstGroupContactId(RadioCodeplug codeplug)
     {
         foreach (DBT_DCONTACT contact in codeplug.GetDcontacts())
         {

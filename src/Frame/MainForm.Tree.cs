@@ -150,7 +150,7 @@ public partial class MainForm
     private void AddImportedContact(ListOptions.ContactKind kind, int number, string name)
     {
         DBT_DCONTACT contact = new RadioConfigFactory().BuildDigitalContact(kind, Codeplug);
-        contact.ulCallerId = new ContactDirectory().dci((int)kind, number, Codeplug.GetModel().HightVer);
+        contact.ulCallerId = new ContactDirectory().BuildCallerId((int)kind, number, Codeplug.GetModel().HightVer);
         if (Codeplug.GetDcontacts().All(c => c.ulCallerId != contact.ulCallerId))
         {
             contact.strName = radioDataHelper.EncodeUnicodeString(name, 34);
