@@ -13,7 +13,7 @@ internal sealed partial class ContactFile
         try
         {
             OpenFileDialog fileDlg = new OpenFileDialog();
-            fileDlg.InitialDirectory = Strings.GetIp();
+            fileDlg.InitialDirectory = RadioDataHelper.GetDataFolder();
             if (fileDlg.ShowDialog() != DialogResult.OK) return false;
             string jsonFile = fileDlg.FileName;
             using (FileStream fs = new FileStream(jsonFile, FileMode.Open, FileAccess.Read))

@@ -14,13 +14,4 @@ internal sealed partial class ContactFile
     public class DeviceList : List<Device>
     {
     }
-
-    // The contact file is looked for in the program's data folder.
-    private static class Strings
-    {
-        public static string GetIp()
-        {
-            return RadioDataHelper.GetDataFolder();
-        }
-    }
 }
