@@ -229,7 +229,7 @@ public sealed class ChannelConfigBuilder
             ucId = id,
             ucPreWaveTime = 100,
             ucFstToneLenExTime = 0,
-            ucnSequence = channelService.tv(ResourceStrings.ResolveString(281345555), 8)
+            ucnSequence = channelService.ConvertAsciiStringToNTString(ResourceStrings.ResolveString(281345555), 8)
         };
         return result;
     }
@@ -265,7 +265,7 @@ public sealed class ChannelConfigBuilder
 
         DM037.Model.FIVE_TONE_ONE_DECODE_MSG_T tag = new DM037.Model.FIVE_TONE_ONE_DECODE_MSG_T();
         tag.tGroupBit = 0;
-        tag.ucDecodeSequence = channelService.tv(ResourceStrings.ResolveString(281345555), 8);
+        tag.ucDecodeSequence = channelService.ConvertAsciiStringToNTString(ResourceStrings.ResolveString(281345555), 8);
 
         result.lstFiveToneOneDecodeMSG = new DM037.Model.FIVE_TONE_ONE_DECODE_MSG_T[3];
         for (int i = 0; i < 3; i++)
@@ -319,7 +319,7 @@ public sealed class ChannelConfigBuilder
         result.ucId = id;
 
         result.ucSortId = contactSource.dya(controlMode);
-        result.ucnFiveToneCode = channelService.tv((contactSource.bjb(controlMode) + 1).ToString(), 8);
+        result.ucnFiveToneCode = channelService.ConvertAsciiStringToNTString((contactSource.bjb(controlMode) + 1).ToString(), 8);
         string name = contactSource.dxy(controlMode);
         result.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
         return result;
@@ -371,7 +371,7 @@ public sealed class ChannelConfigBuilder
             ucSysId = controlMode.DtmfTone[0].ucId,
             ucPreWaveTime = 140,
             ucFstToneLenExTime = 0,
-            ucnSequence = channelService.tv(ResourceStrings.ResolveString(281345555), 16),
+            ucnSequence = channelService.ConvertAsciiStringToNTString(ResourceStrings.ResolveString(281345555), 16),
             ucKeepWaveTime = 100,
             ucExpectReply = 0,
             ucReSendMsg = 0
@@ -394,7 +394,7 @@ public sealed class ChannelConfigBuilder
         };
 
         result.tGroupBit = new byte[2];
-        result.ucnSequence = channelService.tv(ResourceStrings.ResolveString(281345555), 16);
+        result.ucnSequence = channelService.ConvertAsciiStringToNTString(ResourceStrings.ResolveString(281345555), 16);
 
         return result;
     }
@@ -434,7 +434,7 @@ public sealed class ChannelConfigBuilder
 
         result.ucId = id;
 
-        result.ucnDTMFCode = channelService.tv((dtmfSource.byh(controlMode) + 1).ToString(), 16);            
+        result.ucnDTMFCode = channelService.ConvertAsciiStringToNTString((dtmfSource.byh(controlMode) + 1).ToString(), 16);            
         
         string name = dtmfSource.dyg(controlMode);
         result.ucSortId = dtmfSource.dyi(controlMode);

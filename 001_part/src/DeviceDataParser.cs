@@ -408,7 +408,7 @@ public sealed class DeviceDataParser
     {
         string[] value;
         IList<ToneSegment> temp = new List<ToneSegment>();
-        TableString = channelService.tu(TableString);
+        TableString = channelService.CollapseWhitespace(TableString);
         value = TableString.Split(' ');
         for (int i = 1; i < value.Length; i += 2)
         {

@@ -168,18 +168,18 @@ public sealed class DeviceSettingsPanel : UserControl
             int iDeviceNet = 0;
             #region 加载设备识别符
             {
-                this.channelService.tu(this.radioConfig.Get_DevData().ulDeviceId, out iDeviceMin, out iDeviceMid, out iDeviceRem, out iDeviceBox, out iDeviceNet);
-                this.nudDeviceId.Value = (this.channelService.tu(iDeviceMin, this.nudDeviceId));
-                this.nudSegment2.Value = (this.channelService.tu(iDeviceMid, this.nudSegment2));
-                this.nudSegment3.Value = (this.channelService.tu(iDeviceRem, this.nudSegment3));
-                this.nudSegment4.Value = (this.channelService.tu(iDeviceBox, this.nudSegment4));
-                this.nudSegment5.Value = (this.channelService.tu(iDeviceNet, this.nudSegment5));
+                this.channelService.SplitDeviceId(this.radioConfig.Get_DevData().ulDeviceId, out iDeviceMin, out iDeviceMid, out iDeviceRem, out iDeviceBox, out iDeviceNet);
+                this.nudDeviceId.Value = (this.channelService.ToControlValue(iDeviceMin, this.nudDeviceId));
+                this.nudSegment2.Value = (this.channelService.ToControlValue(iDeviceMid, this.nudSegment2));
+                this.nudSegment3.Value = (this.channelService.ToControlValue(iDeviceRem, this.nudSegment3));
+                this.nudSegment4.Value = (this.channelService.ToControlValue(iDeviceBox, this.nudSegment4));
+                this.nudSegment5.Value = (this.channelService.ToControlValue(iDeviceNet, this.nudSegment5));
             }
             #endregion
         }
         else
         {
-            this.nudDeviceId.Value = (this.channelService.tu((int)this.radioConfig.Get_DevData().ulDeviceId, this.nudDeviceId));
+            this.nudDeviceId.Value = (this.channelService.ToControlValue((int)this.radioConfig.Get_DevData().ulDeviceId, this.nudDeviceId));
         }
         this.nudRepeaterId.Value = this.radioConfig.Get_DevData().ulRepeatorId;
         this.nudAwakeTime.Value = (this.channelService.ToDisplayValue(this.radioConfig.Get_DevData().ucAwakeTime, 240));
@@ -208,7 +208,7 @@ public sealed class DeviceSettingsPanel : UserControl
             int iDeviceRem = (int)this.nudSegment3.Value;//第三段
             int iDeviceBox = (int)this.nudSegment4.Value;//第四段
             int iDeviceMid2 = (int)this.nudSegment5.Value;//第五段
-            tiDmrBaseSetT.ulDeviceId = this.channelService.tu(iDeviceMin, iDeviceMid, iDeviceRem, iDeviceBox, iDeviceMid2);
+            tiDmrBaseSetT.ulDeviceId = this.channelService.CombineDeviceId(iDeviceMin, iDeviceMid, iDeviceRem, iDeviceBox, iDeviceMid2);
         }
         else
         {

@@ -107,7 +107,7 @@ public sealed class FiveToneSequenceEditor : UserControl
         }
 
         // 加载序列地址
-        this.sequenceTextBox.Text = channelService.tw(channelService.GetModelCode(this.sequence.ucnSequence));
+        this.sequenceTextBox.Text = channelService.ToDisplaySequence(channelService.GetModelCode(this.sequence.ucnSequence));
     }
 
     /// <summary>
@@ -123,8 +123,8 @@ public sealed class FiveToneSequenceEditor : UserControl
 
         // 设置序列
         int lineNum = 0;
-        string stTemp = channelService.tv(channelService.tu(this.sequenceTextBox.Text.Trim(), 8, ref lineNum));
-        this.sequence.ucnSequence = channelService.tv(stTemp, 8);
+        string stTemp = channelService.ToStoredSequence(channelService.NormalizeSequence(this.sequenceTextBox.Text.Trim(), 8, ref lineNum));
+        this.sequence.ucnSequence = channelService.ConvertAsciiStringToNTString(stTemp, 8);
 
         // 保存
         this.paramService.jr(this.sequence, ((MainForm)this.ParentForm).DeviceConfig);
@@ -152,7 +152,7 @@ public sealed class FiveToneSequenceEditor : UserControl
         {
             e.KeyChar = e.KeyChar.ToString().ToUpper().ToCharArray()[0];
         }
-        if (channelService.dvf(CallKinds.ToneType.FiveTone).IndexOf(e.KeyChar) >= 0)
+        if (channelService.GetInvalidToneChars(CallKinds.ToneType.FiveTone).IndexOf(e.KeyChar) >= 0)
         {
             e.Handled = true;
         }
@@ -168,7 +168,7 @@ public sealed class FiveToneSequenceEditor : UserControl
         TextBox tb = (TextBox)sender;
         this.CheckSequenceText(null, null);
         int lineNum = 0;
-        tb.Text = channelService.tu(tb.Text.Trim(), 8, ref lineNum);
+        tb.Text = channelService.NormalizeSequence(tb.Text.Trim(), 8, ref lineNum);
     }
 
     /// <summary>

@@ -66,14 +66,14 @@ public partial class ChannelService
         return GB2312.GetString(value, 0, end < 0 ? value.Length : end);
     }
 
-    public byte[] tv(string value, int length)
+    public byte[] ConvertAsciiStringToNTString(string value, int length)
     {
         return new RadioDataHelper().EncodeAsciiString(value, length);
     }
 
     public byte[] ConvertPasswordToNTString(string value, int length)
     {
-        return tv(value, length);
+        return ConvertAsciiStringToNTString(value, length);
     }
 
     // An unset password reads as 0xFF bytes (erased flash).
@@ -93,7 +93,7 @@ public partial class ChannelService
         return display / unit;
     }
 
-    public decimal tu(int value, ExNumericUpDown control)
+    public decimal ToControlValue(int value, ExNumericUpDown control)
     {
         if (value < control.Minimum || value > control.Maximum)
         {
@@ -103,7 +103,7 @@ public partial class ChannelService
     }
 
     // ExtendedModel device id, most significant first: 7 + 5 + 5 + 5 + 9 bits (the segment ranges; layout inferred).
-    public void tu(uint deviceId, out int segment1, out int segment2, out int segment3, out int segment4, out int segment5)
+    public void SplitDeviceId(uint deviceId, out int segment1, out int segment2, out int segment3, out int segment4, out int segment5)
     {
         segment1 = (int)(deviceId & 0x1FF);
         segment2 = (int)((deviceId >> 9) & 0x1F);
@@ -112,16 +112,16 @@ public partial class ChannelService
         segment5 = (int)((deviceId >> 24) & 0x7F);
     }
 
-    public uint tu(int segment1, int segment2, int segment3, int segment4, int segment5)
+    public uint CombineDeviceId(int segment1, int segment2, int segment3, int segment4, int segment5)
     {
         return (uint)(segment1 | segment2 << 9 | segment3 << 14 | segment4 << 19 | segment5 << 24);
     }
 
     // A five-tone sequence is shown with each repeated tone in parentheses, e.g. stored "11234" is shown "1(1)234".
-    public string tu(string sequence, int length, ref int errorPosition)
+    public string NormalizeSequence(string sequence, int length, ref int errorPosition)
     {
         StringBuilder tones = new StringBuilder();
-        string invalid = dvf(CallKinds.ToneType.FiveTone);
+        string invalid = GetInvalidToneChars(CallKinds.ToneType.FiveTone);
         for (int i = 0; i < sequence.Length; i++)
         {
             char c = char.ToUpper(sequence[i]);
@@ -139,15 +139,15 @@ public partial class ChannelService
                 tones.Append(c);
             }
         }
-        return tw(tones.ToString());
+        return ToDisplaySequence(tones.ToString());
     }
 
-    public string tv(string sequence)
+    public string ToStoredSequence(string sequence)
     {
         return sequence.Replace("(", string.Empty).Replace(")", string.Empty);
     }
 
-    public string tw(string sequence)
+    public string ToDisplaySequence(string sequence)
     {
         StringBuilder text = new StringBuilder();
         for (int i = 0; i < sequence.Length; i++)
@@ -165,27 +165,27 @@ public partial class ChannelService
     }
 
     // The characters a sequence of that tone type may not hold: five-tone codes are 0-9 and A-F.
-    public string dvf(CallKinds.ToneType toneType)
+    public string GetInvalidToneChars(CallKinds.ToneType toneType)
     {
         return toneType == CallKinds.ToneType.FiveTone ? "GHIJKLMNOPQRSTUVWXYZ" : string.Empty;
     }
 
-    public string tu(string text)
+    public string CollapseWhitespace(string text)
     {
         return Regex.Replace(text.Trim(), @"\s+", " ");
     }
 
     // The ExtendedModel keys also take the emergency and keypad-lock functions (codes as in the V2 key lists; inferred).
-    public IList<KeyFunctionItem> tu(CallKinds.KeySlot slot)
+    public IList<KeyFunctionItem> GetExtendedKeyFunctions(CallKinds.KeySlot slot)
     {
-        IList<KeyFunctionItem> items = tu(slot, ExtendedModel.ModelCode);
+        IList<KeyFunctionItem> items = GetKeyFunctions(slot, ExtendedModel.ModelCode);
         items.Add(new KeyFunctionItem("13", m_KindsItems["FuncKeypadLock"]));
         items.Add(new KeyFunctionItem("14", m_KindsItems["FuncEmergencyOn"]));
         items.Add(new KeyFunctionItem("15", m_KindsItems["FuncEmergencyOff"]));
         return items;
     }
 
-    public IList<KeyFunctionItem> tu(CallKinds.KeySlot slot, string modelCode)
+    public IList<KeyFunctionItem> GetKeyFunctions(CallKinds.KeySlot slot, string modelCode)
     {
         string[] keys = { "FuncNone", "FuncMonitor", "FuncMonitorPermanent", "FuncTxPower", "FuncSquelchOff", "FuncScan", null, "FuncTalkaround", "FuncZoneUp", "FuncZoneDown" };
         IList<KeyFunctionItem> items = new List<KeyFunctionItem>();
