@@ -34,7 +34,7 @@ public class Dm037CodeplugTests
             channels.SaveChannel(builder.BuildChannel(0xFFFF, config), config);
             config.GetScanList().Add(builder.BuildScan(scans.FindFreeScanId(config), config));
             config.RoamGroup.Add(builder.BuildRoam(roams.FindFreeRoamId(config), config));
-            callBook.aqu(builder.BuildDmrContact(0xFF, config, (CallKinds.CallKind)1), config);
+            callBook.SaveContact(builder.BuildDmrContact(0xFF, config, (CallKinds.CallKind)1), config);
         }
 
         Assert.Equal(new ushort[] { 0, 1 }, config.GetChannelList().Select(c => c.ucChId));

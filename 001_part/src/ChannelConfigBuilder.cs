@@ -117,10 +117,10 @@ public sealed class ChannelConfigBuilder
         }
         else
         {
-            callId = callBook.aqu(callKind, controlMode);
+            callId = callBook.FindFreeCallId(callKind, controlMode);
         }
-        result.ulCallId = (uint)callBook.aqu((int)callKind, callId);
-        string name = callBook.dwj(callKind, controlMode);
+        result.ulCallId = (uint)callBook.PackCallId((int)callKind, callId);
+        string name = callBook.GenerateContactName(callKind, controlMode);
         result.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
         return result;
     }

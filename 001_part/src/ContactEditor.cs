@@ -46,7 +46,7 @@ public sealed class ContactEditor : UserControl
     private void InitCallSelectItem()
     {
         CallSelectCombobox.Items.Clear();
-        if (callBook.dwi(config) && editMode)
+        if (callBook.HasAllCallContact(config) && editMode)
         {
             CallSelectCombobox.Items.AddRange(new object[] 
 		    { ChannelService.LanguageList[ResourceStrings.ResolveString(281337915)], 
@@ -64,7 +64,7 @@ public sealed class ContactEditor : UserControl
     public void ShowContact(DMR_CONTACT_T data)
     {
         contact = data;
-        callBook.aqu(contact.ulCallId, ref callType, ref callId);
+        callBook.UnpackCallId(contact.ulCallId, ref callType, ref callId);
         CallSelectCombobox.SelectedIndex = (int)callType - 1;
         if (CallSelectCombobox.SelectedIndex == 2)
         {
@@ -86,7 +86,7 @@ public sealed class ContactEditor : UserControl
     private bool CheckCallIDNumericUpDownValue()
     {
         bool bRet = false;
-        if (callBook.aqu(contact.ucId, (int)CallIDNumericUpDown.Value, (CallKinds.CallKind)CallSelectCombobox.SelectedIndex + 1, config) == true)
+        if (callBook.IsCallIdTaken(contact.ucId, (int)CallIDNumericUpDown.Value, (CallKinds.CallKind)CallSelectCombobox.SelectedIndex + 1, config) == true)
         {
             if (CallIDNumericUpDown.Value == callId)
             {
@@ -114,7 +114,7 @@ public sealed class ContactEditor : UserControl
             DisplayNameTextBox.Focus();
             return bRet;
         }
-        if (callBook.aqu(DisplayNameTextBox.Text.Trim(), contact.ucId, config))
+        if (callBook.IsContactNameTaken(DisplayNameTextBox.Text.Trim(), contact.ucId, config))
         {
             BFDX_MessageBox.ErrorMessage(ownerForm, ChannelService.LanguageList[ResourceStrings.ResolveString(281338311)]);
             DisplayNameTextBox.Focus();
@@ -126,9 +126,9 @@ public sealed class ContactEditor : UserControl
             CallIDNumericUpDown.Focus();
             return bRet;
         }
-        contact.ulCallId = callBook.aqu(CallSelectCombobox.SelectedIndex + 1, (int)CallIDNumericUpDown.Value);
+        contact.ulCallId = callBook.PackCallId(CallSelectCombobox.SelectedIndex + 1, (int)CallIDNumericUpDown.Value);
         contact.ucnName = channelService.ConvertGB2312StringToNTString(DisplayNameTextBox.Text.Trim(), 33);
-        callBook.aqu(contact, config);
+        callBook.SaveContact(contact, config);
         bRet = true;
         return bRet;
     }

@@ -382,9 +382,9 @@ public sealed class FunctionKeyView : UserControl
 	{
 		CallBookLookup callBookLookup = new CallBookLookup();
 		IList<ListItem> list = new List<ListItem>();
-		DMR_CONTACT_T contact = callBookLookup.dwk(ucCallBookIndex, ((MainForm)base.ParentForm).DeviceConfig);
+		DMR_CONTACT_T contact = callBookLookup.FindContactById(ucCallBookIndex, ((MainForm)base.ParentForm).DeviceConfig);
 		int num = 0;
-		callBookLookup.aqu(contact.ulCallId, ref ucCallType, ref num);
+		callBookLookup.UnpackCallId(contact.ulCallId, ref ucCallType, ref num);
 		if (ucCallType == 1)
 		{
 			list.Add(new ListItem(ResourceStrings.ResolveString(281345830), ChannelService.LanguageList[ResourceStrings.ResolveString(281337915)]));

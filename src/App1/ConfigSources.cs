@@ -150,38 +150,38 @@ public class CallBookLookup
 {
     private ChannelService channelService = new ChannelService();
 
-    public uint aqu(int callKind, int callId)
+    public uint PackCallId(int callKind, int callId)
     {
         return (uint)(callKind << 24 | callId & 0xFFFFFF);
     }
 
-    public void aqu(uint ulCallId, ref int callKind, ref int callId)
+    public void UnpackCallId(uint ulCallId, ref int callKind, ref int callId)
     {
         callKind = (int)(ulCallId >> 24);
         callId = (int)(ulCallId & 0xFFFFFF);
     }
 
-    public int aqu(CallKinds.CallKind callKind, RadioConfig config)
+    public int FindFreeCallId(CallKinds.CallKind callKind, RadioConfig config)
     {
         int callId = 1;
-        while (callId < 16776415 && aqu(byte.MaxValue, callId, callKind, config))
+        while (callId < 16776415 && IsCallIdTaken(byte.MaxValue, callId, callKind, config))
         {
             callId++;
         }
         return callId;
     }
 
-    public bool aqu(string name, byte id, RadioConfig config)
+    public bool IsContactNameTaken(string name, byte id, RadioConfig config)
     {
         return config.DmrContact.Any(c => c.ucId != id && channelService.ConvertNTStringToGB2312String(c.ucnName) == name);
     }
 
-    public bool aqu(byte id, int callId, CallKinds.CallKind callKind, RadioConfig config)
+    public bool IsCallIdTaken(byte id, int callId, CallKinds.CallKind callKind, RadioConfig config)
     {
-        return config.DmrContact.Any(c => c.ucId != id && c.ulCallId == aqu((int)callKind, callId));
+        return config.DmrContact.Any(c => c.ucId != id && c.ulCallId == PackCallId((int)callKind, callId));
     }
 
-    public void aqu(DMR_CONTACT_T contact, RadioConfig config)
+    public void SaveContact(DMR_CONTACT_T contact, RadioConfig config)
     {
         if (contact.ucId == byte.MaxValue)
         {
@@ -200,19 +200,19 @@ public class CallBookLookup
     }
 
     // The default name is the call type's caption (ContactEditor's call-type items) and a number.
-    public string dwj(CallKinds.CallKind callKind, RadioConfig config)
+    public string GenerateContactName(CallKinds.CallKind callKind, RadioConfig config)
     {
         int[] captions = { 281337915, 281337888, 281337901 };
         return NameSource.UniqueName(ResourceStrings.ResolveString(captions[(int)callKind - 1]), config.DmrContact.Select(c => c.ucnName));
     }
 
-    public bool dwi(RadioConfig config)
+    public bool HasAllCallContact(RadioConfig config)
     {
         int callKind = 0;
         int callId = 0;
         foreach (DMR_CONTACT_T contact in config.DmrContact)
         {
-            aqu(contact.ulCallId, ref callKind, ref callId);
+            UnpackCallId(contact.ulCallId, ref callKind, ref callId);
             if (callKind == (int)CallKinds.CallKind.AllCall)
             {
                 return true;
@@ -221,7 +221,7 @@ public class CallBookLookup
         return false;
     }
 
-    public DMR_CONTACT_T dwk(byte id, RadioConfig config)
+    public DMR_CONTACT_T FindContactById(byte id, RadioConfig config)
     {
         return config.DmrContact.FirstOrDefault(c => c.ucId == id);
     }
@@ -252,7 +252,7 @@ public class CallContactProvider
         int callId = 0;
         foreach (DMR_CONTACT_T contact in config.DmrContact)
         {
-            callBook.aqu(contact.ulCallId, ref callKind, ref callId);
+            callBook.UnpackCallId(contact.ulCallId, ref callKind, ref callId);
             if (contact.ucId != byte.MaxValue && callKind != (int)CallKinds.CallKind.AllCall)
             {
                 items.Add(new ListItem(contact.ucId.ToString(), channelService.ConvertNTStringToGB2312String(contact.ucnName)));

@@ -36,7 +36,7 @@ public partial class MainForm
         AddSection(tree.Nodes, "Contact", "DocContacts", new Section
         {
             Items = () => config.DmrContact.Select(c => Item(c.ucId, c.ucnName)),
-            EditItem = id => EditContact(new CallBookLookup().dwk((byte)id, config), false),
+            EditItem = id => EditContact(new CallBookLookup().FindContactById((byte)id, config), false),
             Add = () => EditContact(builder.BuildDmrContact(byte.MaxValue, config, (CallKinds.CallKind)1), true),
         });
         AddSection(tree.Nodes, "Channel", "DocChannels", new Section
