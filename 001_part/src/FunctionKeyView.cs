@@ -273,11 +273,11 @@ public sealed class FunctionKeyView : UserControl
 		this.callModeColumn.DisplayMember = ResourceStrings.ResolveString(281338634);
 		this.callModeColumn.ValueMember = ResourceStrings.ResolveString(281338678);
 		this.callModeColumn.DataSource = list;
-		if (this.contactProvider.bxp(((MainForm)base.ParentForm).DeviceConfig).Count > 0)
+		if (this.contactProvider.GetPresetSmsItems(((MainForm)base.ParentForm).DeviceConfig).Count > 0)
 		{
 			this.messageColumn.DisplayMember = ResourceStrings.ResolveString(281338634);
 			this.messageColumn.ValueMember = ResourceStrings.ResolveString(281338678);
-			this.messageColumn.DataSource = this.contactProvider.bxp(((MainForm)base.ParentForm).DeviceConfig);
+			this.messageColumn.DataSource = this.contactProvider.GetPresetSmsItems(((MainForm)base.ParentForm).DeviceConfig);
 		}
 		for (int i = 0; i < 6; i++)
 		{
@@ -292,11 +292,11 @@ public sealed class FunctionKeyView : UserControl
 				bookCell.ValueMember = ResourceStrings.ResolveString(281338678);
 				if (callMode == ResourceStrings.ResolveString(281345854))
 				{
-					bookCell.DataSource = contactProvider.bxo(((MainForm)base.ParentForm).DeviceConfig);
+					bookCell.DataSource = contactProvider.GetContactItems(((MainForm)base.ParentForm).DeviceConfig);
 				}
 				else
 				{
-					bookCell.DataSource = contactProvider.bxo();
+					bookCell.DataSource = contactProvider.GetSlotItems();
 				}
 				bookCell.Value = oneTouchCall.ucCallBookIndex.ToString();
 				bookCell.ReadOnly = false;
@@ -308,7 +308,7 @@ public sealed class FunctionKeyView : UserControl
 					cell.DisplayMember = ResourceStrings.ResolveString(281338634);
 					cell.ValueMember = ResourceStrings.ResolveString(281338678);
 					cell.DataSource = targetItems;
-					if (contactProvider.bxp(((MainForm)base.ParentForm).DeviceConfig).Count == 0 && oneTouchCall.ucCallType.ToString() == ResourceStrings.ResolveString(281344222))
+					if (contactProvider.GetPresetSmsItems(((MainForm)base.ParentForm).DeviceConfig).Count == 0 && oneTouchCall.ucCallType.ToString() == ResourceStrings.ResolveString(281344222))
 					{
 						cell.Value = (callType == 2) ? ResourceStrings.ResolveString(281345854) : ResourceStrings.ResolveString(281345830);
 						cell.ReadOnly = false;
@@ -388,7 +388,7 @@ public sealed class FunctionKeyView : UserControl
 		if (ucCallType == 1)
 		{
 			list.Add(new ListItem(ResourceStrings.ResolveString(281345830), ChannelService.LanguageList[ResourceStrings.ResolveString(281337915)]));
-			if (contactProvider.bxp(((MainForm)base.ParentForm).DeviceConfig).Count > 0)
+			if (contactProvider.GetPresetSmsItems(((MainForm)base.ParentForm).DeviceConfig).Count > 0)
 			{
 				list.Add(new ListItem(ResourceStrings.ResolveString(281344222), ChannelService.LanguageList[ResourceStrings.ResolveString(281316895)]));
 			}
@@ -397,7 +397,7 @@ public sealed class FunctionKeyView : UserControl
 		{
 			list.Add(new ListItem(ResourceStrings.ResolveString(281345854), ChannelService.LanguageList[ResourceStrings.ResolveString(281337888)]));
 			list.Add(new ListItem(ResourceStrings.ResolveString(281344214), ChannelService.LanguageList[ResourceStrings.ResolveString(281316868)]));
-			if (contactProvider.bxp(((MainForm)base.ParentForm).DeviceConfig).Count > 0)
+			if (contactProvider.GetPresetSmsItems(((MainForm)base.ParentForm).DeviceConfig).Count > 0)
 			{
 				list.Add(new ListItem(ResourceStrings.ResolveString(281344222), ChannelService.LanguageList[ResourceStrings.ResolveString(281316895)]));
 			}
@@ -531,7 +531,7 @@ public sealed class FunctionKeyView : UserControl
 			DataGridViewComboBoxCell messageCell = callGrid.Rows[rowIndex].Cells[3] as DataGridViewComboBoxCell;
 			messageCell.DisplayMember = ResourceStrings.ResolveString(281338634);
 			messageCell.ValueMember = ResourceStrings.ResolveString(281338678);
-			IList<ListItem> messages = contactProvider.bxp(((MainForm)base.ParentForm).DeviceConfig);
+			IList<ListItem> messages = contactProvider.GetPresetSmsItems(((MainForm)base.ParentForm).DeviceConfig);
 			messageCell.DataSource = messages;
 			callGrid.Rows[rowIndex].Cells[3].Value = messages[0].Key.ToString();
 		}
@@ -648,7 +648,7 @@ public sealed class FunctionKeyView : UserControl
 		{
 			cell.DisplayMember = ResourceStrings.ResolveString(281338634);
 			cell.ValueMember = ResourceStrings.ResolveString(281338678);
-			cell.DataSource = contactProvider.bxo();
+			cell.DataSource = contactProvider.GetSlotItems();
 			cell = callGrid.Rows[editingControlRowIndex].Cells[2] as DataGridViewComboBoxCell;
 			cell.DisplayMember = ResourceStrings.ResolveString(281338634);
 			cell.ValueMember = ResourceStrings.ResolveString(281338678);
@@ -664,7 +664,7 @@ public sealed class FunctionKeyView : UserControl
 		{
 			cell.DisplayMember = ResourceStrings.ResolveString(281338634);
 			cell.ValueMember = ResourceStrings.ResolveString(281338678);
-			cell.DataSource = contactProvider.bxo(((MainForm)base.ParentForm).DeviceConfig);
+			cell.DataSource = contactProvider.GetContactItems(((MainForm)base.ParentForm).DeviceConfig);
 			cell = callGrid.Rows[editingControlRowIndex].Cells[2] as DataGridViewComboBoxCell;
 			cell.DisplayMember = ResourceStrings.ResolveString(281338634);
 			cell.ValueMember = ResourceStrings.ResolveString(281338678);

@@ -232,7 +232,7 @@ public class CallContactProvider
 {
     private ChannelService channelService = new ChannelService();
 
-    public IList<ListItem> bxp(RadioConfig config)
+    public IList<ListItem> GetPresetSmsItems(RadioConfig config)
     {
         IList<ListItem> items = new List<ListItem>();
         foreach (PRESET_SMS_T sms in config.Get_PresetData().Where(s => s.ucId != 0xFF))
@@ -243,7 +243,7 @@ public class CallContactProvider
     }
 
     // The digital call book without the all-call contact.
-    public IList<ListItem> bxo(RadioConfig config)
+    public IList<ListItem> GetContactItems(RadioConfig config)
     {
         CallBookLookup callBook = new CallBookLookup();
         IList<ListItem> items = new List<ListItem>();
@@ -262,7 +262,7 @@ public class CallContactProvider
     }
 
     // The analog one-touch slots 1-5.
-    public IList<ListItem> bxo()
+    public IList<ListItem> GetSlotItems()
     {
         IList<ListItem> items = new List<ListItem>();
         items.Add(new ListItem(byte.MaxValue.ToString(), ChannelService.LanguageList[ResourceStrings.ResolveString(281316998)]));
