@@ -23,7 +23,7 @@ public sealed class ChannelConfigBuilder
         result.ucNoPolite = 15;
         result.ucPolite = 5;
         result.ucHotMicTime = 10;
-        string name = alarmText.dwd(controlMode);
+        string name = alarmText.GenerateDigitalAlarmName(controlMode);
         result.ucTXInterrupt = 1;
         result.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
 
@@ -62,7 +62,7 @@ public sealed class ChannelConfigBuilder
         result.ucPoliteSendCounts = 0;
 
         result.ucAutoEmergencyCall = 1;
-        string name = alarmText.dwc(controlMode);
+        string name = alarmText.GenerateAnalogAlarmName(controlMode);
         result.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
         return result;
     }

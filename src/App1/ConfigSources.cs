@@ -37,12 +37,12 @@ internal static class NameSource
 
 public class AlarmTextSource
 {
-    public string dwd(RadioConfig config)
+    public string GenerateDigitalAlarmName(RadioConfig config)
     {
         return NameSource.UniqueName("DigitalAlarmName", config.DigitalSys.Select(a => a.ucnName));
     }
 
-    public string dwc(RadioConfig config)
+    public string GenerateAnalogAlarmName(RadioConfig config)
     {
         return NameSource.UniqueName("AnalogAlarmName", config.AnalogSys.Select(a => a.ucnName));
     }
