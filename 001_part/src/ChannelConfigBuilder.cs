@@ -133,7 +133,7 @@ public sealed class ChannelConfigBuilder
         result.ucId = id;
         result.ucnIdNum = 0;
         result.usnGroupId = new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF };
-        string name = rxGroupSource.dxw(controlMode);
+        string name = rxGroupSource.GenerateRxGroupName(controlMode);
         result.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
         return result;
     }

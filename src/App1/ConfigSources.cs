@@ -50,7 +50,7 @@ public class AlarmTextSource
 
 public class RxGroupSource
 {
-    public string dxw(RadioConfig config)
+    public string GenerateRxGroupName(RadioConfig config)
     {
         return NameSource.UniqueName("RxGroupName", config.TxGroup.Select(g => g.ucnName));
     }
