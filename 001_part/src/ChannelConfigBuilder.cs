@@ -151,7 +151,7 @@ public sealed class ChannelConfigBuilder
         result.tTwoToneBaseSet.ucSecToneTime = 30;
         result.tTwoToneBaseSet.ucLongToneTime = 50;
         result.tTwoToneBaseSet.ucAudioIntervalTime = 0;
-        string name = twoToneSource.dym(controlMode);
+        string name = twoToneSource.GenerateTwoToneSystemName(controlMode);
         result.tTwoToneBaseSet.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
 
         result.tTwoToneAdvanceSet.ucPoliteWaitTime = 0;

@@ -58,7 +58,7 @@ public class RxGroupSource
 
 public class TwoToneSource
 {
-    public string dym(RadioConfig config)
+    public string GenerateTwoToneSystemName(RadioConfig config)
     {
         return NameSource.UniqueName("TwoToneSysName", config.TwoTone.Select(s => s.tTwoToneBaseSet.ucnName));
     }
