@@ -187,12 +187,12 @@ public sealed class ChannelConfigBuilder
         DM037.Model.TWO_TONE_CONTACT_T result = new DM037.Model.TWO_TONE_CONTACT_T();
 
         result.ucId = id;
-        result.ucSortId = textHelper.dvq(controlMode);            
+        result.ucSortId = textHelper.FindFreeSortId(controlMode);            
         result.ucSendFormat = 1;
         result.ucTwoToneSys = 0;
         result.usFistToneFreq = 5000;
         result.usSecondToneFreq = 5000;
-        string name = textHelper.dvn(controlMode);
+        string name = textHelper.GenerateContactName(controlMode);
         result.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
         return result;
     }

@@ -67,12 +67,12 @@ public class TwoToneSource
 // Two-tone contacts.
 public class TextHelper
 {
-    public byte dvq(RadioConfig config)
+    public byte FindFreeSortId(RadioConfig config)
     {
         return NameSource.FreeId(config.GetTwoToneContactList().Select(c => c.ucSortId));
     }
 
-    public string dvn(RadioConfig config)
+    public string GenerateContactName(RadioConfig config)
     {
         return NameSource.UniqueName("TwoToneContactName", config.GetTwoToneContactList().Select(c => c.ucnName));
     }
