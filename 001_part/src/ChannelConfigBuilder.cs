@@ -318,9 +318,9 @@ public sealed class ChannelConfigBuilder
 
         result.ucId = id;
 
-        result.ucSortId = contactSource.dya(controlMode);
-        result.ucnFiveToneCode = channelService.ConvertAsciiStringToNTString((contactSource.bjb(controlMode) + 1).ToString(), 8);
-        string name = contactSource.dxy(controlMode);
+        result.ucSortId = contactSource.FindFreeSortId(controlMode);
+        result.ucnFiveToneCode = channelService.ConvertAsciiStringToNTString((contactSource.CountContacts(controlMode) + 1).ToString(), 8);
+        string name = contactSource.GenerateContactName(controlMode);
         result.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
         return result;
     }

@@ -80,17 +80,17 @@ public class TextHelper
 
 public class FiveToneContactSource
 {
-    public byte dya(RadioConfig config)
+    public byte FindFreeSortId(RadioConfig config)
     {
         return NameSource.FreeId(config.GetFiveToneContactList().Select(c => c.ucSortId));
     }
 
-    public int bjb(RadioConfig config)
+    public int CountContacts(RadioConfig config)
     {
         return config.GetFiveToneContactList().Count;
     }
 
-    public string dxy(RadioConfig config)
+    public string GenerateContactName(RadioConfig config)
     {
         return NameSource.UniqueName("FiveToneContactName", config.GetFiveToneContactList().Select(c => c.ucnName));
     }
