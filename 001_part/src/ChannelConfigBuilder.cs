@@ -434,10 +434,10 @@ public sealed class ChannelConfigBuilder
 
         result.ucId = id;
 
-        result.ucnDTMFCode = channelService.ConvertAsciiStringToNTString((dtmfSource.byh(controlMode) + 1).ToString(), 16);            
+        result.ucnDTMFCode = channelService.ConvertAsciiStringToNTString((dtmfSource.CountContacts(controlMode) + 1).ToString(), 16);            
         
-        string name = dtmfSource.dyg(controlMode);
-        result.ucSortId = dtmfSource.dyi(controlMode);
+        string name = dtmfSource.GenerateContactName(controlMode);
+        result.ucSortId = dtmfSource.FindFreeSortId(controlMode);
         result.ucnName = channelService.ConvertGB2312StringToNTString(name, 33);
         return result;
     }

@@ -98,17 +98,17 @@ public class FiveToneContactSource
 
 public class DtmfSource
 {
-    public byte dyi(RadioConfig config)
+    public byte FindFreeSortId(RadioConfig config)
     {
         return NameSource.FreeId(config.GetDtmfContactList().Select(c => c.ucSortId));
     }
 
-    public int byh(RadioConfig config)
+    public int CountContacts(RadioConfig config)
     {
         return config.GetDtmfContactList().Count;
     }
 
-    public string dyg(RadioConfig config)
+    public string GenerateContactName(RadioConfig config)
     {
         return NameSource.UniqueName("DtmfContactName", config.GetDtmfContactList().Select(c => c.ucnName));
     }
