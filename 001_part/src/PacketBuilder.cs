@@ -390,7 +390,7 @@ public sealed class PacketBuilder
             case CallKinds.CommandKind.PresetSms:
                 {
                     #region
-                    lstPresetSMS = this.smsPresetSource.cbg(config);
+                    lstPresetSMS = this.smsPresetSource.GetUsedPresetSms(config);
                     if ((lstPresetSMS).Count > 0)
                     {
                         if (model.ModelCode == ChannelService.StandardModel.ModelCode)

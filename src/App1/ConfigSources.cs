@@ -121,7 +121,7 @@ public class DtmfReplySource
 // Preset messages sent to the radio: the slots in use (the list is padded to 10 with id 0xFF when read).
 public class SmsPresetSource
 {
-    public IList<PRESET_SMS_T> cbg(RadioConfig config)
+    public IList<PRESET_SMS_T> GetUsedPresetSms(RadioConfig config)
     {
         return config.Get_PresetData().Where(sms => sms.ucId != 0xFF).ToList();
     }
