@@ -37,7 +37,7 @@ public sealed class FiveToneSequenceEditor : UserControl
     /// <summary>
     /// 参数业务处理
     /// </summary>
-    private h paramService = new h();
+    private FiveToneSequenceSource paramService = new FiveToneSequenceSource();
 
     /// <summary>
     /// 系统参数
@@ -127,7 +127,7 @@ public sealed class FiveToneSequenceEditor : UserControl
         this.sequence.ucnSequence = channelService.ConvertAsciiStringToNTString(stTemp, 8);
 
         // 保存
-        this.paramService.jr(this.sequence, ((MainForm)this.ParentForm).DeviceConfig);
+        this.paramService.SaveSequence(this.sequence, ((MainForm)this.ParentForm).DeviceConfig);
     }
 
     /// <summary>

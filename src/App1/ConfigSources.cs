@@ -128,9 +128,9 @@ public class SmsPresetSource
 }
 
 // Five-tone sequences.
-public class h
+public class FiveToneSequenceSource
 {
-    public void jr(FIVE_TONE_SEQUENCE_T sequence, RadioConfig config)
+    public void SaveSequence(FIVE_TONE_SEQUENCE_T sequence, RadioConfig config)
     {
         IList<FIVE_TONE_SEQUENCE_T> sequences = config.GetFiveToneSequenceList();
         for (int i = 0; i < sequences.Count; i++)
