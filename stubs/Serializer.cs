@@ -1,4 +1,4 @@
-// Replacement for the maker's struct <-> byte serialiser (Serializer.js / ObjToBytes / BytesToObj, StructMarshaller; library not available), written from its callers.
+// Replacement for the maker's struct <-> byte serialiser (Serializer.ObjToBytes / BytesToObj; library not available), written from its callers.
 using System;
 using System.Runtime.InteropServices;
 
