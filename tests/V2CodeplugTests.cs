@@ -50,6 +50,7 @@ public class V2CodeplugTests
         bool high = codeplug.GetModel().HightVer;
 
         Assert.Equal(new ushort[] { 0, 1, 2 }, codeplug.GetChannels().Select(c => c.usChId));
+        Assert.Equal(high ? new byte[] { 1, 2, 17 } : new byte[] { 0, 0, 5 }, new[] { codeplug.GetButton().ucF1ShortPress, codeplug.GetButton().ucF1LongPress, (byte)codeplug.GetButton().tnOneTouch.Length });
         Assert.Equal(3, codeplug.GetChannels().Select(c => c.strChName).Distinct().Count());
         DBT_ZONE zone = Assert.Single(codeplug.GetZones());
         Assert.Equal(high ? 64 : 16, zone.usnChArray.Length);
@@ -68,9 +69,9 @@ public class V2CodeplugTests
         Assert.Equal(codeplug.GetModel().HasOptionFunction ? (byte)3 : (byte)'/', codeplug.GetProductInfo().ucnDeviceInfo[7]);
     }
 
-    // The models offered for new files (Disp); the hidden extended model shares its model code with the legacy one.
     [Theory]
     [InlineData("base")]
+    [InlineData("extended")]
     [InlineData("legacy")]
     public void SavedCodeplugLoadsBackWithTheSameTablesAndModel(string kind)
     {
@@ -98,7 +99,7 @@ public class V2CodeplugTests
             IList<DBT_RF_DATA_DT> rfData;
             RadioCodeplug loaded = ConfigCodec.LoadConfig(path, out commData, out rfData, false);
 
-            Assert.Equal(codeplug.GetModel().ModelCode, loaded.GetModel().ModelCode);
+            Assert.Same(codeplug.GetModel(), loaded.GetModel());
             Assert.Equal(codeplug.GetOptionalFunction().Code, loaded.GetOptionalFunction().Code);
             Assert.Equal(Tables(codeplug), Tables(loaded));
             Assert.Equal(new ushort[] { 0, 1, 2, 3 }, loaded.GetZones()[0].LstChannel.Select(c => c.usChId));

@@ -113,7 +113,7 @@ public sealed class RadioDataHelper
                                                         true,
                                                         false, Res.FPPV1005ModelCode, 0x2C);
 
-    public static Model LegacyModel = new Model(CreateUsbDeviceInfo(), Res.FPPV1005ModelCode, Res.PV100MProductName,
+    public static Model LegacyModel = new Model(CreateUsbDeviceInfo(), Res.PV100MModelCode, Res.PV100MProductName,
                                                 Res.FPPHardwareCode, 
                                                 new FrequencyRange(400, 480), false, false, false, 
                                                 new ModelFunctionX

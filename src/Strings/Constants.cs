@@ -44,6 +44,7 @@ namespace BFDX.PO.UIText
         // A model code is the radio's 7 ASCII device bytes + "/" (RadioDataHelper.FindModelByDeviceBytes).
         public const string FPPV1003ModelCode = "FPV1003/";
         public const string FPPV1005ModelCode = "FPV1005/";
+        public const string PV100MModelCode = "FPV100M/";
         public const string FPPV1003ProductName = "DM-037";
         public const string FPPV1005ProductName = "DM-037 Plus";
         public const string FPPV1005DispProductName = "DM-037P";
